@@ -1,0 +1,17 @@
+using Engine;
+using Engine.Utility;
+using Protocol;
+using GUI;
+using DataCenter;
+using CppMsg;
+using UnityEngine;
+
+namespace GameLogic.Login
+{
+    /// <summary>
+    /// Login scene window that adds no members to its base window.
+    /// </summary>
+    public class GameLoginScene : GUIBaseWindow
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+using CppMsg;
+using CppInterface;
+
+using Network.StructMsg;
+using GameLogic.LogicObj;
+
+using ProtoBuf;
+using ProtoBufData;
+
+using UnityEngine;
+
+using Network;
+
+using GameLogic;
+using Data;
+using Data.ActiveCode;
+using AppLogic;
+using DevUtils;
+
+/// <summary>
+/// Marked obsolete and has no members. It exists only as a subclass of LoginMgr.
+/// </summary>
+[Obsolete]
+public class LogicMgr_Windows : LoginMgr
+{
+
+}

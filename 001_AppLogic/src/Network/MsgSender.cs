@@ -1,0 +1,12 @@
+namespace Network
+{
+    /// <summary>
+    /// Empty placeholder class with no members.
+    /// </summary>
+    internal class MsgSender
+    {
+        
+    }
+
+    
+}

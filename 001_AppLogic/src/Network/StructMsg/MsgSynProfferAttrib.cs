@@ -1,0 +1,66 @@
+using GameLogic;
+using CppMsg;
+using UnityEngine;
+using CppInterface;
+using Network;
+
+namespace Network.StructMsg
+{
+    /// <summary>
+    /// Applies the hero's guild contribution values by type.
+    /// </summary>
+    public class MsgSynProfferAttrib
+    {
+		static public void RegisterHandler()
+		{
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgSynProfferAttrib>((ushort)CppMsgId._CppMsg_GameServer_SYNPROFFERATTRIB,
+				HandleStructMsg);
+		}
+
+
+		static void HandleStructMsg(CppMsgSynProfferAttrib msg)
+		{
+			// Messages about other users are ignored, so only the hero's own values change.
+			if ((long)msg.idUser != Singleton<GameManager>.Instance.heroDataPool.HeroUserId)
+			{
+				return;
+			}
+
+			GameManager mgr = Singleton<GameManager>.Instance;
+			// Each entry overwrites one field, so with duplicate types the last entry wins, and
+			// unknown types are skipped.
+			for (int i = 0; i < msg.setProfferAttribs.Count; i++)
+			{
+				CppMsgST_SYNPROFFERATTRIB profferAttrib = msg.setProfferAttribs[i];
+				if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_BATTLE_PROFFER)
+				{
+					mgr.heroAttribute.nProfferBattle = profferAttrib.nAttributeData;
+				}
+				else if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_MONEY_PROFFER)
+				{
+					mgr.heroAttribute.nProfferMoney = profferAttrib.nAttributeData;
+				}
+				else if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_EUDUCATION_PROFFER)
+				{
+					mgr.heroAttribute.nProfferEuduation = profferAttrib.nAttributeData;
+				}
+				else if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_EUDEMON_PROFFER)
+				{
+					mgr.heroAttribute.nProfferEudemon = profferAttrib.nAttributeData;
+				}
+				else if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_EMONEY_PROFFER)
+				{
+					mgr.heroAttribute.nProfferEmoney = profferAttrib.nAttributeData;
+				}
+				else if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_BUILD_PROFFER)
+				{
+					mgr.heroAttribute.nProfferBuild = profferAttrib.nAttributeData;
+				}
+			}
+			// The broadcast also goes out when the list is empty.
+			MessageHelper.Broadcast(MessageName.SynProfferAttribReceived, msg.idUser);
+		}
+	
+
+    }
+}

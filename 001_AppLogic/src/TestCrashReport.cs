@@ -1,0 +1,10 @@
+using UnityEngine;
+using GameLogic;
+
+/// <summary>
+/// Component with no members.
+/// </summary>
+public class TestCrashReport : MonoBehaviour
+{
+    
+}

@@ -1,0 +1,18 @@
+namespace UIWidgets
+{
+	/// <summary>
+	/// Page size type.
+	/// </summary>
+	public enum PageSizeType
+	{
+		/// <summary>
+		/// Auto size.
+		/// </summary>
+		Auto,
+
+		/// <summary>
+		/// Fixed size.
+		/// </summary>
+		Fixed,
+	}
+}

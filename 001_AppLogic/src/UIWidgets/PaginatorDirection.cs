@@ -1,0 +1,23 @@
+namespace UIWidgets
+{
+	/// <summary>
+	/// Paginator direction.
+	/// </summary>
+	public enum PaginatorDirection
+	{
+		/// <summary>
+		/// Automatic.
+		/// </summary>
+		Auto,
+
+		/// <summary>
+		/// Horizontal.
+		/// </summary>
+		Horizontal,
+
+		/// <summary>
+		/// Vertical.
+		/// </summary>
+		Vertical,
+	}
+}
