@@ -53,7 +53,6 @@ namespace AppLogic
 				Application.targetFrameRate = 15;
 				Application.runInBackground = true;
 				this.gameObject.AddComponent<GameLogic.SceneMgr> ();
-				Singleton<AppManager>.Get().Initialize();
 				// ResManager calls this once resources are ready, and that leads into
 				// ResourceOnAllUpdated and the main scene load.
 				ResManager.onPrepareResources = ResourceOnAllUpdated;
@@ -99,8 +98,7 @@ namespace AppLogic
 		void ResourceOnAllUpdated()
 		{
 			LogModule.LogDebug("======================AutoUpdate finish");
-			// AppManager.Initialize is called a second time here, after the early call in Awake,
-			// now that resources are present.
+			// AppManager.Initialize runs here, once resources are present.
 			Singleton<AppManager>.Instance.Initialize();
 			Singleton<GameManager>.Instance.Initialize();
 			LogModule.LogDebug("======================Initialize finish");

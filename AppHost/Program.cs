@@ -1,0 +1,145 @@
+// Stand-in for the Unity player: sets the Application paths, builds the scenes from their objects' prefab files,
+// loads AppStart and runs frames at Application.targetFrameRate until Application.Quit. Touch and screen are lines
+// on stdin, handled between frames:
+//   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text"
+//   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
+//   type PATH TEXT    sets an InputField's text, then ends the edit
+//   wait SECONDS      handles the next lines after that long
+//   quit              Application.Quit()
+// Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.Internal;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+namespace AppHost
+{
+	static class Program
+	{
+		static int Main(string[] args)
+		{
+			if (args.Length == 3 && args[0] == "--build-assets")
+			{
+				AssetBuild.Run(args[1], args[2]);
+				return 0;
+			}
+			if (args.Length != 1)
+			{
+				Console.Error.WriteLine("usage: AppHost <data folder>");
+				return 2;
+			}
+			Console.OutputEncoding = new UTF8Encoding(false);
+			string dir = AppContext.BaseDirectory;
+			string data = Path.GetFullPath(args[0]);
+			Directory.CreateDirectory(data);
+			Player.SetPaths(dir, data, Path.Combine(dir, "StreamingAssets"), Path.Combine(data, "cache"));
+			Player.ResourcesFolder = Path.Combine(dir, "Resources");
+
+			Player.RegisterScene("AppStart", () => Build("AppStart", "GUIStartPanel"));
+			Player.RegisterScene("AppConnectServer", () => Build("GUIConnectServer", "GameCtrler"));
+			Player.RegisterScene("AppMain", () => Build("AppMainUICanvas", "AppCommonDlgCanvas", "GuiCommonDlg", "DetectFingers", "AppMainScene"));
+			SceneManager.LoadScene("AppStart");
+
+			var lines = new BlockingCollection<string>();
+			new Thread(() => { string line; while ((line = Console.ReadLine()) != null) lines.Add(line); }) { IsBackground = true }.Start();
+			var clock = Stopwatch.StartNew();
+			double waitUntil = 0;
+			while (!Player.IsQuitting)
+			{
+				double frameStart = clock.Elapsed.TotalSeconds;
+				Player.RunFrame();
+				string command;
+				while (!Player.IsQuitting && clock.Elapsed.TotalSeconds >= waitUntil && lines.TryTake(out command))
+				{
+					double seconds = Handle(command.Trim());
+					if (seconds > 0)
+						waitUntil = clock.Elapsed.TotalSeconds + seconds;
+				}
+				int rate = Application.targetFrameRate > 0 ? Application.targetFrameRate : 60;
+				double rest = frameStart + 1.0 / rate - clock.Elapsed.TotalSeconds;
+				if (rest > 0)
+					Thread.Sleep(TimeSpan.FromSeconds(rest));
+			}
+			Player.RunFrame();
+			return 0;
+		}
+
+		// A scene is its objects: each one is made from its prefab file, named as in the scene.
+		static void Build(params string[] objects)
+		{
+			foreach (string name in objects)
+			{
+				GameObject go = UnityEngine.Object.Instantiate(Player.LoadPrefab(Path.Combine(AppContext.BaseDirectory, "SceneObjects", name + ".prefab")));
+				go.name = name;
+			}
+		}
+
+		// Returns the seconds to wait before the next line.
+		static double Handle(string command)
+		{
+			string[] parts = command.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+			if (parts.Length == 0)
+				return 0;
+			GameObject target = parts.Length > 1 ? GameObject.Find(parts[1]) : null;
+			switch (parts[0])
+			{
+				case "screen":
+					var screen = new StringBuilder("screen:\n");
+					foreach (GameObject root in Player.Roots())
+						if (root.activeInHierarchy && root.GetComponent<Canvas>() != null)
+							Print(root.transform, root.name, screen);
+					Console.Out.Write(screen.Append("end\n"));
+					Console.Out.Flush();
+					return 0;
+				case "click" when target != null:
+					var pointer = new PointerEventData(EventSystem.current);
+					ExecuteEvents.Execute(target, pointer, ExecuteEvents.pointerDownHandler);
+					ExecuteEvents.Execute(target, pointer, ExecuteEvents.pointerUpHandler);
+					ExecuteEvents.Execute(target, pointer, ExecuteEvents.pointerClickHandler);
+					return 0;
+				case "type" when target != null && target.GetComponent<InputField>() != null:
+					InputField input = target.GetComponent<InputField>();
+					input.text = parts.Length > 2 ? parts[2] : "";
+					input.onEndEdit.Invoke(input.text);
+					return 0;
+				case "wait" when parts.Length == 2:
+					return double.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture);
+				case "quit":
+					Application.Quit();
+					return 0;
+			}
+			Console.Out.WriteLine(target == null && parts.Length > 1 ? "no object " + parts[1] : "unknown command: " + command);
+			Console.Out.Flush();
+			return 0;
+		}
+
+		static void Print(Transform t, string path, StringBuilder screen)
+		{
+			Text text = t.GetComponent<Text>();
+			InputField input = t.GetComponent<InputField>();
+			Button button = t.GetComponent<Button>();
+			Toggle toggle = t.GetComponent<Toggle>();
+			if (text != null)
+				screen.Append(path).Append(": ").Append(text.text).Append('\n');
+			if (input != null)
+				screen.Append(path).Append(": [input] ").Append(input.text).Append('\n');
+			if (button != null)
+				screen.Append(path).Append(button.interactable ? ": [button]\n" : ": [button disabled]\n");
+			if (toggle != null)
+				screen.Append(path).Append(toggle.isOn ? ": [toggle on]\n" : ": [toggle off]\n");
+			for (int i = 0; i < t.childCount; i++)
+			{
+				Transform child = t.GetChild(i);
+				if (child.gameObject.activeSelf)
+					Print(child, path + "/" + child.name, screen);
+			}
+		}
+	}
+}

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+namespace AppLogic.Tests
+{
+    /// <summary>
+    /// One built program (BoxServer or AppHost) run as a process, as its users run it: lines go to its stdin, and
+    /// every line it writes (stdout and stderr) is kept to be waited for.
+    /// </summary>
+    public sealed class AppRun : IDisposable
+    {
+        public const int AppPort = 17301;
+
+        private readonly Process m_Process;
+        private readonly List<string> m_Lines = new List<string>();
+        private readonly List<string> m_Out = new List<string>();
+        private readonly string m_DataDir;
+
+        private AppRun(string project, string dll, string args, string dataDir)
+        {
+            // Built outputs sit side by side: <root>/tests/AppLogic.Tests/bin/<Configuration>/net10.0/ and
+            // <root>/<project>/bin/<Configuration>/net10.0/.
+            var bin = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/', '\\'));
+            string root = Path.GetFullPath(Path.Combine(bin.FullName, "../../../../.."));
+            string dir = Path.Combine(root, project, "bin", bin.Parent.Name, bin.Name);
+            var start = new ProcessStartInfo("dotnet")
+            {
+                WorkingDirectory = dir,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+            };
+            start.ArgumentList.Add(Path.Combine(dir, dll));
+            if (args != null)
+                start.ArgumentList.Add(args);
+            m_DataDir = dataDir;
+            m_Process = Process.Start(start);
+            m_Process.OutputDataReceived += (sender, e) => OnLine(e.Data, m_Out);
+            m_Process.ErrorDataReceived += (sender, e) => OnLine(e.Data, null);
+            m_Process.BeginOutputReadLine();
+            m_Process.BeginErrorReadLine();
+        }
+
+        /// <summary>Starts stubs/BoxServer on its default ports and waits until the app port takes connections.</summary>
+        public static AppRun Server()
+        {
+            var server = new AppRun("stubs/BoxServer", "BoxServer.dll", null, null);
+            server.Until(() =>
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", AppPort))
+                        return true;
+                }
+                catch (SocketException)
+                {
+                    return false;
+                }
+            }, "BoxServer listening on " + AppPort);
+            return server;
+        }
+
+        /// <summary>Starts AppHost with a new, empty data folder, deleted again on Dispose.</summary>
+        public static AppRun App()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "apptest-" + Guid.NewGuid().ToString("N"));
+            return new AppRun("AppHost", "AppHost.dll", data, data);
+        }
+
+        public string[] Lines
+        {
+            get { lock (m_Lines) return m_Lines.ToArray(); }
+        }
+
+        public void Send(string line)
+        {
+            m_Process.StandardInput.WriteLine(line);
+            m_Process.StandardInput.Flush();
+        }
+
+        /// <summary>Waits for a line the program writes (the server's console, the app's log) that matches PATTERN.</summary>
+        public Match WaitFor(string pattern, int seconds = 30)
+        {
+            Match found = null;
+            Until(() => (found = Lines.Select(l => Regex.Match(l, pattern)).FirstOrDefault(m => m.Success)) != null, pattern, seconds);
+            return found;
+        }
+
+        /// <summary>Sends `screen` until a screen shows a line containing TEXT; returns that screen's lines.</summary>
+        public string[] Screen(string text, int seconds = 30)
+        {
+            string[] screen = null;
+            Until(() =>
+            {
+                int from;
+                lock (m_Lines) from = m_Out.Count;
+                Send("screen");
+                for (int i = 0; i < 50; i++)
+                {
+                    string[] lines;
+                    lock (m_Lines) lines = m_Out.Skip(from).ToArray();
+                    int begin = Array.IndexOf(lines, "screen:");
+                    int end = begin < 0 ? -1 : Array.IndexOf(lines, "end", begin);
+                    if (end > begin)
+                    {
+                        screen = lines.Skip(begin + 1).Take(end - begin - 1).ToArray();
+                        return screen.Any(l => l.Contains(text));
+                    }
+                    Thread.Sleep(20);
+                }
+                return false;
+            }, "a screen showing " + text, seconds);
+            return screen;
+        }
+
+        private void Until(Func<bool> done, string what, int seconds = 30)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (m_Process.HasExited || clock.Elapsed.TotalSeconds > seconds)
+                    Assert.Fail("no " + what + (m_Process.HasExited ? " (the process ended)" : "") + "; its last lines:\n"
+                        + string.Join("\n", Lines.Skip(Math.Max(0, Lines.Length - 40))));
+                Thread.Sleep(200);
+            }
+        }
+
+        private void OnLine(string line, List<string> stdout)
+        {
+            if (line == null)
+                return;
+            lock (m_Lines)
+            {
+                m_Lines.Add(line);
+                if (stdout != null)
+                    stdout.Add(line);
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!m_Process.HasExited)
+                m_Process.Kill(true);
+            m_Process.WaitForExit();
+            if (m_DataDir != null && Directory.Exists(m_DataDir))
+                Directory.Delete(m_DataDir, true);
+        }
+    }
+}
