@@ -465,7 +465,7 @@ public sealed partial class AOTDataConfig : TypeModel
         uint usAttributeType = obj.usAttributeType;
         if (usAttributeType != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(usAttributeType, dest);
         }
         // This is a signed value written as a plain varint, not a zigzag one. A negative number is
@@ -473,7 +473,7 @@ public sealed partial class AOTDataConfig : TypeModel
         int nAttributeData = obj.nAttributeData;
         if (nAttributeData != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(nAttributeData, dest);
         }
         // Unknown fields captured on read are written after the known ones. Their position on the
@@ -546,13 +546,13 @@ public sealed partial class AOTDataConfig : TypeModel
         uint dwType = obj.dwType;
         if (dwType != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(dwType, dest);
         }
         uint dwData = obj.dwData;
         if (dwData != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(dwData, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -704,26 +704,26 @@ public sealed partial class AOTDataConfig : TypeModel
         uint idUser = obj.idUser;
         if (idUser != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idUser, dest);
         }
         uint nVipLevel = obj.nVipLevel;
         if (nVipLevel != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(nVipLevel, dest);
         }
         // A zero time is not sent. The receiver cannot tell an unset time from an explicit zero.
         uint dwBeginTime = obj.dwBeginTime;
         if (dwBeginTime != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(dwBeginTime, dest);
         }
         uint dwEndTime = obj.dwEndTime;
         if (dwEndTime != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(dwEndTime, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -816,31 +816,31 @@ public sealed partial class AOTDataConfig : TypeModel
         uint idTarget = obj.idTarget;
         if (idTarget != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idTarget, dest);
         }
         uint dwData = obj.dwData;
         if (dwData != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(dwData, dest);
         }
         uint idFealty = obj.idFealty;
         if (idFealty != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idFealty, dest);
         }
         uint idUser = obj.idUser;
         if (idUser != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idUser, dest);
         }
         uint ucIndex = obj.ucIndex;
         if (ucIndex != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(ucIndex, dest);
         }
         // Each byte array becomes its own length-delimited field 6, in list order. A null list and
@@ -863,7 +863,7 @@ public sealed partial class AOTDataConfig : TypeModel
         uint usAction = obj.usAction;
         if (usAction != 0)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(usAction, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);

@@ -98,35 +98,35 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         // an existing object keeps that object's earlier value.
         if(tmp != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
 
         tmp = obj.unTxtStyle;
         if(tmp != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
 
         tmp = obj.dwTime;
         if(tmp != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
 
         tmp = obj.idEffectItem;
         if(tmp != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
 
         tmp = obj.dwLookFace;
         if(tmp != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
 
@@ -144,7 +144,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         tmp = obj.dwWordsColor;
         if(tmp != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
 
@@ -273,14 +273,14 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         var tmp = obj.idUser;
         if(tmp != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
 
         tmp = obj.dwAttributeNum;
         if(tmp != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
 

@@ -197,7 +197,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         	ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.Audio), instance.GetType());
         }
         int clipID = instance.clipID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         // clipID is a signed varint, so an id of 5 takes one byte but any negative id takes ten.
         ProtoBuf.ProtoWriter.WriteInt32(clipID, dest);
         string str1 = instance.name;
@@ -221,10 +221,10 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, dest);
         ProtoBuf.ProtoWriter.WriteSingle(delay, dest);
         uint isLoop = instance.isLoop;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(isLoop, dest);
         uint curMaxPlayCount = instance.curMaxPlayCount;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(curMaxPlayCount, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -423,7 +423,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         // to 64 bits: -1 costs eleven bytes, one for the header and ten for the varint.
         if (nValue != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(nValue, dest);
         }
         string strValue = instance.strValue;
@@ -581,7 +581,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         	ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(DataConfig.GameMainCharacterPositionConfig), instance.GetType());
         }
         uint professionKey = instance.ProfessionKey;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(professionKey, dest);
         float xPos = instance.xPos;
         // The cast to double keeps the test exact. 0.0f and -0.0f both equal 0.0, so a negative
@@ -740,7 +740,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         uint id = instance.id;
         // A default Item still costs two bytes per numeric field, a one-byte header plus a
         // one-byte zero. Twelve such fields give 24 bytes before any strings.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(id, dest);
         string name = instance.name;
         if (name != null)
@@ -755,40 +755,40 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(desc, dest);
         }
         uint monopoly = instance.monopoly;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(monopoly, dest);
         uint requiredProf = instance.requiredProf;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(requiredProf, dest);
         uint requiredLevel = instance.requiredLevel;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(requiredLevel, dest);
         uint requiredSex = instance.requiredSex;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(requiredSex, dest);
         uint canUse = instance.canUse;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(canUse, dest);
         uint canSell = instance.canSell;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(canSell, dest);
         uint canThrow = instance.canThrow;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(canThrow, dest);
         uint price = instance.price;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
         // A price of 300 needs a two-byte varint, so this entry takes three bytes in total.
         ProtoBuf.ProtoWriter.WriteUInt32(price, dest);
         uint priceE = instance.priceE;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(priceE, dest);
         uint priceBind = instance.priceBind;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(priceBind, dest);
         uint maxStackSize = instance.maxStackSize;
         // Field 14 with wire type Varint gives tag 14<<3|0 = 112, which still fits in one byte. A
         // field numbered 16 or above would need a two-byte header.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(maxStackSize, dest);
         // As with the other records, unknown fields read earlier follow all known ones.
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

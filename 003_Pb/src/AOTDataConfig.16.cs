@@ -162,7 +162,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
             ThrowUnexpectedSubtype(typeof(global::DataConfig.TaskImformation), obj.GetType());
         }
         uint num = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(num, writer);
         string text = obj.title;
         if (text != null)
@@ -171,10 +171,10 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
             ProtoWriter.WriteString(text, writer);
         }
         uint num2 = obj.award;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(num2, writer);
         uint num3 = obj.parameter;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(num3, writer);
         string text2 = obj.describe;
         if (text2 != null)
@@ -277,7 +277,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
             ThrowUnexpectedSubtype(typeof(global::DataConfig.TaskImformation_Share), obj.GetType());
         }
         uint num = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(num, writer);
         string text = obj.title;
         if (text != null)
@@ -286,10 +286,10 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
             ProtoWriter.WriteString(text, writer);
         }
         uint num2 = obj.award;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(num2, writer);
         uint num3 = obj.parameter;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(num3, writer);
         string text2 = obj.describe;
         if (text2 != null)
@@ -524,28 +524,28 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         long num = obj.unSubjectId;
         // This is a plain Int64 varint, not zigzag. Ids from 0 to 127 take one byte, but any
         // negative id takes ten.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(num, writer);
         uint num2 = obj.unRepositoryId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(num2, writer);
         global::NetMsg.AandQSubjectInfo.SubType unType = obj.unType;
         // SubType is mapped to fixed wire numbers 0 to 3 rather than cast. Renumbering the enum
         // members therefore leaves the bytes unchanged, and any value outside the four members
         // throws.
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         switch (unType)
         {
-            case global::NetMsg.AandQSubjectInfo.SubType.SINGLE:
+            case global::NetMsg.AandQSubjectInfo.SubType.SubType_Default:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::NetMsg.AandQSubjectInfo.SubType.REALFILLBLANK:
+            case global::NetMsg.AandQSubjectInfo.SubType.SubType_Single:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::NetMsg.AandQSubjectInfo.SubType.REALONEANSWER:
+            case global::NetMsg.AandQSubjectInfo.SubType.SubType_Mult:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::NetMsg.AandQSubjectInfo.SubType.REALMULTIANSWER:
+            case global::NetMsg.AandQSubjectInfo.SubType.SubType_Judge:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
@@ -599,7 +599,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         uint nIntegral = obj.nIntegral;
         if (nIntegral != 0u)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(nIntegral, writer);
         }
         string strUserAnswer = obj.strUserAnswer;
@@ -658,16 +658,16 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
                     switch (num2)
                     {
                         case 0:
-                            subType = global::NetMsg.AandQSubjectInfo.SubType.SINGLE;
+                            subType = global::NetMsg.AandQSubjectInfo.SubType.SubType_Default;
                             break;
                         case 1:
-                            subType = global::NetMsg.AandQSubjectInfo.SubType.REALFILLBLANK;
+                            subType = global::NetMsg.AandQSubjectInfo.SubType.SubType_Single;
                             break;
                         case 2:
-                            subType = global::NetMsg.AandQSubjectInfo.SubType.REALONEANSWER;
+                            subType = global::NetMsg.AandQSubjectInfo.SubType.SubType_Mult;
                             break;
                         case 3:
-                            subType = global::NetMsg.AandQSubjectInfo.SubType.REALMULTIANSWER;
+                            subType = global::NetMsg.AandQSubjectInfo.SubType.SubType_Judge;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::NetMsg.AandQSubjectInfo.SubType), num2);
@@ -803,19 +803,19 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(global::NetMsg.AandQSubjectInfo.SubType obj, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
-            case global::NetMsg.AandQSubjectInfo.SubType.SINGLE:
+            case global::NetMsg.AandQSubjectInfo.SubType.SubType_Default:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::NetMsg.AandQSubjectInfo.SubType.REALFILLBLANK:
+            case global::NetMsg.AandQSubjectInfo.SubType.SubType_Single:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::NetMsg.AandQSubjectInfo.SubType.REALONEANSWER:
+            case global::NetMsg.AandQSubjectInfo.SubType.SubType_Mult:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::NetMsg.AandQSubjectInfo.SubType.REALMULTIANSWER:
+            case global::NetMsg.AandQSubjectInfo.SubType.SubType_Judge:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
@@ -836,16 +836,16 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         switch (num)
         {
             case 0:
-                subType = global::NetMsg.AandQSubjectInfo.SubType.SINGLE;
+                subType = global::NetMsg.AandQSubjectInfo.SubType.SubType_Default;
                 break;
             case 1:
-                subType = global::NetMsg.AandQSubjectInfo.SubType.REALFILLBLANK;
+                subType = global::NetMsg.AandQSubjectInfo.SubType.SubType_Single;
                 break;
             case 2:
-                subType = global::NetMsg.AandQSubjectInfo.SubType.REALONEANSWER;
+                subType = global::NetMsg.AandQSubjectInfo.SubType.SubType_Mult;
                 break;
             case 3:
-                subType = global::NetMsg.AandQSubjectInfo.SubType.REALMULTIANSWER;
+                subType = global::NetMsg.AandQSubjectInfo.SubType.SubType_Judge;
                 break;
             default:
                 reader.ThrowEnumException(typeof(global::NetMsg.AandQSubjectInfo.SubType), num);
@@ -865,7 +865,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
             ThrowUnexpectedSubtype(typeof(global::NetMsg.ErrorMsg), obj.GetType());
         }
         int num = obj.errcode;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         string desc = obj.desc;
         if (desc != null && desc != "")

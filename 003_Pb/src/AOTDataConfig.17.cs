@@ -14,10 +14,10 @@ public sealed partial class AOTDataConfig : TypeModel {
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
   switch(obj)
   {
-   case NetMsg.ErrorMsg.ErrCode.FATAL_ERROR:
+   case NetMsg.ErrorMsg.ErrCode.OK:
     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
     return;
-   case NetMsg.ErrorMsg.ErrCode.NORMAL_ERROR:
+   case NetMsg.ErrorMsg.ErrCode.FAIL:
     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
     return;
    default:
@@ -38,10 +38,10 @@ public sealed partial class AOTDataConfig : TypeModel {
   switch(token)
   {
    case 0:
-    actualValue = NetMsg.ErrorMsg.ErrCode.FATAL_ERROR;
+    actualValue = NetMsg.ErrorMsg.ErrCode.OK;
     return actualValue;
    case 1:
-    actualValue = NetMsg.ErrorMsg.ErrCode.NORMAL_ERROR;
+    actualValue = NetMsg.ErrorMsg.ErrCode.FAIL;
     return actualValue;
   }
   source.ThrowEnumException(typeof(NetMsg.ErrorMsg.ErrCode), token);

@@ -11,15 +11,15 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
     private static void Write(NetMsg.MsgDialogBox.DialogType value, ProtoBuf.ProtoWriter dest)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        if (value.Equals(NetMsg.MsgDialogBox.DialogType.NORMAL))
+        if (value.Equals(NetMsg.MsgDialogBox.DialogType.CONFIRM))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
         }
-        else if (value.Equals(NetMsg.MsgDialogBox.DialogType.ERROR))
+        else if (value.Equals(NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
         }
-        else if (value.Equals(NetMsg.MsgDialogBox.DialogType.WARN))
+        else if (value.Equals(NetMsg.MsgDialogBox.DialogType.YES_NO))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
         }
@@ -40,15 +40,15 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
         int num = source.ReadInt32();
         if (num.Equals((int)1))
         {
-            result = NetMsg.MsgDialogBox.DialogType.NORMAL;
+            result = NetMsg.MsgDialogBox.DialogType.CONFIRM;
         }
         else if (num.Equals((int)2))
         {
-            result = NetMsg.MsgDialogBox.DialogType.ERROR;
+            result = NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL;
         }
         else if (num.Equals((int)3))
         {
-            result = NetMsg.MsgDialogBox.DialogType.WARN;
+            result = NetMsg.MsgDialogBox.DialogType.YES_NO;
         }
         else
         {
@@ -64,7 +64,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
     private static void Write(NetMsg.MsgDialogBox.OptType value, ProtoBuf.ProtoWriter dest)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        if (value.Equals(NetMsg.MsgDialogBox.OptType.OK))
+        if (value.Equals(NetMsg.MsgDialogBox.OptType.NONE))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
         }
@@ -84,7 +84,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
         int num = source.ReadInt32();
         if (num.Equals((int)1))
         {
-            result = NetMsg.MsgDialogBox.OptType.OK;
+            result = NetMsg.MsgDialogBox.OptType.NONE;
         }
         else
         {
@@ -542,15 +542,15 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
     private static void Write(NetMsg.MsgGetTaskAwardS2C.ErrCode value, ProtoBuf.ProtoWriter dest)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.NO_ERR))
+        if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.NOT_FINISHED))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
         }
-        else if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.TASK_TERMED))
+        else if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.NOT_FOUND))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
         }
-        else if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.TASK_NOT_FINISH))
+        else if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.GOT))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
         }
@@ -569,15 +569,15 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
         int num = source.ReadInt32();
         if (num.Equals((int)11))
         {
-            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.NO_ERR;
+            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.NOT_FINISHED;
         }
         else if (num.Equals((int)12))
         {
-            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.TASK_TERMED;
+            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.NOT_FOUND;
         }
         else if (num.Equals((int)13))
         {
-            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.TASK_NOT_FINISH;
+            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.GOT;
         }
         else
         {

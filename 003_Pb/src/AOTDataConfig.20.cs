@@ -89,19 +89,19 @@ public sealed partial class AOTDataConfig : TypeModel
 		// and to both Read switches, or it throws.
 		switch (returnCode)
 		{
-		case NetMsg.MsgLockGameS2C.ReturnCode.Code_success:
+		case NetMsg.MsgLockGameS2C.ReturnCode.LockOk:
 			ProtoBuf.ProtoWriter.WriteInt32(0, destination);
 			break;
 		default:
-			if (returnCode != NetMsg.MsgLockGameS2C.ReturnCode.Code_error)
+			if (returnCode != NetMsg.MsgLockGameS2C.ReturnCode.unverify)
 			{
-				if (returnCode != NetMsg.MsgLockGameS2C.ReturnCode.Code_account_not_found)
+				if (returnCode != NetMsg.MsgLockGameS2C.ReturnCode.frequently)
 				{
-					if (returnCode != NetMsg.MsgLockGameS2C.ReturnCode.Code_password_incorrect)
+					if (returnCode != NetMsg.MsgLockGameS2C.ReturnCode.LockFail)
 					{
-						if (returnCode != NetMsg.MsgLockGameS2C.ReturnCode.Code_key_locked)
+						if (returnCode != NetMsg.MsgLockGameS2C.ReturnCode.NoExist)
 						{
-							if (returnCode != NetMsg.MsgLockGameS2C.ReturnCode.Code_key_unlock)
+							if (returnCode != NetMsg.MsgLockGameS2C.ReturnCode.LockedAlready)
 							{
 								ProtoBuf.ProtoWriter.ThrowEnumException(destination, rtCode);
 								break;
@@ -183,7 +183,7 @@ public sealed partial class AOTDataConfig : TypeModel
 				switch (num2)
 				{
 				case 0:
-					rtCode = NetMsg.MsgLockGameS2C.ReturnCode.Code_success;
+					rtCode = NetMsg.MsgLockGameS2C.ReturnCode.LockOk;
 					break;
 				default:
 					if (num2 != 1)
@@ -200,27 +200,27 @@ public sealed partial class AOTDataConfig : TypeModel
 									}
 									else
 									{
-										rtCode = NetMsg.MsgLockGameS2C.ReturnCode.Code_key_unlock;
+										rtCode = NetMsg.MsgLockGameS2C.ReturnCode.LockedAlready;
 									}
 								}
 								else
 								{
-									rtCode = NetMsg.MsgLockGameS2C.ReturnCode.Code_key_locked;
+									rtCode = NetMsg.MsgLockGameS2C.ReturnCode.NoExist;
 								}
 							}
 							else
 							{
-								rtCode = NetMsg.MsgLockGameS2C.ReturnCode.Code_password_incorrect;
+								rtCode = NetMsg.MsgLockGameS2C.ReturnCode.LockFail;
 							}
 						}
 						else
 						{
-							rtCode = NetMsg.MsgLockGameS2C.ReturnCode.Code_account_not_found;
+							rtCode = NetMsg.MsgLockGameS2C.ReturnCode.frequently;
 						}
 					}
 					else
 					{
-						rtCode = NetMsg.MsgLockGameS2C.ReturnCode.Code_error;
+						rtCode = NetMsg.MsgLockGameS2C.ReturnCode.unverify;
 					}
 					break;
 				}
@@ -292,19 +292,19 @@ public sealed partial class AOTDataConfig : TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, destination);
 		switch (valueFrom)
 		{
-		case NetMsg.MsgLockGameS2C.ReturnCode.Code_success:
+		case NetMsg.MsgLockGameS2C.ReturnCode.LockOk:
 			ProtoBuf.ProtoWriter.WriteInt32(0, destination);
 			break;
 		default:
-			if (valueFrom != NetMsg.MsgLockGameS2C.ReturnCode.Code_error)
+			if (valueFrom != NetMsg.MsgLockGameS2C.ReturnCode.unverify)
 			{
-				if (valueFrom != NetMsg.MsgLockGameS2C.ReturnCode.Code_account_not_found)
+				if (valueFrom != NetMsg.MsgLockGameS2C.ReturnCode.frequently)
 				{
-					if (valueFrom != NetMsg.MsgLockGameS2C.ReturnCode.Code_password_incorrect)
+					if (valueFrom != NetMsg.MsgLockGameS2C.ReturnCode.LockFail)
 					{
-						if (valueFrom != NetMsg.MsgLockGameS2C.ReturnCode.Code_key_locked)
+						if (valueFrom != NetMsg.MsgLockGameS2C.ReturnCode.NoExist)
 						{
-							if (valueFrom != NetMsg.MsgLockGameS2C.ReturnCode.Code_key_unlock)
+							if (valueFrom != NetMsg.MsgLockGameS2C.ReturnCode.LockedAlready)
 							{
 								ProtoBuf.ProtoWriter.ThrowEnumException(destination, valueFrom);
 								break;
@@ -337,22 +337,22 @@ public sealed partial class AOTDataConfig : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = NetMsg.MsgLockGameS2C.ReturnCode.Code_success;
+			result = NetMsg.MsgLockGameS2C.ReturnCode.LockOk;
 			break;
 		case 1:
-			result = NetMsg.MsgLockGameS2C.ReturnCode.Code_error;
+			result = NetMsg.MsgLockGameS2C.ReturnCode.unverify;
 			break;
 		case 2:
-			result = NetMsg.MsgLockGameS2C.ReturnCode.Code_account_not_found;
+			result = NetMsg.MsgLockGameS2C.ReturnCode.frequently;
 			break;
 		case 3:
-			result = NetMsg.MsgLockGameS2C.ReturnCode.Code_password_incorrect;
+			result = NetMsg.MsgLockGameS2C.ReturnCode.LockFail;
 			break;
 		case 4:
-			result = NetMsg.MsgLockGameS2C.ReturnCode.Code_key_locked;
+			result = NetMsg.MsgLockGameS2C.ReturnCode.NoExist;
 			break;
 		case 5:
-			result = NetMsg.MsgLockGameS2C.ReturnCode.Code_key_unlock;
+			result = NetMsg.MsgLockGameS2C.ReturnCode.LockedAlready;
 			break;
 		default:
 			source.ThrowEnumException(typeof(NetMsg.MsgLockGameS2C.ReturnCode), num);
@@ -375,13 +375,13 @@ public sealed partial class AOTDataConfig : TypeModel
 		NetMsg.MsgLoginChestS2C.ErrCode errCode = returnValue;
 		switch (errCode)
 		{
-		case NetMsg.MsgLoginChestS2C.ErrCode.Success:
+		case NetMsg.MsgLoginChestS2C.ErrCode.CHEST_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(0, destination);
 			break;
 		default:
 			// Failed is sent as 1. Any value other than Success or Failed throws instead of being
 			// written.
-			if (errCode != NetMsg.MsgLoginChestS2C.ErrCode.Failed)
+			if (errCode != NetMsg.MsgLoginChestS2C.ErrCode.CHEST_SUCCEED)
 			{
 				ProtoBuf.ProtoWriter.ThrowEnumException(destination, returnValue);
 				break;
@@ -431,7 +431,7 @@ public sealed partial class AOTDataConfig : TypeModel
 					switch (num2)
 					{
 					case 0:
-						returnValue = NetMsg.MsgLoginChestS2C.ErrCode.Success;
+						returnValue = NetMsg.MsgLoginChestS2C.ErrCode.CHEST_ERROR;
 						break;
 					default:
 						if (num2 != 1)
@@ -440,7 +440,7 @@ public sealed partial class AOTDataConfig : TypeModel
 						}
 						else
 						{
-							returnValue = NetMsg.MsgLoginChestS2C.ErrCode.Failed;
+							returnValue = NetMsg.MsgLoginChestS2C.ErrCode.CHEST_SUCCEED;
 						}
 						break;
 					}
@@ -502,11 +502,11 @@ public sealed partial class AOTDataConfig : TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, destination);
 		switch (valueFrom)
 		{
-		case NetMsg.MsgLoginChestS2C.ErrCode.Success:
+		case NetMsg.MsgLoginChestS2C.ErrCode.CHEST_ERROR:
 			ProtoBuf.ProtoWriter.WriteInt32(0, destination);
 			break;
 		default:
-			if (valueFrom != NetMsg.MsgLoginChestS2C.ErrCode.Failed)
+			if (valueFrom != NetMsg.MsgLoginChestS2C.ErrCode.CHEST_SUCCEED)
 			{
 				ProtoBuf.ProtoWriter.ThrowEnumException(destination, valueFrom);
 				break;
@@ -527,10 +527,10 @@ public sealed partial class AOTDataConfig : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = NetMsg.MsgLoginChestS2C.ErrCode.Success;
+			result = NetMsg.MsgLoginChestS2C.ErrCode.CHEST_ERROR;
 			break;
 		case 1:
-			result = NetMsg.MsgLoginChestS2C.ErrCode.Failed;
+			result = NetMsg.MsgLoginChestS2C.ErrCode.CHEST_SUCCEED;
 			break;
 		default:
 			source.ThrowEnumException(typeof(NetMsg.MsgLoginChestS2C.ErrCode), num);

@@ -17,10 +17,10 @@ public sealed partial class AOTDataConfig : TypeModel
         {
             // Wire values start at 11, not 0: ERR_NO_TASK_ID goes out as 11 and ERR_NOT_FIND_VALUE
             // as 12. Any other value, such as an integer cast to the enum, throws.
-            case global::NetMsg.MsgPassportExamS2C.ErrCode.ERR_NO_TASK_ID:
+            case global::NetMsg.MsgPassportExamS2C.ErrCode.NOT_BIND:
                 ProtoWriter.WriteInt32(11, writer);
                 break;
-            case global::NetMsg.MsgPassportExamS2C.ErrCode.ERR_NOT_FIND_VALUE:
+            case global::NetMsg.MsgPassportExamS2C.ErrCode.INVALID:
                 ProtoWriter.WriteInt32(12, writer);
                 break;
             default:
@@ -41,10 +41,10 @@ public sealed partial class AOTDataConfig : TypeModel
         switch (raw)
         {
             case 11:
-                result = global::NetMsg.MsgPassportExamS2C.ErrCode.ERR_NO_TASK_ID;
+                result = global::NetMsg.MsgPassportExamS2C.ErrCode.NOT_BIND;
                 break;
             case 12:
-                result = global::NetMsg.MsgPassportExamS2C.ErrCode.ERR_NOT_FIND_VALUE;
+                result = global::NetMsg.MsgPassportExamS2C.ErrCode.INVALID;
                 break;
             default:
                 reader.ThrowEnumException(typeof(global::NetMsg.MsgPassportExamS2C.ErrCode), raw);
@@ -323,16 +323,16 @@ public sealed partial class AOTDataConfig : TypeModel
         {
             // Codes 11 to 14 follow the order of the cases. A number changed here must change in
             // the matching Read too, or peers decode a different code.
-            case global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.ERR_ACCOUNT_INVALIDATE:
+            case global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.NOT_FOUND:
                 ProtoWriter.WriteInt32(11, writer);
                 break;
-            case global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.ERR_CHECK_CODE:
+            case global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.FINISHED:
                 ProtoWriter.WriteInt32(12, writer);
                 break;
-            case global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.ERR_WRONG_CLIENT_VRESION:
+            case global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.EXPIRED:
                 ProtoWriter.WriteInt32(13, writer);
                 break;
-            case global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.ERR_INTERNAL:
+            case global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.NOT_SUBJECT:
                 ProtoWriter.WriteInt32(14, writer);
                 break;
             default:
@@ -349,16 +349,16 @@ public sealed partial class AOTDataConfig : TypeModel
         switch (raw)
         {
             case 11:
-                result = global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.ERR_ACCOUNT_INVALIDATE;
+                result = global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.NOT_FOUND;
                 break;
             case 12:
-                result = global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.ERR_CHECK_CODE;
+                result = global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.FINISHED;
                 break;
             case 13:
-                result = global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.ERR_WRONG_CLIENT_VRESION;
+                result = global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.EXPIRED;
                 break;
             case 14:
-                result = global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.ERR_INTERNAL;
+                result = global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode.NOT_SUBJECT;
                 break;
             default:
                 reader.ThrowEnumException(typeof(global::NetMsg.MsgQueryAandQSubjectS2C.ErrCode), raw);
@@ -451,28 +451,28 @@ public sealed partial class AOTDataConfig : TypeModel
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         switch (rtCode)
         {
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.OK:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_OK:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PWD_INVALID:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_NO_BIND:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_STATUS_INVALID:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_INVALID:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PASSPORT_NOT_EXIST:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_MAX_TIME:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_IP_INVALID:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_NULL_TOKEN:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PWD_EMPTY:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_TIME_OUT:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_OTHER:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_ERROR:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_NO_SQL_SERVER:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_USER_CANCEL:
                 ProtoWriter.WriteInt32(7, writer);
                 break;
             default:
@@ -539,28 +539,28 @@ public sealed partial class AOTDataConfig : TypeModel
                                 reader.ThrowEnumException(typeof(global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode), raw);
                                 break;
                             case 0:
-                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.OK;
+                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_OK;
                                 break;
                             case 1:
-                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PWD_INVALID;
+                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_NO_BIND;
                                 break;
                             case 2:
-                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_STATUS_INVALID;
+                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_INVALID;
                                 break;
                             case 3:
-                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PASSPORT_NOT_EXIST;
+                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_MAX_TIME;
                                 break;
                             case 4:
-                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_IP_INVALID;
+                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_NULL_TOKEN;
                                 break;
                             case 5:
-                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PWD_EMPTY;
+                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_TIME_OUT;
                                 break;
                             case 6:
-                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_OTHER;
+                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_ERROR;
                                 break;
                             case 7:
-                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_NO_SQL_SERVER;
+                                returnCode = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_USER_CANCEL;
                                 break;
                         }
                         value.rtCode = returnCode;
@@ -612,28 +612,28 @@ public sealed partial class AOTDataConfig : TypeModel
         {
             // Return codes map one to one onto 0 to 7. The same table is repeated inline in the
             // reply's Write, and the two must stay equal.
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.OK:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_OK:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PWD_INVALID:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_NO_BIND:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_STATUS_INVALID:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_INVALID:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PASSPORT_NOT_EXIST:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_MAX_TIME:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_IP_INVALID:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_NULL_TOKEN:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PWD_EMPTY:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_TIME_OUT:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_OTHER:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_ERROR:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
-            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_NO_SQL_SERVER:
+            case global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_USER_CANCEL:
                 ProtoWriter.WriteInt32(7, writer);
                 break;
             default:
@@ -650,28 +650,28 @@ public sealed partial class AOTDataConfig : TypeModel
         {
             // 0 to 7 are accepted. 8 or a negative number throws.
             case 0:
-                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.OK;
+                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_OK;
                 break;
             case 1:
-                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PWD_INVALID;
+                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_NO_BIND;
                 break;
             case 2:
-                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_STATUS_INVALID;
+                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_INVALID;
                 break;
             case 3:
-                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PASSPORT_NOT_EXIST;
+                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_MAX_TIME;
                 break;
             case 4:
-                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_IP_INVALID;
+                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_NULL_TOKEN;
                 break;
             case 5:
-                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_PWD_EMPTY;
+                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_TIME_OUT;
                 break;
             case 6:
-                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_OTHER;
+                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_ERROR;
                 break;
             case 7:
-                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.ERR_NO_SQL_SERVER;
+                result = global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode.RT_USER_CANCEL;
                 break;
             default:
                 reader.ThrowEnumException(typeof(global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode), raw);
@@ -727,10 +727,10 @@ public sealed partial class AOTDataConfig : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (returnValue)
         {
-            case global::NetMsg.MsgQueryChestS2C.ErrCode.OK:
+            case global::NetMsg.MsgQueryChestS2C.ErrCode.CHEST_ERROR:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::NetMsg.MsgQueryChestS2C.ErrCode.ERR_INTERNAL:
+            case global::NetMsg.MsgQueryChestS2C.ErrCode.CHEST_SUCCEED:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
             default:
@@ -795,10 +795,10 @@ public sealed partial class AOTDataConfig : TypeModel
                                 reader.ThrowEnumException(typeof(global::NetMsg.MsgQueryChestS2C.ErrCode), raw);
                                 break;
                             case 0:
-                                returnValue = global::NetMsg.MsgQueryChestS2C.ErrCode.OK;
+                                returnValue = global::NetMsg.MsgQueryChestS2C.ErrCode.CHEST_ERROR;
                                 break;
                             case 1:
-                                returnValue = global::NetMsg.MsgQueryChestS2C.ErrCode.ERR_INTERNAL;
+                                returnValue = global::NetMsg.MsgQueryChestS2C.ErrCode.CHEST_SUCCEED;
                                 break;
                         }
                         value.returnValue = returnValue;

@@ -14,10 +14,10 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     switch (obj)
     {
-      case NetMsg.MsgQueryChestS2C.ErrCode.ErrCode_Ok:
+      case NetMsg.MsgQueryChestS2C.ErrCode.CHEST_ERROR:
         ProtoWriter.WriteInt32(0, dest);
         break;
-      case NetMsg.MsgQueryChestS2C.ErrCode.ErrCode_StatusError:
+      case NetMsg.MsgQueryChestS2C.ErrCode.CHEST_SUCCEED:
         ProtoWriter.WriteInt32(1, dest);
         break;
       default:
@@ -39,10 +39,10 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
       // Only 0 and 1 are accepted. Any other number throws instead of being kept as an unnamed
       // enum value.
       case 0:
-        errCode = NetMsg.MsgQueryChestS2C.ErrCode.ErrCode_Ok;
+        errCode = NetMsg.MsgQueryChestS2C.ErrCode.CHEST_ERROR;
         break;
       case 1:
-        errCode = NetMsg.MsgQueryChestS2C.ErrCode.ErrCode_StatusError;
+        errCode = NetMsg.MsgQueryChestS2C.ErrCode.CHEST_SUCCEED;
         break;
       default:
         source.ThrowEnumException(typeof (NetMsg.MsgQueryChestS2C.ErrCode), value);
@@ -246,18 +246,18 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     switch (obj)
     {
-      case NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.ErrCode_Ok:
+      case NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.NOT_FOUND:
         // Wire values for this enum start at 11, not 0. Ok goes out as 11 and NotExistedRole as
         // 14, so both sides must use this same table.
         ProtoWriter.WriteInt32(11, dest);
         break;
-      case NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.ErrCode_SystemError:
+      case NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.FINISHED:
         ProtoWriter.WriteInt32(12, dest);
         break;
-      case NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.ErrCode_NotLogin:
+      case NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.EXPIRED:
         ProtoWriter.WriteInt32(13, dest);
         break;
-      case NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.ErrCode_NotExistedRole:
+      case NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.NO_SHARE_TYPE:
         ProtoWriter.WriteInt32(14, dest);
         break;
       default:
@@ -277,16 +277,16 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
       // Only 11 to 14 are accepted. Any other number, including 0, throws rather than mapping to a
       // member.
       case 11:
-        errCode = NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.ErrCode_Ok;
+        errCode = NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.NOT_FOUND;
         break;
       case 12:
-        errCode = NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.ErrCode_SystemError;
+        errCode = NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.FINISHED;
         break;
       case 13:
-        errCode = NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.ErrCode_NotLogin;
+        errCode = NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.EXPIRED;
         break;
       case 14:
-        errCode = NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.ErrCode_NotExistedRole;
+        errCode = NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode.NO_SHARE_TYPE;
         break;
       default:
         source.ThrowEnumException(typeof (NetMsg.MsgQueryFinishedShareTaskInfoS2C.ErrCode), value);

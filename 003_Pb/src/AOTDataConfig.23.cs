@@ -19,21 +19,21 @@ public sealed partial class AOTDataConfig : TypeModel
             global::NetMsg.MsgQueryLockStatusS2C.LockStatus __typed__value = obj.status;
             // enLS_None is not written at all. On reading, a message without field 2 leaves status
             // at whatever the target object already held.
-            if(__typed__value != global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_None)
+            if(__typed__value != global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 switch((global::NetMsg.MsgQueryLockStatusS2C.LockStatus)__typed__value)
                 {
-                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_None:
+                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock:
                         ProtoWriter.WriteInt32((int)0, writer);
                         break; 
-                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Register:
+                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
                         ProtoWriter.WriteInt32((int)1, writer);
                         break; 
-                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Logon:
+                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
                         ProtoWriter.WriteInt32((int)2, writer);
                         break; 
-                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Mix:
+                    case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.PassportNoExist:
                         ProtoWriter.WriteInt32((int)3, writer);
                         break; 
                     // Any status outside the four named members throws instead of being sent as a
@@ -86,16 +86,16 @@ public sealed partial class AOTDataConfig : TypeModel
                         switch(__typed__raw)
                         {
                             case (int)0:
-                                __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_None;
+                                __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock;
                                 break;
                             case (int)1:
-                                __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Register;
+                                __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode;
                                 break;
                             case (int)2:
-                                __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Logon;
+                                __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode;
                                 break;
                             case (int)3:
-                                __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Mix;
+                                __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.PassportNoExist;
                                 break;
                             default:
                                 // An unknown number on the wire throws rather than being kept, so
@@ -135,16 +135,16 @@ public sealed partial class AOTDataConfig : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch((global::NetMsg.MsgQueryLockStatusS2C.LockStatus)obj)
             {
-                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_None:
+                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock:
                     ProtoWriter.WriteInt32((int)0, writer);
                     break; 
-                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Register:
+                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
                     ProtoWriter.WriteInt32((int)1, writer);
                     break; 
-                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Logon:
+                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
                     ProtoWriter.WriteInt32((int)2, writer);
                     break; 
-                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Mix:
+                case global::NetMsg.MsgQueryLockStatusS2C.LockStatus.PassportNoExist:
                     ProtoWriter.WriteInt32((int)3, writer);
                     break; 
                 default:
@@ -161,16 +161,16 @@ public sealed partial class AOTDataConfig : TypeModel
             switch(__typed__raw)
             {
                 case (int)0:
-                    __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_None;
+                    __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock;
                     break;
                 case (int)1:
-                    __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Register;
+                    __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode;
                     break;
                 case (int)2:
-                    __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Logon;
+                    __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode;
                     break;
                 case (int)3:
-                    __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.enLS_Mix;
+                    __typed__value = global::NetMsg.MsgQueryLockStatusS2C.LockStatus.PassportNoExist;
                     break;
                 default:
                     reader.ThrowEnumException(typeof(global::NetMsg.MsgQueryLockStatusS2C.LockStatus), __typed__raw);
@@ -195,13 +195,13 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             switch((global::NetMsg.RecordType)subType)
             {
-                case global::NetMsg.RecordType.Logon:
+                case global::NetMsg.RecordType.RecordType_recently:
                     ProtoWriter.WriteInt32((int)1, writer);
                     break; 
-                case global::NetMsg.RecordType.Paied:
+                case global::NetMsg.RecordType.RecordType_online:
                     ProtoWriter.WriteInt32((int)2, writer);
                     break; 
-                case global::NetMsg.RecordType.Message:
+                case global::NetMsg.RecordType.RecordType_unread:
                     ProtoWriter.WriteInt32((int)3, writer);
                     break; 
                 default:
@@ -238,13 +238,13 @@ public sealed partial class AOTDataConfig : TypeModel
                         switch(__typed__raw)
                         {
                             case (int)1:
-                                __typed__value = global::NetMsg.RecordType.Logon;
+                                __typed__value = global::NetMsg.RecordType.RecordType_recently;
                                 break;
                             case (int)2:
-                                __typed__value = global::NetMsg.RecordType.Paied;
+                                __typed__value = global::NetMsg.RecordType.RecordType_online;
                                 break;
                             case (int)3:
-                                __typed__value = global::NetMsg.RecordType.Message;
+                                __typed__value = global::NetMsg.RecordType.RecordType_unread;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::NetMsg.RecordType), __typed__raw);
@@ -287,13 +287,13 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             switch((global::NetMsg.RecordType)subType)
             {
-                case global::NetMsg.RecordType.Logon:
+                case global::NetMsg.RecordType.RecordType_recently:
                     ProtoWriter.WriteInt32((int)1, writer);
                     break; 
-                case global::NetMsg.RecordType.Paied:
+                case global::NetMsg.RecordType.RecordType_online:
                     ProtoWriter.WriteInt32((int)2, writer);
                     break; 
-                case global::NetMsg.RecordType.Message:
+                case global::NetMsg.RecordType.RecordType_unread:
                     ProtoWriter.WriteInt32((int)3, writer);
                     break; 
                 default:
@@ -342,13 +342,13 @@ public sealed partial class AOTDataConfig : TypeModel
                         switch(__typed__raw)
                         {
                             case (int)1:
-                                __typed__value = global::NetMsg.RecordType.Logon;
+                                __typed__value = global::NetMsg.RecordType.RecordType_recently;
                                 break;
                             case (int)2:
-                                __typed__value = global::NetMsg.RecordType.Paied;
+                                __typed__value = global::NetMsg.RecordType.RecordType_online;
                                 break;
                             case (int)3:
-                                __typed__value = global::NetMsg.RecordType.Message;
+                                __typed__value = global::NetMsg.RecordType.RecordType_unread;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::NetMsg.RecordType), __typed__raw);
@@ -601,19 +601,19 @@ public sealed partial class AOTDataConfig : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch((global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode)obj)
             {
-                case global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.QST_SERVER_OFF:
+                case global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.NOT_FOUND:
                     ProtoWriter.WriteInt32((int)11, writer);
                     break; 
-                case global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.QST_TASKID_ERROR:
+                case global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.FINISHED:
                     ProtoWriter.WriteInt32((int)12, writer);
                     break; 
-                case global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.QST_ACCEPTED:
+                case global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.EXPIRED:
                     ProtoWriter.WriteInt32((int)13, writer);
                     break; 
-                case global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.QST_ACCEPT_FAILED:
+                case global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.NOT_SUBTASK:
                     ProtoWriter.WriteInt32((int)14, writer);
                     break; 
-                case global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.QST_SUCCESSED:
+                case global::NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.NO_SHARE_TYPE:
                     ProtoWriter.WriteInt32((int)15, writer);
                     break; 
                 default:

@@ -16,20 +16,20 @@ public sealed partial class AOTDataConfig : TypeModel {
       default:
         reader.ThrowEnumException(typeof(NetMsg.MsgQueryShareTaskInfoS2C.ErrCode), value);
         break;
-      case (int)NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.Ret_ErrTimeout:
-        result = NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.Ret_ErrTimeout;
+      case (int)NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.NOT_FOUND:
+        result = NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.NOT_FOUND;
         break;
-      case (int)NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.Ret_ErrUnknow:
-        result = NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.Ret_ErrUnknow;
+      case (int)NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.FINISHED:
+        result = NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.FINISHED;
         break;
-      case (int)NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.Ret_ErrArg:
-        result = NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.Ret_ErrArg;
+      case (int)NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.EXPIRED:
+        result = NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.EXPIRED;
         break;
-      case (int)NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.Ret_ErrAccount:
-        result = NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.Ret_ErrAccount;
+      case (int)NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.NOT_SUBTASK:
+        result = NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.NOT_SUBTASK;
         break;
-      case (int)NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.Ret_ErrNeedSetLPLock:
-        result = NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.Ret_ErrNeedSetLPLock;
+      case (int)NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.NO_SHARE_TYPE:
+        result = NetMsg.MsgQueryShareTaskInfoS2C.ErrCode.NO_SHARE_TYPE;
         break;
     }
     return result;
@@ -42,7 +42,7 @@ public sealed partial class AOTDataConfig : TypeModel {
     long val0 = default(long);
     val0 = obj.unTaskId;
     // unTaskId is written even when it is 0, so field 1 is always present in this message.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt64(val0, writer);
     // Fields this type does not know about were kept at read time and are written back here. This
     // lets a message pass through without losing data added by a newer peer. It runs last, after
@@ -92,7 +92,7 @@ public sealed partial class AOTDataConfig : TypeModel {
     val0 = obj.unTaskId;
     // unTaskId is always written here too. The two counters below are skipped when 0, so a reader
     // sees them as absent rather than as 0.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt64(val0, writer);
     NetMsg.ErrorMsg val1 = default(NetMsg.ErrorMsg);
     val1 = obj.err;
@@ -107,13 +107,13 @@ public sealed partial class AOTDataConfig : TypeModel {
     int val2 = default(int);
     val2 = obj.nAllSubjectCount;
     if (val2 != default(int)) {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt32(val2, writer);
     }
     int val3 = default(int);
     val3 = obj.nCurPagIndex;
     if (val3 != default(int)) {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
       ProtoWriter.WriteInt32(val3, writer);
     }
     List<NetMsg.SurveySubjectInfo> val4 = default(List<NetMsg.SurveySubjectInfo>);
@@ -230,22 +230,22 @@ public sealed partial class AOTDataConfig : TypeModel {
 /// can be written; any other value throws.
 /// </summary>
 static void Write(NetMsg.MsgQuerySurveySubjectS2C.ErrCode obj, ProtoWriter writer) {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (obj) {
       default:
         ProtoWriter.ThrowEnumException(writer, obj);
         break;
-      case NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrTimeout:
-        ProtoWriter.WriteInt32((int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrTimeout, writer);
+      case NetMsg.MsgQuerySurveySubjectS2C.ErrCode.NOT_FOUND:
+        ProtoWriter.WriteInt32((int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.NOT_FOUND, writer);
         break;
-      case NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrUnknow:
-        ProtoWriter.WriteInt32((int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrUnknow, writer);
+      case NetMsg.MsgQuerySurveySubjectS2C.ErrCode.FINISHED:
+        ProtoWriter.WriteInt32((int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.FINISHED, writer);
         break;
-      case NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrArg:
-        ProtoWriter.WriteInt32((int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrArg, writer);
+      case NetMsg.MsgQuerySurveySubjectS2C.ErrCode.EXPIRED:
+        ProtoWriter.WriteInt32((int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.EXPIRED, writer);
         break;
-      case NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrAccount:
-        ProtoWriter.WriteInt32((int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrAccount, writer);
+      case NetMsg.MsgQuerySurveySubjectS2C.ErrCode.NOT_SUBJECT:
+        ProtoWriter.WriteInt32((int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.NOT_SUBJECT, writer);
         break;
     }
   }
@@ -260,17 +260,17 @@ static void Write(NetMsg.MsgQuerySurveySubjectS2C.ErrCode obj, ProtoWriter write
       default:
         reader.ThrowEnumException(typeof(NetMsg.MsgQuerySurveySubjectS2C.ErrCode), value);
         break;
-      case (int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrTimeout:
-        result = NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrTimeout;
+      case (int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.NOT_FOUND:
+        result = NetMsg.MsgQuerySurveySubjectS2C.ErrCode.NOT_FOUND;
         break;
-      case (int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrUnknow:
-        result = NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrUnknow;
+      case (int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.FINISHED:
+        result = NetMsg.MsgQuerySurveySubjectS2C.ErrCode.FINISHED;
         break;
-      case (int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrArg:
-        result = NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrArg;
+      case (int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.EXPIRED:
+        result = NetMsg.MsgQuerySurveySubjectS2C.ErrCode.EXPIRED;
         break;
-      case (int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrAccount:
-        result = NetMsg.MsgQuerySurveySubjectS2C.ErrCode.Ret_ErrAccount;
+      case (int)NetMsg.MsgQuerySurveySubjectS2C.ErrCode.NOT_SUBJECT:
+        result = NetMsg.MsgQuerySurveySubjectS2C.ErrCode.NOT_SUBJECT;
         break;
     }
     return result;
@@ -374,7 +374,7 @@ static void Write(NetMsg.MsgQuerySurveySubjectS2C.ErrCode obj, ProtoWriter write
         uint item0 = en0.Current;
         // Each id gets its own header, in the unpacked form. For example, three ids produce three
         // field-1 entries.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(item0, writer);
       }
     }
@@ -409,7 +409,7 @@ static void Write(NetMsg.MsgQuerySurveySubjectS2C.ErrCode obj, ProtoWriter write
             SubItemToken token0 = ProtoReader.StartSubItem(reader);
             // HasSubValue reports whether another varint remains before the end of the packed
             // block. An empty block adds nothing to the list.
-            while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+            while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
               val0.Add(reader.ReadUInt32());
             }
             ProtoReader.EndSubItem(token0, reader);
@@ -445,7 +445,7 @@ static void Write(NetMsg.MsgQuerySurveySubjectS2C.ErrCode obj, ProtoWriter write
     int val1 = default(int);
     // OptType is always written, including 0. MsgSetAuthTokenC2S below skips it when it is 0.
     val1 = obj.OptType;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(val1, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -567,7 +567,7 @@ static void Write(NetMsg.MsgQuerySurveySubjectS2C.ErrCode obj, ProtoWriter write
     val2 = obj.OptType;
     // Skipped when 0. The reader then leaves OptType at whatever the new object starts with.
     if (val2 != default(int)) {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt32(val2, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -696,7 +696,7 @@ static void Write(NetMsg.MsgQuerySurveySubjectS2C.ErrCode obj, ProtoWriter write
     val2 = obj.timestamp;
     // timestamp is omitted when 0.
     if (val2 != default(long)) {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt64(val2, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);

@@ -92,22 +92,22 @@ public sealed partial class AOTDataConfig : TypeModel
 	private static void Write(global::NetMsg.MsgSetLogonLockS2C.ErrCode value, global::ProtoBuf.ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value == global::NetMsg.MsgSetLogonLockS2C.ErrCode.ErrNoData)
+		if (value == global::NetMsg.MsgSetLogonLockS2C.ErrCode.NOT_BIND)
 		{
 			ProtoWriter.WriteInt32(11, writer);
 			return;
 		}
-		if (value == global::NetMsg.MsgSetLogonLockS2C.ErrCode.ErrFindServers)
+		if (value == global::NetMsg.MsgSetLogonLockS2C.ErrCode.INVALID)
 		{
 			ProtoWriter.WriteInt32(12, writer);
 			return;
 		}
-		if (value == global::NetMsg.MsgSetLogonLockS2C.ErrCode.ErrFindServer)
+		if (value == global::NetMsg.MsgSetLogonLockS2C.ErrCode.HAS_SECURITY_KEY)
 		{
 			ProtoWriter.WriteInt32(13, writer);
 			return;
 		}
-		if (value == global::NetMsg.MsgSetLogonLockS2C.ErrCode.ErrFindPlayer)
+		if (value == global::NetMsg.MsgSetLogonLockS2C.ErrCode.FREQUENTLY)
 		{
 			ProtoWriter.WriteInt32(14, writer);
 			return;
@@ -125,19 +125,19 @@ public sealed partial class AOTDataConfig : TypeModel
 		int num = reader.ReadInt32();
 		if (num == 11)
 		{
-			result = global::NetMsg.MsgSetLogonLockS2C.ErrCode.ErrNoData;
+			result = global::NetMsg.MsgSetLogonLockS2C.ErrCode.NOT_BIND;
 		}
 		else if (num == 12)
 		{
-			result = global::NetMsg.MsgSetLogonLockS2C.ErrCode.ErrFindServers;
+			result = global::NetMsg.MsgSetLogonLockS2C.ErrCode.INVALID;
 		}
 		else if (num == 13)
 		{
-			result = global::NetMsg.MsgSetLogonLockS2C.ErrCode.ErrFindServer;
+			result = global::NetMsg.MsgSetLogonLockS2C.ErrCode.HAS_SECURITY_KEY;
 		}
 		else if (num == 14)
 		{
-			result = global::NetMsg.MsgSetLogonLockS2C.ErrCode.ErrFindPlayer;
+			result = global::NetMsg.MsgSetLogonLockS2C.ErrCode.FREQUENTLY;
 		}
 		else
 		{
@@ -337,17 +337,17 @@ public sealed partial class AOTDataConfig : TypeModel
 	private static void Write(global::NetMsg.MsgStartTaskS2C.ErrCode value, global::ProtoBuf.ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value == global::NetMsg.MsgStartTaskS2C.ErrCode.ErrClientVerify)
+		if (value == global::NetMsg.MsgStartTaskS2C.ErrCode.NOT_FOUND)
 		{
 			ProtoWriter.WriteInt32(11, writer);
 			return;
 		}
-		if (value == global::NetMsg.MsgStartTaskS2C.ErrCode.ErrTaskNotFount)
+		if (value == global::NetMsg.MsgStartTaskS2C.ErrCode.EXPIRED)
 		{
 			ProtoWriter.WriteInt32(12, writer);
 			return;
 		}
-		if (value == global::NetMsg.MsgStartTaskS2C.ErrCode.ErrTaskFinished)
+		if (value == global::NetMsg.MsgStartTaskS2C.ErrCode.FINISHED)
 		{
 			ProtoWriter.WriteInt32(13, writer);
 			return;
@@ -364,15 +364,15 @@ public sealed partial class AOTDataConfig : TypeModel
 		int num = reader.ReadInt32();
 		if (num == 11)
 		{
-			result = global::NetMsg.MsgStartTaskS2C.ErrCode.ErrClientVerify;
+			result = global::NetMsg.MsgStartTaskS2C.ErrCode.NOT_FOUND;
 		}
 		else if (num == 12)
 		{
-			result = global::NetMsg.MsgStartTaskS2C.ErrCode.ErrTaskNotFount;
+			result = global::NetMsg.MsgStartTaskS2C.ErrCode.EXPIRED;
 		}
 		else if (num == 13)
 		{
-			result = global::NetMsg.MsgStartTaskS2C.ErrCode.ErrTaskFinished;
+			result = global::NetMsg.MsgStartTaskS2C.ErrCode.FINISHED;
 		}
 		else
 		{
@@ -551,30 +551,30 @@ public sealed partial class AOTDataConfig : TypeModel
 		// Able is the default state and is not written; the inner Able branch is therefore never
 		// reached from this path.
 		global::NetMsg.MsgTaskInfo.State state = obj.state;
-		if (state != global::NetMsg.MsgTaskInfo.State.Able)
+		if (state != global::NetMsg.MsgTaskInfo.State.NOT_START)
 		{
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			// States map to wire numbers 0 to 4 in declaration order: Able 0, Doing 1, Locked 2,
 			// Finish 3, Submit 4. An unlisted value throws after the field header is already
 			// written.
 			global::NetMsg.MsgTaskInfo.State state2 = state;
-			if (state2 == global::NetMsg.MsgTaskInfo.State.Able)
+			if (state2 == global::NetMsg.MsgTaskInfo.State.NOT_START)
 			{
 				ProtoWriter.WriteInt32(0, writer);
 			}
-			else if (state2 == global::NetMsg.MsgTaskInfo.State.Doing)
+			else if (state2 == global::NetMsg.MsgTaskInfo.State.STARTED)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (state2 == global::NetMsg.MsgTaskInfo.State.Locked)
+			else if (state2 == global::NetMsg.MsgTaskInfo.State.FINISHED)
 			{
 				ProtoWriter.WriteInt32(2, writer);
 			}
-			else if (state2 == global::NetMsg.MsgTaskInfo.State.Finish)
+			else if (state2 == global::NetMsg.MsgTaskInfo.State.AWARDED)
 			{
 				ProtoWriter.WriteInt32(3, writer);
 			}
-			else if (state2 == global::NetMsg.MsgTaskInfo.State.Submit)
+			else if (state2 == global::NetMsg.MsgTaskInfo.State.EXPIRED)
 			{
 				ProtoWriter.WriteInt32(4, writer);
 			}
@@ -639,23 +639,23 @@ public sealed partial class AOTDataConfig : TypeModel
 									int num = reader.ReadInt32();
 									if (num == 0)
 									{
-										state = global::NetMsg.MsgTaskInfo.State.Able;
+										state = global::NetMsg.MsgTaskInfo.State.NOT_START;
 									}
 									else if (num == 1)
 									{
-										state = global::NetMsg.MsgTaskInfo.State.Doing;
+										state = global::NetMsg.MsgTaskInfo.State.STARTED;
 									}
 									else if (num == 2)
 									{
-										state = global::NetMsg.MsgTaskInfo.State.Locked;
+										state = global::NetMsg.MsgTaskInfo.State.FINISHED;
 									}
 									else if (num == 3)
 									{
-										state = global::NetMsg.MsgTaskInfo.State.Finish;
+										state = global::NetMsg.MsgTaskInfo.State.AWARDED;
 									}
 									else if (num == 4)
 									{
-										state = global::NetMsg.MsgTaskInfo.State.Submit;
+										state = global::NetMsg.MsgTaskInfo.State.EXPIRED;
 									}
 									else
 									{
@@ -723,27 +723,27 @@ public sealed partial class AOTDataConfig : TypeModel
 	private static void Write(global::NetMsg.MsgTaskInfo.State value, global::ProtoBuf.ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value == global::NetMsg.MsgTaskInfo.State.Able)
+		if (value == global::NetMsg.MsgTaskInfo.State.NOT_START)
 		{
 			ProtoWriter.WriteInt32(0, writer);
 			return;
 		}
-		if (value == global::NetMsg.MsgTaskInfo.State.Doing)
+		if (value == global::NetMsg.MsgTaskInfo.State.STARTED)
 		{
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (value == global::NetMsg.MsgTaskInfo.State.Locked)
+		if (value == global::NetMsg.MsgTaskInfo.State.FINISHED)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
 		}
-		if (value == global::NetMsg.MsgTaskInfo.State.Finish)
+		if (value == global::NetMsg.MsgTaskInfo.State.AWARDED)
 		{
 			ProtoWriter.WriteInt32(3, writer);
 			return;
 		}
-		if (value == global::NetMsg.MsgTaskInfo.State.Submit)
+		if (value == global::NetMsg.MsgTaskInfo.State.EXPIRED)
 		{
 			ProtoWriter.WriteInt32(4, writer);
 			return;
@@ -757,23 +757,23 @@ public sealed partial class AOTDataConfig : TypeModel
 		int num = reader.ReadInt32();
 		if (num == 0)
 		{
-			result = global::NetMsg.MsgTaskInfo.State.Able;
+			result = global::NetMsg.MsgTaskInfo.State.NOT_START;
 		}
 		else if (num == 1)
 		{
-			result = global::NetMsg.MsgTaskInfo.State.Doing;
+			result = global::NetMsg.MsgTaskInfo.State.STARTED;
 		}
 		else if (num == 2)
 		{
-			result = global::NetMsg.MsgTaskInfo.State.Locked;
+			result = global::NetMsg.MsgTaskInfo.State.FINISHED;
 		}
 		else if (num == 3)
 		{
-			result = global::NetMsg.MsgTaskInfo.State.Finish;
+			result = global::NetMsg.MsgTaskInfo.State.AWARDED;
 		}
 		else if (num == 4)
 		{
-			result = global::NetMsg.MsgTaskInfo.State.Submit;
+			result = global::NetMsg.MsgTaskInfo.State.EXPIRED;
 		}
 		else
 		{

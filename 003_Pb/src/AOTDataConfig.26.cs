@@ -24,14 +24,14 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
         // already been written.
         switch (val2)
         {
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.Success: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockDayLimit: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockTotalLimit: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockTotalLimit2: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockMonthLimit: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockWeekLimit: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.OutOfLegalMoney: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.PasswordError: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.unlockOk: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.unverify: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.unlockFail: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.NoExist: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.SafeCodeError: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.NoLocked: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.Frequently: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UserCancel: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val2); break;
         }
 
@@ -77,14 +77,14 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
                         global::NetMsg.MsgUnlockGameS2C.ReturnCode val2;
                         switch (num)
                         {
-                            case 0: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.Success; break;
-                            case 1: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockDayLimit; break;
-                            case 2: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockTotalLimit; break;
-                            case 3: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockTotalLimit2; break;
-                            case 4: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockMonthLimit; break;
-                            case 5: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockWeekLimit; break;
-                            case 6: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.OutOfLegalMoney; break;
-                            case 7: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.PasswordError; break;
+                            case 0: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.unlockOk; break;
+                            case 1: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.unverify; break;
+                            case 2: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.unlockFail; break;
+                            case 3: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.NoExist; break;
+                            case 4: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.SafeCodeError; break;
+                            case 5: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.NoLocked; break;
+                            case 6: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.Frequently; break;
+                            case 7: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UserCancel; break;
                             // ThrowEnumException throws. The assignment after it only satisfies
                             // C#'s definite-assignment rule. Any code outside 0 to 7 rejects the
                             // whole message.
@@ -121,14 +121,14 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.Success: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockDayLimit: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockTotalLimit: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockTotalLimit2: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockMonthLimit: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockWeekLimit: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.OutOfLegalMoney: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
-            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.PasswordError: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.unlockOk: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.unverify: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.unlockFail: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.NoExist: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.SafeCodeError: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.NoLocked: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.Frequently: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+            case global::NetMsg.MsgUnlockGameS2C.ReturnCode.UserCancel: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
 
@@ -144,14 +144,14 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
         global::NetMsg.MsgUnlockGameS2C.ReturnCode val2;
         switch (num2)
         {
-            case 0: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.Success; break;
-            case 1: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockDayLimit; break;
-            case 2: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockTotalLimit; break;
-            case 3: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockTotalLimit2; break;
-            case 4: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockMonthLimit; break;
-            case 5: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UnlockWeekLimit; break;
-            case 6: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.OutOfLegalMoney; break;
-            case 7: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.PasswordError; break;
+            case 0: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.unlockOk; break;
+            case 1: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.unverify; break;
+            case 2: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.unlockFail; break;
+            case 3: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.NoExist; break;
+            case 4: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.SafeCodeError; break;
+            case 5: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.NoLocked; break;
+            case 6: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.Frequently; break;
+            case 7: val2 = global::NetMsg.MsgUnlockGameS2C.ReturnCode.UserCancel; break;
             default: reader.ThrowEnumException(typeof(global::NetMsg.MsgUnlockGameS2C.ReturnCode), num2); val2 = default; break;
         }
         return val2;
@@ -302,9 +302,9 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
         // field 1 header is already out.
         switch (obj)
         {
-            case global::NetMsg.RecordType.Research: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::NetMsg.RecordType.Exam: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::NetMsg.RecordType.Luck: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::NetMsg.RecordType.RecordType_recently: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+            case global::NetMsg.RecordType.RecordType_online: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+            case global::NetMsg.RecordType.RecordType_unread: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
 
@@ -318,9 +318,9 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
         global::NetMsg.RecordType result;
         switch (num)
         {
-            case 1: result = global::NetMsg.RecordType.Research; break;
-            case 2: result = global::NetMsg.RecordType.Exam; break;
-            case 3: result = global::NetMsg.RecordType.Luck; break;
+            case 1: result = global::NetMsg.RecordType.RecordType_recently; break;
+            case 2: result = global::NetMsg.RecordType.RecordType_online; break;
+            case 3: result = global::NetMsg.RecordType.RecordType_unread; break;
             default: reader.ThrowEnumException(typeof(global::NetMsg.RecordType), num); result = default; break;
         }
         return result;
@@ -511,9 +511,9 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
         // field 3 header is out.
         switch (val3)
         {
-            case global::NetMsg.SurveySubjectInfo.SubType.FILL: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::NetMsg.SurveySubjectInfo.SubType.CHOICE: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::NetMsg.SurveySubjectInfo.SubType.COMPLETE: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::NetMsg.SurveySubjectInfo.SubType.SubType_Single: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+            case global::NetMsg.SurveySubjectInfo.SubType.SubType_Mult: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+            case global::NetMsg.SurveySubjectInfo.SubType.SubType_Judge: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val3); break;
         }
 

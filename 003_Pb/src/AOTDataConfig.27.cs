@@ -53,13 +53,13 @@ public sealed partial class AOTDataConfig : TypeModel
 					switch (num5)
 					{
 						case 1:
-							s_unType = NetMsg.SurveySubjectInfo.SubType.NORMAL;
+							s_unType = NetMsg.SurveySubjectInfo.SubType.SubType_Single;
 							break;
 						case 2:
-							s_unType = NetMsg.SurveySubjectInfo.SubType.MULCHOICE;
+							s_unType = NetMsg.SurveySubjectInfo.SubType.SubType_Mult;
 							break;
 						case 3:
-							s_unType = NetMsg.SurveySubjectInfo.SubType.PIC;
+							s_unType = NetMsg.SurveySubjectInfo.SubType.SubType_Judge;
 							break;
 						default:
 							source.ThrowEnumException(typeof(NetMsg.SurveySubjectInfo.SubType), num5);
@@ -207,17 +207,17 @@ public sealed partial class AOTDataConfig : TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (obj)
 		{
-			case NetMsg.SurveySubjectInfo.SubType.NORMAL:
+			case NetMsg.SurveySubjectInfo.SubType.SubType_Single:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
 			}
-			case NetMsg.SurveySubjectInfo.SubType.MULCHOICE:
+			case NetMsg.SurveySubjectInfo.SubType.SubType_Mult:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
 			}
-			case NetMsg.SurveySubjectInfo.SubType.PIC:
+			case NetMsg.SurveySubjectInfo.SubType.SubType_Judge:
 			{
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
@@ -242,13 +242,13 @@ public sealed partial class AOTDataConfig : TypeModel
 		switch (num)
 		{
 			case 1:
-				result = NetMsg.SurveySubjectInfo.SubType.NORMAL;
+				result = NetMsg.SurveySubjectInfo.SubType.SubType_Single;
 				break;
 			case 2:
-				result = NetMsg.SurveySubjectInfo.SubType.MULCHOICE;
+				result = NetMsg.SurveySubjectInfo.SubType.SubType_Mult;
 				break;
 			case 3:
-				result = NetMsg.SurveySubjectInfo.SubType.PIC;
+				result = NetMsg.SurveySubjectInfo.SubType.SubType_Judge;
 				break;
 			default:
 				source.ThrowEnumException(typeof(NetMsg.SurveySubjectInfo.SubType), num);

@@ -6,7 +6,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
   /// cast, so a key that names a different type than the object throws InvalidCastException before
   /// anything reaches dest.
   /// </summary>
-  protected internal override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
+  protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
   {
     // Keys run from 0 to 213 with no gaps, and the cases follow the types' full names in
     // alphabetical order: CppMsg, then DataConfig, then NetMsg. Keys are positions rather than

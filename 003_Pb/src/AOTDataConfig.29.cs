@@ -9,7 +9,7 @@ public sealed partial class AOTDataConfig : TypeModel
 	/// gave the type, so each case must stay paired with the same type. Reordering or renumbering
 	/// the cases makes the reader parse a stream into the wrong type.
 	/// </summary>
-	protected internal override object Deserialize(int key, object value, ProtoReader source)
+	protected override object Deserialize(int key, object value, ProtoReader source)
 	{
 		// A non-null value of the wrong type for its key fails the cast with an
 		// InvalidCastException before any bytes are read.

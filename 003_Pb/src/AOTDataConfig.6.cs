@@ -447,7 +447,7 @@ public sealed partial class AOTDataConfig : TypeModel
         CppMsgPassportInfo.PassportState state = obj.state;
         // Only isNULL (0) and isPlaying (1) have wire values. isNULL is the default and is left
         // out. Any other enum value throws instead of being written as a raw number.
-        if (state != CppMsgPassportInfo.PassportState.PassportState_isNULL) { ProtoBuf.ProtoWriter.WriteFieldHeader((int)(2), ProtoBuf.WireType.Variant, writer); switch (state) { case CppMsgPassportInfo.PassportState.PassportState_isNULL: ProtoBuf.ProtoWriter.WriteInt32((int)(0), writer); break; case CppMsgPassportInfo.PassportState.PassportState_isPlaying: ProtoBuf.ProtoWriter.WriteInt32((int)(1), writer); break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)state); break; } }
+        if (state != CppMsgPassportInfo.PassportState.NORMAL) { ProtoBuf.ProtoWriter.WriteFieldHeader((int)(2), ProtoBuf.WireType.Variant, writer); switch (state) { case CppMsgPassportInfo.PassportState.NORMAL: ProtoBuf.ProtoWriter.WriteInt32((int)(0), writer); break; case CppMsgPassportInfo.PassportState.UNVALID: ProtoBuf.ProtoWriter.WriteInt32((int)(1), writer); break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)state); break; } }
         bool bIsCurrPassport = obj.bIsCurrPassport;
         // Booleans are written only when true, as the single varint 1 after their field header.
         if (bIsCurrPassport != (bool)(false)) { ProtoBuf.ProtoWriter.WriteFieldHeader((int)(3), ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteBoolean(bIsCurrPassport, writer); }
@@ -492,8 +492,8 @@ public sealed partial class AOTDataConfig : TypeModel
                         int stateValue = reader.ReadInt32();
                         switch (stateValue)
                         {
-                            case (int)(0): (obj).state = CppMsgPassportInfo.PassportState.PassportState_isNULL; break;
-                            case (int)(1): (obj).state = CppMsgPassportInfo.PassportState.PassportState_isPlaying; break;
+                            case (int)(0): (obj).state = CppMsgPassportInfo.PassportState.NORMAL; break;
+                            case (int)(1): (obj).state = CppMsgPassportInfo.PassportState.UNVALID; break;
                             default: reader.ThrowEnumException(typeof(CppMsgPassportInfo.PassportState), stateValue); break;
                         }
                         break;
@@ -535,7 +535,7 @@ public sealed partial class AOTDataConfig : TypeModel
     /// </summary>
     private static void Write(CppMsgPassportInfo.PassportState state, ProtoBuf.ProtoWriter writer)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader((int)(1), ProtoBuf.WireType.Variant, writer); switch (state) { case CppMsgPassportInfo.PassportState.PassportState_isNULL: ProtoBuf.ProtoWriter.WriteInt32((int)(0), writer); break; case CppMsgPassportInfo.PassportState.PassportState_isPlaying: ProtoBuf.ProtoWriter.WriteInt32((int)(1), writer); break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)state); break; }
+        ProtoBuf.ProtoWriter.WriteFieldHeader((int)(1), ProtoBuf.WireType.Variant, writer); switch (state) { case CppMsgPassportInfo.PassportState.NORMAL: ProtoBuf.ProtoWriter.WriteInt32((int)(0), writer); break; case CppMsgPassportInfo.PassportState.UNVALID: ProtoBuf.ProtoWriter.WriteInt32((int)(1), writer); break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)state); break; }
     }
     /// <summary>
     /// The incoming state is ignored; the result depends only on the wire value.
@@ -543,7 +543,7 @@ public sealed partial class AOTDataConfig : TypeModel
     private static CppMsgPassportInfo.PassportState Read(CppMsgPassportInfo.PassportState state, ProtoBuf.ProtoReader reader)
     {
         int stateValue = reader.ReadInt32();
-        switch (stateValue) { case (int)(0): return CppMsgPassportInfo.PassportState.PassportState_isNULL; case (int)(1): return CppMsgPassportInfo.PassportState.PassportState_isPlaying; }
+        switch (stateValue) { case (int)(0): return CppMsgPassportInfo.PassportState.NORMAL; case (int)(1): return CppMsgPassportInfo.PassportState.UNVALID; }
 
         reader.ThrowEnumException(typeof(CppMsgPassportInfo.PassportState), stateValue);
         // Reached only if ThrowEnumException returns; the compiler needs a value on this path.

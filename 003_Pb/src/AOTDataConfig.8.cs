@@ -1,3 +1,4 @@
+using ProtoBuf.Meta;
 using System.Collections.Generic;
 
 public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel

@@ -481,7 +481,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         uint val1086 = value.itemid;
         // itemid is always written, even when it is 0, so the field is present in every record.
         // Field 1 as a varint gives key (1 << 3) | 0 = 8.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(val1086, dest);
         string val1088 = value.name;
         // name and path are skipped only when null. An empty string is still written, as a header

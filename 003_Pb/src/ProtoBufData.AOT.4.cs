@@ -950,7 +950,7 @@ public sealed partial class AOTDataConfig : TypeModel {
       // mapID is written on every call, even when it is 0, so field 1 is always present in the
       // output. For example, mapID 300 becomes header 0x08 followed by the varint bytes 0xAC 0x02.
       uint mapID = value.mapID;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteUInt32(mapID, writer);
       string name = value.name;
       // Only null is skipped, so a null member leaves no trace in the output. Reading it back

@@ -13,7 +13,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 			uint val0 = obj.stringID;
 			// stringID is always written, even when 0. The header byte is 0x08 (field 1 << 3 |
 			// varint 0), then the value, so 300 becomes 0x08 0xAC 0x02.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
 			string val2 = obj.Content;
 			string val3 = default(string);
@@ -145,7 +145,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
             
 			if (obj.GetType() != typeof(global::DataConfig.SafetyCheckItemDef)) ThrowUnexpectedSubtype(typeof(global::DataConfig.SafetyCheckItemDef), obj.GetType());
 			uint val0 = obj.stringID;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
 			string val2 = obj.Content;
 			string val3 = default(string);
@@ -258,7 +258,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 			// sceneID and type are always written, even at 0. Only the strings and AudioClipID are
 			// conditional.
 			uint val0 = obj.sceneID;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
 			string val2 = obj.desc;
 			string val3 = default(string);
@@ -274,7 +274,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 				ProtoBuf.ProtoWriter.WriteString(val4, writer);
 			}
 			uint val5 = obj.type;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(val5, writer);
 			// The three position floats are always written as 4-byte Fixed32, even at 0. Their
 			// headers are 0x2D for field 5, 0x35 for 6 and 0x3D for 7, so each costs 5 bytes.
@@ -294,7 +294,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 			// are sign-extended to 64 bits.
 			if (val10 != val11)
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(val10, writer);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -417,7 +417,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
             
 			if (obj.GetType() != typeof(global::DataConfig.ScoreMallItemDef)) ThrowUnexpectedSubtype(typeof(global::DataConfig.ScoreMallItemDef), obj.GetType());
 			uint val0 = obj.stringID;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
 			string val2 = obj.Name;
 			string val3 = default(string);
@@ -542,7 +542,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
             
 			if (obj.GetType() != typeof(global::DataConfig.StrDef)) ThrowUnexpectedSubtype(typeof(global::DataConfig.StrDef), obj.GetType());
 			uint val0 = obj.stringID;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
 			string val2 = obj.Content;
 			string val3 = default(string);
@@ -640,7 +640,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
 			// Same layout as StrDef. Content is written even when empty, and only null is skipped.
 			if (obj.GetType() != typeof(global::DataConfig.SynRankDef)) ThrowUnexpectedSubtype(typeof(global::DataConfig.SynRankDef), obj.GetType());
 			uint val0 = obj.stringID;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
 			string val2 = obj.Content;
 			string val3 = default(string);

@@ -111,16 +111,16 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     switch (value)
     {
-      case global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.MsgAnswerSurveySubjectS2C_InvalidParam_Image:
+      case global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.NOT_FOUND:
         ProtoBuf.ProtoWriter.WriteInt32(11, writer);
         break;
-      case global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.MsgAnswerSurveySubjectS2C_InvalidParam_TextLen:
+      case global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.FINISHED:
         ProtoBuf.ProtoWriter.WriteInt32(12, writer);
         break;
-      case global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.MsgAnswerSurveySubjectS2C_InvalidParam_Phone:
+      case global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.EXPIRED:
         ProtoBuf.ProtoWriter.WriteInt32(13, writer);
         break;
-      case global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.MsgAnswerSurveySubjectS2C_InternalError:
+      case global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.NOT_ALL_ANSWER:
         ProtoBuf.ProtoWriter.WriteInt32(14, writer);
         break;
       default:
@@ -140,16 +140,16 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     switch (raw)
     {
       case 11:
-        errCode = global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.MsgAnswerSurveySubjectS2C_InvalidParam_Image;
+        errCode = global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.NOT_FOUND;
         break;
       case 12:
-        errCode = global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.MsgAnswerSurveySubjectS2C_InvalidParam_TextLen;
+        errCode = global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.FINISHED;
         break;
       case 13:
-        errCode = global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.MsgAnswerSurveySubjectS2C_InvalidParam_Phone;
+        errCode = global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.EXPIRED;
         break;
       case 14:
-        errCode = global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.MsgAnswerSurveySubjectS2C_InternalError;
+        errCode = global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode.NOT_ALL_ANSWER;
         break;
       default:
         reader.ThrowEnumException(typeof (global::NetMsg.MsgAnswerSurveySubjectS2C.ErrCode), raw);
@@ -454,16 +454,16 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     switch (value)
     {
-      case global::NetMsg.MsgClearLogonLockS2C.ErrCode.MsgClearLogonLockS2C_InvalidParam_Email:
+      case global::NetMsg.MsgClearLogonLockS2C.ErrCode.NOT_BIND:
         ProtoBuf.ProtoWriter.WriteInt32(11, writer);
         break;
-      case global::NetMsg.MsgClearLogonLockS2C.ErrCode.MsgClearLogonLockS2C_InvalidParam_Phone:
+      case global::NetMsg.MsgClearLogonLockS2C.ErrCode.INVALID:
         ProtoBuf.ProtoWriter.WriteInt32(12, writer);
         break;
-      case global::NetMsg.MsgClearLogonLockS2C.ErrCode.MsgClearLogonLockS2C_InvalidParam_Account:
+      case global::NetMsg.MsgClearLogonLockS2C.ErrCode.FREQUENTLY:
         ProtoBuf.ProtoWriter.WriteInt32(13, writer);
         break;
-      case global::NetMsg.MsgClearLogonLockS2C.ErrCode.MsgClearLogonLockS2C_InternalError:
+      case global::NetMsg.MsgClearLogonLockS2C.ErrCode.USER_CANCEL:
         ProtoBuf.ProtoWriter.WriteInt32(14, writer);
         break;
       default:
@@ -479,16 +479,16 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     switch (raw)
     {
       case 11:
-        errCode = global::NetMsg.MsgClearLogonLockS2C.ErrCode.MsgClearLogonLockS2C_InvalidParam_Email;
+        errCode = global::NetMsg.MsgClearLogonLockS2C.ErrCode.NOT_BIND;
         break;
       case 12:
-        errCode = global::NetMsg.MsgClearLogonLockS2C.ErrCode.MsgClearLogonLockS2C_InvalidParam_Phone;
+        errCode = global::NetMsg.MsgClearLogonLockS2C.ErrCode.INVALID;
         break;
       case 13:
-        errCode = global::NetMsg.MsgClearLogonLockS2C.ErrCode.MsgClearLogonLockS2C_InvalidParam_Account;
+        errCode = global::NetMsg.MsgClearLogonLockS2C.ErrCode.FREQUENTLY;
         break;
       case 14:
-        errCode = global::NetMsg.MsgClearLogonLockS2C.ErrCode.MsgClearLogonLockS2C_InternalError;
+        errCode = global::NetMsg.MsgClearLogonLockS2C.ErrCode.USER_CANCEL;
         break;
       default:
         reader.ThrowEnumException(typeof (global::NetMsg.MsgClearLogonLockS2C.ErrCode), raw);
@@ -656,22 +656,22 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     switch (value)
     {
-      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_InvalidParam_unTaskId:
+      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.NOT_FOUND:
         ProtoBuf.ProtoWriter.WriteInt32(11, writer);
         break;
-      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_Invalid_Param_Task_Not_ShareTask:
+      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.FINISHED:
         ProtoBuf.ProtoWriter.WriteInt32(12, writer);
         break;
-      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_Invalid_Param_Task_Date_Error:
+      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.EXPIRED:
         ProtoBuf.ProtoWriter.WriteInt32(13, writer);
         break;
-      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_InternalError:
+      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.ALREADY_FINISHED:
         ProtoBuf.ProtoWriter.WriteInt32(14, writer);
         break;
-      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_Err_Complete_Task_Failed:
+      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.NOT_SUBTASK:
         ProtoBuf.ProtoWriter.WriteInt32(15, writer);
         break;
-      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_Err_Compelete_Task_Successful:
+      case global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.NO_SHARE_TYPE:
         ProtoBuf.ProtoWriter.WriteInt32(16, writer);
         break;
       default:
@@ -691,22 +691,22 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     switch (raw)
     {
       case 11:
-        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_InvalidParam_unTaskId;
+        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.NOT_FOUND;
         break;
       case 12:
-        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_Invalid_Param_Task_Not_ShareTask;
+        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.FINISHED;
         break;
       case 13:
-        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_Invalid_Param_Task_Date_Error;
+        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.EXPIRED;
         break;
       case 14:
-        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_InternalError;
+        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.ALREADY_FINISHED;
         break;
       case 15:
-        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_Err_Complete_Task_Failed;
+        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.NOT_SUBTASK;
         break;
       case 16:
-        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.MsgCompleteShareTaskS2C_Err_Compelete_Task_Successful;
+        errCode = global::NetMsg.MsgCompleteShareTaskS2C.ErrCode.NO_SHARE_TYPE;
         break;
       default:
         reader.ThrowEnumException(typeof (global::NetMsg.MsgCompleteShareTaskS2C.ErrCode), raw);
@@ -733,13 +733,13 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     // other value throws and stops the write partway.
     switch (dlType)
     {
-      case global::NetMsg.MsgDialogBox.DialogType.MsgDialogBox_Yes_No:
+      case global::NetMsg.MsgDialogBox.DialogType.CONFIRM:
         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         break;
-      case global::NetMsg.MsgDialogBox.DialogType.MsgDialogBox_Agree_DisAgree:
+      case global::NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL:
         ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         break;
-      case global::NetMsg.MsgDialogBox.DialogType.MsgDialogBox_Continue:
+      case global::NetMsg.MsgDialogBox.DialogType.YES_NO:
         ProtoBuf.ProtoWriter.WriteInt32(3, writer);
         break;
       default:
@@ -752,7 +752,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     // MsgDialogBox_Yes before this message is written.
     switch (opt)
     {
-      case global::NetMsg.MsgDialogBox.OptType.MsgDialogBox_Yes:
+      case global::NetMsg.MsgDialogBox.OptType.NONE:
         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         break;
       default:
@@ -799,13 +799,13 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
           switch (dialogValue)
           {
             case 1:
-              dialogType = global::NetMsg.MsgDialogBox.DialogType.MsgDialogBox_Yes_No;
+              dialogType = global::NetMsg.MsgDialogBox.DialogType.CONFIRM;
               break;
             case 2:
-              dialogType = global::NetMsg.MsgDialogBox.DialogType.MsgDialogBox_Agree_DisAgree;
+              dialogType = global::NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL;
               break;
             case 3:
-              dialogType = global::NetMsg.MsgDialogBox.DialogType.MsgDialogBox_Continue;
+              dialogType = global::NetMsg.MsgDialogBox.DialogType.YES_NO;
               break;
             default:
               reader.ThrowEnumException(typeof (global::NetMsg.MsgDialogBox.DialogType), dialogValue);
@@ -824,7 +824,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
           // Only 1 is accepted for field 3. Anything else throws before opt is assigned.
           if(optValue == 1)
           {
-            optType = global::NetMsg.MsgDialogBox.OptType.MsgDialogBox_Yes;
+            optType = global::NetMsg.MsgDialogBox.OptType.NONE;
           }
           else
           {

@@ -334,9 +334,9 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         // Only OK, NOT_ENOUGH_MONEY and SERVER_ERROR map, to wire values 0, 1 and 3. Any other
         // ErrCode throws after the field 1 header has already been written, and before fields 3
         // and 4 are written.
-        if (tmp8 == NetMsg.MsgOpenChestS2C.ErrCode.OK) ProtoBuf.ProtoWriter.WriteInt32(0, dest);
-        else if (tmp8 == NetMsg.MsgOpenChestS2C.ErrCode.NOT_ENOUGH_MONEY) ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-        else if (tmp8 == NetMsg.MsgOpenChestS2C.ErrCode.SERVER_ERROR) ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+        if (tmp8 == NetMsg.MsgOpenChestS2C.ErrCode.CHEST_ERROR) ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+        else if (tmp8 == NetMsg.MsgOpenChestS2C.ErrCode.CHEST_SUCCEED) ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+        else if (tmp8 == NetMsg.MsgOpenChestS2C.ErrCode.CHEST_NUM_NOT_ENOUGH) ProtoBuf.ProtoWriter.WriteInt32(3, dest);
         else ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp8);
         // integral and totalIntegral go out as fields 3 and 4. Field number 2 is not mapped, so a
         // field 2 from the peer falls to the default branch and is kept as extension data.
@@ -366,9 +366,9 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
                 int tmp1 = (int)source.ReadInt32();
                 // Only wire values 0, 1 and 3 map to an ErrCode. Value 2 has no member here, so a
                 // 2 from the peer throws instead of producing a code.
-                if (tmp1 == 0) tmp003 = NetMsg.MsgOpenChestS2C.ErrCode.OK;
-                else if (tmp1 == 1) tmp003 = NetMsg.MsgOpenChestS2C.ErrCode.NOT_ENOUGH_MONEY;
-                else if (tmp1 == 3) tmp003 = NetMsg.MsgOpenChestS2C.ErrCode.SERVER_ERROR;
+                if (tmp1 == 0) tmp003 = NetMsg.MsgOpenChestS2C.ErrCode.CHEST_ERROR;
+                else if (tmp1 == 1) tmp003 = NetMsg.MsgOpenChestS2C.ErrCode.CHEST_SUCCEED;
+                else if (tmp1 == 3) tmp003 = NetMsg.MsgOpenChestS2C.ErrCode.CHEST_NUM_NOT_ENOUGH;
                 else source.ThrowEnumException(typeof(NetMsg.MsgOpenChestS2C.ErrCode), tmp1);
                 NetMsg.MsgOpenChestS2C.ErrCode tmp0 = tmp003;
                 obj.returnValue = tmp0;
@@ -419,9 +419,9 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     private static void Write(NetMsg.MsgOpenChestS2C.ErrCode obj, ProtoBuf.ProtoWriter dest)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        if (obj == NetMsg.MsgOpenChestS2C.ErrCode.OK) ProtoBuf.ProtoWriter.WriteInt32(0, dest);
-        else if (obj == NetMsg.MsgOpenChestS2C.ErrCode.NOT_ENOUGH_MONEY) ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-        else if (obj == NetMsg.MsgOpenChestS2C.ErrCode.SERVER_ERROR) ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+        if (obj == NetMsg.MsgOpenChestS2C.ErrCode.CHEST_ERROR) ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+        else if (obj == NetMsg.MsgOpenChestS2C.ErrCode.CHEST_SUCCEED) ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+        else if (obj == NetMsg.MsgOpenChestS2C.ErrCode.CHEST_NUM_NOT_ENOUGH) ProtoBuf.ProtoWriter.WriteInt32(3, dest);
         else ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
     }
     
@@ -429,9 +429,9 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     {
         NetMsg.MsgOpenChestS2C.ErrCode result = default(NetMsg.MsgOpenChestS2C.ErrCode);
         int tmp = (int)source.ReadInt32();
-        if (tmp == 0) result = NetMsg.MsgOpenChestS2C.ErrCode.OK;
-        else if (tmp == 1) result = NetMsg.MsgOpenChestS2C.ErrCode.NOT_ENOUGH_MONEY;
-        else if (tmp == 3) result = NetMsg.MsgOpenChestS2C.ErrCode.SERVER_ERROR;
+        if (tmp == 0) result = NetMsg.MsgOpenChestS2C.ErrCode.CHEST_ERROR;
+        else if (tmp == 1) result = NetMsg.MsgOpenChestS2C.ErrCode.CHEST_SUCCEED;
+        else if (tmp == 3) result = NetMsg.MsgOpenChestS2C.ErrCode.CHEST_NUM_NOT_ENOUGH;
         else source.ThrowEnumException(typeof(NetMsg.MsgOpenChestS2C.ErrCode), tmp);
         return result;
     }

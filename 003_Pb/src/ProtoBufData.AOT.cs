@@ -12,39 +12,39 @@
             // Zero is the default and is not sent at all. On reading, an absent field leaves
             // whatever value the instance already holds.
             if(id != 0U) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(id, writer);
             }
             uint idOwnerPlayer = message.idOwnerPlayer;
             if(idOwnerPlayer != 0U) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idOwnerPlayer, writer);
             }
             int iPageIndex = message.iPageIndex;
             if(iPageIndex != 0) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 // WriteInt32 sends a negative value as a ten-byte varint. For example, -1 takes
                 // ten bytes, while 1 takes one.
                 ProtoWriter.WriteInt32(iPageIndex, writer);
             }
             uint ucAction = message.ucAction;
             if(ucAction != 0U) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(ucAction, writer);
             }
             uint ucType = message.ucType;
             if(ucType != 0U) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(ucType, writer);
             }
             uint dwData = message.dwData;
             if(dwData != 0U) {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(dwData, writer);
             }
             uint usSize = message.usSize;
             if(usSize != 0U) {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(usSize, writer);
             }
             // A null list and an empty list both produce no bytes, so the reader cannot tell the
@@ -65,7 +65,7 @@
             }
             uint idItem = message.idItem;
             if(idItem != 0U) {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idItem, writer);
             }
             // Unknown fields kept from an earlier Read are written back after the known ones. A
@@ -205,22 +205,22 @@
             if((object)((object)message).GetType() != (object)typeof (CppMsgFamily))ThrowUnexpectedSubtype(typeof (CppMsgFamily), ((object)message).GetType());
             uint usAction = message.usAction;
             if(usAction != 0U) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(usAction, writer);
             }
             uint idTarget = message.idTarget;
             if(idTarget != 0U) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idTarget, writer);
             }
             uint dwData = message.dwData;
             if(dwData != 0U) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(dwData, writer);
             }
             int nRank = message.nRank;
             if(nRank != 0) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 // A negative nRank is sent as a ten-byte varint, as with every WriteInt32 here.
                 ProtoWriter.WriteInt32(nRank, writer);
             }
@@ -317,12 +317,12 @@
             if((object)((object)message).GetType() != (object)typeof (CppMsgFamilyAttrInfo))ThrowUnexpectedSubtype(typeof (CppMsgFamilyAttrInfo), ((object)message).GetType());
             uint usAction = message.usAction;
             if(usAction != 0U) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(usAction, writer);
             }
             uint idFamily = message.idFamily;
             if(idFamily != 0U) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idFamily, writer);
             }
             List<byte[]> szName = message.szName;
@@ -338,7 +338,7 @@
             }
             uint usRank = message.usRank;
             if(usRank != 0U) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(usRank, writer);
             }
             List<byte[]> szLeader = message.szLeader;
@@ -353,57 +353,57 @@
             // so either half may be missing on the wire.
             uint dwMoneyHi = message.dwMoneyHi;
             if(dwMoneyHi != 0U) {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(dwMoneyHi, writer);
             }
             uint dwMoneyLo = message.dwMoneyLo;
             if(dwMoneyLo != 0U) {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(dwMoneyLo, writer);
             }
             int nRepute = message.nRepute;
             if(nRepute != 0) {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(nRepute, writer);
             }
             int nAmount = message.nAmount;
             if(nAmount != 0) {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(nAmount, writer);
             }
             uint idChallengeMap = message.idChallengeMap;
             if(idChallengeMap != 0U) {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idChallengeMap, writer);
             }
             uint idOccupyMap = message.idOccupyMap;
             if(idOccupyMap != 0U) {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idOccupyMap, writer);
             }
             int nChallengers = message.nChallengers;
             if(nChallengers != 0) {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(nChallengers, writer);
             }
             int nStarTower = message.nStarTower;
             if(nStarTower != 0) {
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(nStarTower, writer);
             }
             uint usUserRank = message.usUserRank;
             if(usUserRank != 0U) {
-                ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(usUserRank, writer);
             }
             int nUserProffer = message.nUserProffer;
             if(nUserProffer != 0) {
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(nUserProffer, writer);
             }
             uint idFamily1 = message.idFamily1;
             if(idFamily1 != 0U) {
-                ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idFamily1, writer);
             }
             // dwID is written unpacked, with one field 17 header per value. A null or empty list
@@ -412,7 +412,7 @@
             if(dwID != null) {
                 List<uint> ids = dwID;
                 foreach(uint value in ids) {
-                    ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
                     ProtoWriter.WriteUInt32(value, writer);
                 }
             }
@@ -583,7 +583,7 @@
                             while(true) {
                                 // HasSubValue returns false once the packed block's length is used
                                 // up. An empty packed block therefore adds no values.
-                                if(!ProtoReader.HasSubValue(WireType.Varint, reader))break;
+                                if(!ProtoReader.HasSubValue(WireType.Variant, reader))break;
                                 ids.Add(reader.ReadUInt32());
                             }
                             // EndSubItem checks that the block was fully consumed and restores the
@@ -616,32 +616,32 @@
             if((object)((object)message).GetType() != (object)typeof (CppMsgFriend))ThrowUnexpectedSubtype(typeof (CppMsgFriend), ((object)message).GetType());
             uint dwLookFace = message.dwLookFace;
             if(dwLookFace != 0U) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(dwLookFace, writer);
             }
             uint ucAction = message.ucAction;
             if(ucAction != 0U) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(ucAction, writer);
             }
             uint ucOnlineFlag = message.ucOnlineFlag;
             if(ucOnlineFlag != 0U) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(ucOnlineFlag, writer);
             }
             uint ucLevel = message.ucLevel;
             if(ucLevel != 0U) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(ucLevel, writer);
             }
             uint ucSell = message.ucSell;
             if(ucSell != 0U) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(ucSell, writer);
             }
             uint ucBox = message.ucBox;
             if(ucBox != 0U) {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(ucBox, writer);
             }
             byte[] szName = message.szName;
@@ -653,7 +653,7 @@
             }
             uint idData = message.idData;
             if(idData != 0U) {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idData, writer);
             }
             byte[] szFriendRemark = message.szFriendRemark;
@@ -665,14 +665,14 @@
             }
             int nStatus = message.nStatus;
             if(nStatus != 0) {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
                 // nStatus goes through WriteInt32, so a negative status costs ten bytes on the
                 // wire.
                 ProtoWriter.WriteInt32(nStatus, writer);
             }
             uint idFriend = message.idFriend;
             if(idFriend != 0U) {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idFriend, writer);
             }
             // Unknown fields from an earlier read are appended last, after all known fields.

@@ -18,7 +18,7 @@ namespace CppMsg
         /// and an absent field read back the same. Code must not rely on telling "sent as 0" apart
         /// from "not sent".
         /// </summary>
-        [ProtoMember(1, IsRequired = false, Name = @"dwCRC", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(1, IsRequired = false, Name = @"dwCRC", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint dwCRC
         {
             get { return _dwCRC; }
@@ -26,7 +26,7 @@ namespace CppMsg
         }
 
         private uint _idNpc = default(uint);
-        [ProtoMember(2, IsRequired = false, Name = @"idNpc", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(2, IsRequired = false, Name = @"idNpc", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint idNpc
         {
             get { return _idNpc; }
@@ -34,7 +34,7 @@ namespace CppMsg
         }
 
         private uint _idProtected = default(uint);
-        [ProtoMember(3, IsRequired = false, Name = @"idProtected", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(3, IsRequired = false, Name = @"idProtected", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint idProtected
         {
             get { return _idProtected; }
@@ -42,7 +42,7 @@ namespace CppMsg
         }
 
         private uint _usStepSecs = default(uint);
-        [ProtoMember(4, IsRequired = false, Name = @"usStepSecs", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(4, IsRequired = false, Name = @"usStepSecs", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint usStepSecs
         {
             get { return _usStepSecs; }
@@ -50,7 +50,7 @@ namespace CppMsg
         }
 
         private uint _usStrength = default(uint);
-        [ProtoMember(5, IsRequired = false, Name = @"usStrength", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(5, IsRequired = false, Name = @"usStrength", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint usStrength
         {
             get { return _usStrength; }
@@ -58,7 +58,7 @@ namespace CppMsg
         }
 
         private uint _idUser = default(uint);
-        [ProtoMember(6, IsRequired = false, Name = @"idUser", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(6, IsRequired = false, Name = @"idUser", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint idUser
         {
             get { return _idUser; }
@@ -66,7 +66,7 @@ namespace CppMsg
         }
 
         private uint _unPosX = default(uint);
-        [ProtoMember(7, IsRequired = false, Name = @"unPosX", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(7, IsRequired = false, Name = @"unPosX", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint unPosX
         {
             get { return _unPosX; }
@@ -74,7 +74,7 @@ namespace CppMsg
         }
 
         private uint _unPosY = default(uint);
-        [ProtoMember(8, IsRequired = false, Name = @"unPosY", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(8, IsRequired = false, Name = @"unPosY", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint unPosY
         {
             get { return _unPosY; }
@@ -82,7 +82,7 @@ namespace CppMsg
         }
 
         private uint _unDir = default(uint);
-        [ProtoMember(9, IsRequired = false, Name = @"unDir", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(9, IsRequired = false, Name = @"unDir", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint unDir
         {
             get { return _unDir; }
@@ -90,7 +90,7 @@ namespace CppMsg
         }
 
         private uint _idTarget = default(uint);
-        [ProtoMember(10, IsRequired = false, Name = @"idTarget", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(10, IsRequired = false, Name = @"idTarget", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint idTarget
         {
             get { return _idTarget; }
@@ -98,7 +98,7 @@ namespace CppMsg
         }
 
         private uint _dwData = default(uint);
-        [ProtoMember(11, IsRequired = false, Name = @"dwData", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(11, IsRequired = false, Name = @"dwData", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint dwData
         {
             get { return _dwData; }
@@ -111,7 +111,7 @@ namespace CppMsg
         /// format.
         /// </summary>
         private int _iData = default(int);
-        [ProtoMember(12, IsRequired = false, Name = @"iData", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(12, IsRequired = false, Name = @"iData", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int iData
         {
             get { return _iData; }
@@ -123,7 +123,7 @@ namespace CppMsg
         /// left off the wire.
         /// </summary>
         private int _bSucDone = default(int);
-        [ProtoMember(13, IsRequired = false, Name = @"bSucDone", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(13, IsRequired = false, Name = @"bSucDone", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int bSucDone
         {
             get { return _bSucDone; }
@@ -131,7 +131,7 @@ namespace CppMsg
         }
 
         private uint _usTargetPosX = default(uint);
-        [ProtoMember(14, IsRequired = false, Name = @"usTargetPosX", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(14, IsRequired = false, Name = @"usTargetPosX", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint usTargetPosX
         {
             get { return _usTargetPosX; }
@@ -139,7 +139,7 @@ namespace CppMsg
         }
 
         private uint _usTargetPosY = default(uint);
-        [ProtoMember(15, IsRequired = false, Name = @"usTargetPosY", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(15, IsRequired = false, Name = @"usTargetPosY", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint usTargetPosY
         {
             get { return _usTargetPosY; }
@@ -147,7 +147,7 @@ namespace CppMsg
         }
 
         private uint _usAction = default(uint);
-        [ProtoMember(16, IsRequired = false, Name = @"usAction", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(16, IsRequired = false, Name = @"usAction", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint usAction
         {
             get { return _usAction; }
@@ -155,7 +155,7 @@ namespace CppMsg
         }
 
         private uint _usData2 = default(uint);
-        [ProtoMember(17, IsRequired = false, Name = @"usData2", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(17, IsRequired = false, Name = @"usData2", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint usData2
         {
             get { return _usData2; }
@@ -163,7 +163,7 @@ namespace CppMsg
         }
 
         private uint _dwTimeStamp = default(uint);
-        [ProtoMember(18, IsRequired = false, Name = @"dwTimeStamp", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(18, IsRequired = false, Name = @"dwTimeStamp", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint dwTimeStamp
         {
             get { return _dwTimeStamp; }
@@ -194,7 +194,7 @@ namespace CppMsg
     public class CppMsgBattleLevList_t : IExtensible
     {
         private uint _btUserLevAdd = default(uint);
-        [ProtoMember(1, IsRequired = false, Name = @"btUserLevAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(1, IsRequired = false, Name = @"btUserLevAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btUserLevAdd
         {
             get { return _btUserLevAdd; }
@@ -202,7 +202,7 @@ namespace CppMsg
         }
 
         private uint _btUserGodLev = default(uint);
-        [ProtoMember(2, IsRequired = false, Name = @"btUserGodLev", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(2, IsRequired = false, Name = @"btUserGodLev", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btUserGodLev
         {
             get { return _btUserGodLev; }
@@ -210,7 +210,7 @@ namespace CppMsg
         }
 
         private uint _btUserGodLevAdd = default(uint);
-        [ProtoMember(3, IsRequired = false, Name = @"btUserGodLevAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(3, IsRequired = false, Name = @"btUserGodLevAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btUserGodLevAdd
         {
             get { return _btUserGodLevAdd; }
@@ -218,7 +218,7 @@ namespace CppMsg
         }
 
         private uint _btEquipQualityAdd = default(uint);
-        [ProtoMember(4, IsRequired = false, Name = @"btEquipQualityAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(4, IsRequired = false, Name = @"btEquipQualityAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btEquipQualityAdd
         {
             get { return _btEquipQualityAdd; }
@@ -226,7 +226,7 @@ namespace CppMsg
         }
 
         private uint _btEquipBestFit = default(uint);
-        [ProtoMember(5, IsRequired = false, Name = @"btEquipBestFit", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(5, IsRequired = false, Name = @"btEquipBestFit", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btEquipBestFit
         {
             get { return _btEquipBestFit; }
@@ -234,7 +234,7 @@ namespace CppMsg
         }
 
         private uint _btEquipBestFitAdd = default(uint);
-        [ProtoMember(6, IsRequired = false, Name = @"btEquipBestFitAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(6, IsRequired = false, Name = @"btEquipBestFitAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btEquipBestFitAdd
         {
             get { return _btEquipBestFitAdd; }
@@ -242,7 +242,7 @@ namespace CppMsg
         }
 
         private uint _btEquipLowestPlus = default(uint);
-        [ProtoMember(7, IsRequired = false, Name = @"btEquipLowestPlus", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(7, IsRequired = false, Name = @"btEquipLowestPlus", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btEquipLowestPlus
         {
             get { return _btEquipLowestPlus; }
@@ -250,7 +250,7 @@ namespace CppMsg
         }
 
         private uint _btEquipLowestPlusAdd = default(uint);
-        [ProtoMember(8, IsRequired = false, Name = @"btEquipLowestPlusAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(8, IsRequired = false, Name = @"btEquipLowestPlusAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btEquipLowestPlusAdd
         {
             get { return _btEquipLowestPlusAdd; }
@@ -258,7 +258,7 @@ namespace CppMsg
         }
 
         private uint _btEquipTotalSocket = default(uint);
-        [ProtoMember(9, IsRequired = false, Name = @"btEquipTotalSocket", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(9, IsRequired = false, Name = @"btEquipTotalSocket", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btEquipTotalSocket
         {
             get { return _btEquipTotalSocket; }
@@ -266,7 +266,7 @@ namespace CppMsg
         }
 
         private uint _btEquipTotalSocketAdd = default(uint);
-        [ProtoMember(10, IsRequired = false, Name = @"btEquipTotalSocketAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(10, IsRequired = false, Name = @"btEquipTotalSocketAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btEquipTotalSocketAdd
         {
             get { return _btEquipTotalSocketAdd; }
@@ -274,7 +274,7 @@ namespace CppMsg
         }
 
         private uint _btBattleGem = default(uint);
-        [ProtoMember(11, IsRequired = false, Name = @"btBattleGem", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(11, IsRequired = false, Name = @"btBattleGem", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btBattleGem
         {
             get { return _btBattleGem; }
@@ -282,7 +282,7 @@ namespace CppMsg
         }
 
         private uint _btBattleGemAdd = default(uint);
-        [ProtoMember(12, IsRequired = false, Name = @"btBattleGemAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(12, IsRequired = false, Name = @"btBattleGemAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btBattleGemAdd
         {
             get { return _btBattleGemAdd; }
@@ -290,7 +290,7 @@ namespace CppMsg
         }
 
         private uint _btAdvanceGem = default(uint);
-        [ProtoMember(13, IsRequired = false, Name = @"btAdvanceGem", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(13, IsRequired = false, Name = @"btAdvanceGem", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btAdvanceGem
         {
             get { return _btAdvanceGem; }
@@ -298,7 +298,7 @@ namespace CppMsg
         }
 
         private uint _btAdvanceGemAdd = default(uint);
-        [ProtoMember(14, IsRequired = false, Name = @"btAdvanceGemAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(14, IsRequired = false, Name = @"btAdvanceGemAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btAdvanceGemAdd
         {
             get { return _btAdvanceGemAdd; }
@@ -306,7 +306,7 @@ namespace CppMsg
         }
 
         private uint _btStarLevTrump = default(uint);
-        [ProtoMember(15, IsRequired = false, Name = @"btStarLevTrump", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(15, IsRequired = false, Name = @"btStarLevTrump", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btStarLevTrump
         {
             get { return _btStarLevTrump; }
@@ -314,7 +314,7 @@ namespace CppMsg
         }
 
         private uint _btStarLevTrumpAdd = default(uint);
-        [ProtoMember(16, IsRequired = false, Name = @"btStarLevTrumpAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(16, IsRequired = false, Name = @"btStarLevTrumpAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btStarLevTrumpAdd
         {
             get { return _btStarLevTrumpAdd; }
@@ -322,7 +322,7 @@ namespace CppMsg
         }
 
         private uint _btBattleLevTrump = default(uint);
-        [ProtoMember(17, IsRequired = false, Name = @"btBattleLevTrump", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(17, IsRequired = false, Name = @"btBattleLevTrump", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btBattleLevTrump
         {
             get { return _btBattleLevTrump; }
@@ -330,7 +330,7 @@ namespace CppMsg
         }
 
         private uint _btBattleLevTrumpAdd = default(uint);
-        [ProtoMember(18, IsRequired = false, Name = @"btBattleLevTrumpAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(18, IsRequired = false, Name = @"btBattleLevTrumpAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btBattleLevTrumpAdd
         {
             get { return _btBattleLevTrumpAdd; }
@@ -342,7 +342,7 @@ namespace CppMsg
         /// them. Moving one to uint would turn a sent -1 into 4294967295 on read.
         /// </summary>
         private int _sKernelStarLev = default(int);
-        [ProtoMember(19, IsRequired = false, Name = @"sKernelStarLev", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(19, IsRequired = false, Name = @"sKernelStarLev", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int sKernelStarLev
         {
             get { return _sKernelStarLev; }
@@ -350,7 +350,7 @@ namespace CppMsg
         }
 
         private int _sBattleLevKernelAdd = default(int);
-        [ProtoMember(20, IsRequired = false, Name = @"sBattleLevKernelAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(20, IsRequired = false, Name = @"sBattleLevKernelAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int sBattleLevKernelAdd
         {
             get { return _sBattleLevKernelAdd; }
@@ -358,7 +358,7 @@ namespace CppMsg
         }
 
         private uint _btSacredTitleOffer = default(uint);
-        [ProtoMember(21, IsRequired = false, Name = @"btSacredTitleOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(21, IsRequired = false, Name = @"btSacredTitleOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btSacredTitleOffer
         {
             get { return _btSacredTitleOffer; }
@@ -370,7 +370,7 @@ namespace CppMsg
         /// for int fields above.
         /// </summary>
         private int _nExtraAdd = default(int);
-        [ProtoMember(22, IsRequired = false, Name = @"nExtraAdd", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(22, IsRequired = false, Name = @"nExtraAdd", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int nExtraAdd
         {
             get { return _nExtraAdd; }
@@ -378,7 +378,7 @@ namespace CppMsg
         }
 
         private int _sTalent = default(int);
-        [ProtoMember(23, IsRequired = false, Name = @"sTalent", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(23, IsRequired = false, Name = @"sTalent", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int sTalent
         {
             get { return _sTalent; }
@@ -386,7 +386,7 @@ namespace CppMsg
         }
 
         private int _sOther = default(int);
-        [ProtoMember(24, IsRequired = false, Name = @"sOther", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(24, IsRequired = false, Name = @"sOther", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int sOther
         {
             get { return _sOther; }
@@ -394,7 +394,7 @@ namespace CppMsg
         }
 
         private uint _btUserLev = default(uint);
-        [ProtoMember(25, IsRequired = false, Name = @"btUserLev", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(25, IsRequired = false, Name = @"btUserLev", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btUserLev
         {
             get { return _btUserLev; }
@@ -415,7 +415,7 @@ namespace CppMsg
     public class CppMsgBattleLevListEx_t : IExtensible
     {
         private uint _btTotemOffer = default(uint);
-        [ProtoMember(1, IsRequired = false, Name = @"btTotemOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(1, IsRequired = false, Name = @"btTotemOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btTotemOffer
         {
             get { return _btTotemOffer; }
@@ -423,7 +423,7 @@ namespace CppMsg
         }
 
         private uint _btTotemEmoneyAddOffer = default(uint);
-        [ProtoMember(2, IsRequired = false, Name = @"btTotemEmoneyAddOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(2, IsRequired = false, Name = @"btTotemEmoneyAddOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btTotemEmoneyAddOffer
         {
             get { return _btTotemEmoneyAddOffer; }
@@ -431,7 +431,7 @@ namespace CppMsg
         }
 
         private uint _btNobilityRank = default(uint);
-        [ProtoMember(3, IsRequired = false, Name = @"btNobilityRank", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(3, IsRequired = false, Name = @"btNobilityRank", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btNobilityRank
         {
             get { return _btNobilityRank; }
@@ -439,7 +439,7 @@ namespace CppMsg
         }
 
         private uint _btNobilityOffer = default(uint);
-        [ProtoMember(4, IsRequired = false, Name = @"btNobilityOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(4, IsRequired = false, Name = @"btNobilityOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btNobilityOffer
         {
             get { return _btNobilityOffer; }
@@ -447,7 +447,7 @@ namespace CppMsg
         }
 
         private uint _btMgcXPOffer = default(uint);
-        [ProtoMember(5, IsRequired = false, Name = @"btMgcXPOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(5, IsRequired = false, Name = @"btMgcXPOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btMgcXPOffer
         {
             get { return _btMgcXPOffer; }
@@ -455,7 +455,7 @@ namespace CppMsg
         }
 
         private int _nTemp = default(int);
-        [ProtoMember(6, IsRequired = false, Name = @"nTemp", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(6, IsRequired = false, Name = @"nTemp", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int nTemp
         {
             get { return _nTemp; }
@@ -467,7 +467,7 @@ namespace CppMsg
         /// usSynOffer and usSynWarChronosphereOffer.
         /// </summary>
         private int _usMgcFieldOffer = default(int);
-        [ProtoMember(7, IsRequired = false, Name = @"usMgcFieldOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(7, IsRequired = false, Name = @"usMgcFieldOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int usMgcFieldOffer
         {
             get { return _usMgcFieldOffer; }
@@ -475,7 +475,7 @@ namespace CppMsg
         }
 
         private uint _btCastleOffer = default(uint);
-        [ProtoMember(8, IsRequired = false, Name = @"btCastleOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(8, IsRequired = false, Name = @"btCastleOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btCastleOffer
         {
             get { return _btCastleOffer; }
@@ -483,7 +483,7 @@ namespace CppMsg
         }
 
         private int _usSynOffer = default(int);
-        [ProtoMember(9, IsRequired = false, Name = @"usSynOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(9, IsRequired = false, Name = @"usSynOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int usSynOffer
         {
             get { return _usSynOffer; }
@@ -491,7 +491,7 @@ namespace CppMsg
         }
 
         private int _usSynWarChronosphereOffer = default(int);
-        [ProtoMember(10, IsRequired = false, Name = @"usSynWarChronosphereOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(10, IsRequired = false, Name = @"usSynWarChronosphereOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int usSynWarChronosphereOffer
         {
             get { return _usSynWarChronosphereOffer; }
@@ -499,7 +499,7 @@ namespace CppMsg
         }
 
         private int _sSynWarCrazyOffer = default(int);
-        [ProtoMember(11, IsRequired = false, Name = @"sSynWarCrazyOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(int))]
+        [ProtoMember(11, IsRequired = false, Name = @"sSynWarCrazyOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
         public int sSynWarCrazyOffer
         {
             get { return _sSynWarCrazyOffer; }
@@ -507,7 +507,7 @@ namespace CppMsg
         }
 
         private uint _btSynAltarOffer = default(uint);
-        [ProtoMember(12, IsRequired = false, Name = @"btSynAltarOffer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(12, IsRequired = false, Name = @"btSynAltarOffer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btSynAltarOffer
         {
             get { return _btSynAltarOffer; }
@@ -515,7 +515,7 @@ namespace CppMsg
         }
 
         private uint _usSynRank = default(uint);
-        [ProtoMember(13, IsRequired = false, Name = @"usSynRank", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(13, IsRequired = false, Name = @"usSynRank", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint usSynRank
         {
             get { return _usSynRank; }
@@ -535,7 +535,7 @@ namespace CppMsg
     public class CppMsgBattleLevAttrib : IExtensible
     {
         private uint _btProf = default(uint);
-        [ProtoMember(1, IsRequired = false, Name = @"btProf", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(1, IsRequired = false, Name = @"btProf", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btProf
         {
             get { return _btProf; }
@@ -543,7 +543,7 @@ namespace CppMsg
         }
 
         private uint _idUser = default(uint);
-        [ProtoMember(2, IsRequired = false, Name = @"idUser", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(2, IsRequired = false, Name = @"idUser", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint idUser
         {
             get { return _idUser; }
@@ -587,7 +587,7 @@ namespace CppMsg
         }
 
         private uint _btAction = default(uint);
-        [ProtoMember(6, IsRequired = false, Name = @"btAction", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(6, IsRequired = false, Name = @"btAction", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint btAction
         {
             get { return _btAction; }
@@ -607,7 +607,7 @@ namespace CppMsg
     public class CppMsgConnect : IExtensible
     {
         private uint _dwData = default(uint);
-        [ProtoMember(1, IsRequired = false, Name = @"dwData", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(1, IsRequired = false, Name = @"dwData", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint dwData
         {
             get { return _dwData; }
@@ -615,7 +615,7 @@ namespace CppMsg
         }
 
         private uint _dwPlayerId = default(uint);
-        [ProtoMember(2, IsRequired = false, Name = @"dwPlayerId", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(2, IsRequired = false, Name = @"dwPlayerId", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint dwPlayerId
         {
             get { return _dwPlayerId; }
@@ -623,7 +623,7 @@ namespace CppMsg
         }
 
         private uint _idMainPlayer = default(uint);
-        [ProtoMember(3, IsRequired = false, Name = @"idMainPlayer", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(3, IsRequired = false, Name = @"idMainPlayer", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint idMainPlayer
         {
             get { return _idMainPlayer; }
@@ -635,7 +635,7 @@ namespace CppMsg
         /// into it is set by the code that fills it, not by this contract.
         /// </summary>
         private uint _dwIP = default(uint);
-        [ProtoMember(4, IsRequired = false, Name = @"dwIP", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(4, IsRequired = false, Name = @"dwIP", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint dwIP
         {
             get { return _dwIP; }
@@ -643,7 +643,7 @@ namespace CppMsg
         }
 
         private uint _dwCheckVal = default(uint);
-        [ProtoMember(5, IsRequired = false, Name = @"dwCheckVal", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(5, IsRequired = false, Name = @"dwCheckVal", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint dwCheckVal
         {
             get { return _dwCheckVal; }
@@ -651,7 +651,7 @@ namespace CppMsg
         }
 
         private uint _dwErrorCheck = default(uint);
-        [ProtoMember(6, IsRequired = false, Name = @"dwErrorCheck", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(6, IsRequired = false, Name = @"dwErrorCheck", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint dwErrorCheck
         {
             get { return _dwErrorCheck; }
@@ -659,7 +659,7 @@ namespace CppMsg
         }
 
         private uint _ucType = default(uint);
-        [ProtoMember(7, IsRequired = false, Name = @"ucType", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(7, IsRequired = false, Name = @"ucType", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint ucType
         {
             get { return _ucType; }
@@ -679,7 +679,7 @@ namespace CppMsg
         }
 
         private uint _idAccount = default(uint);
-        [ProtoMember(9, IsRequired = false, Name = @"idAccount", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(9, IsRequired = false, Name = @"idAccount", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint idAccount
         {
             get { return _idAccount; }
@@ -703,7 +703,7 @@ namespace CppMsg
         /// matches an unsent field.
         /// </summary>
         private uint _isUser = default(uint);
-        [ProtoMember(1, IsRequired = false, Name = @"isUser", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(1, IsRequired = false, Name = @"isUser", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint isUser
         {
             get { return _isUser; }
@@ -711,7 +711,7 @@ namespace CppMsg
         }
 
         private uint _usType = default(uint);
-        [ProtoMember(2, IsRequired = false, Name = @"usType", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(2, IsRequired = false, Name = @"usType", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint usType
         {
             get { return _usType; }
@@ -719,7 +719,7 @@ namespace CppMsg
         }
 
         private uint _ucBox = default(uint);
-        [ProtoMember(3, IsRequired = false, Name = @"ucBox", DataFormat = DataFormat.TWOS_COMPLEMENT), DefaultValue(default(uint))]
+        [ProtoMember(3, IsRequired = false, Name = @"ucBox", DataFormat = DataFormat.TwosComplement), DefaultValue(default(uint))]
         public uint ucBox
         {
             get { return _ucBox; }

@@ -1,5 +1,5 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf {
+using ProtoBuf;
     /// <summary>This class is intended for precompile scenarios</summary>
     public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     {
@@ -358,37 +358,37 @@ namespace ProtoBuf {
                 // The header packs the field number and wire type as (field << 3) | wire type.
                 // Field 1 as a varint is the single byte 0x08. Field 13 is 0x68. Field numbers up
                 // to 15 fit in one header byte.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(btTotemOffer, writer);
             }
             uint btTotemEmoneyAddOffer = obj.btTotemEmoneyAddOffer;
             if (btTotemEmoneyAddOffer != 0U)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(btTotemEmoneyAddOffer, writer);
             }
             uint btNobilityRank = obj.btNobilityRank;
             if (btNobilityRank != 0U)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(btNobilityRank, writer);
             }
             uint btNobilityOffer = obj.btNobilityOffer;
             if (btNobilityOffer != 0U)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(btNobilityOffer, writer);
             }
             uint btMgcXPOffer = obj.btMgcXPOffer;
             if (btMgcXPOffer != 0U)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(btMgcXPOffer, writer);
             }
             int nTemp = obj.nTemp;
             if (nTemp != 0)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 // WriteInt32 sign-extends negative values to 64 bits before varint encoding. Any
                 // negative value therefore costs ten bytes, while 300 costs two (0xAC 0x02) and 1
                 // costs one. The unsigned fields never exceed five bytes.
@@ -397,43 +397,43 @@ namespace ProtoBuf {
             int usMgcFieldOffer = obj.usMgcFieldOffer;
             if (usMgcFieldOffer != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(usMgcFieldOffer, writer);
             }
             uint btCastleOffer = obj.btCastleOffer;
             if (btCastleOffer != 0U)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(btCastleOffer, writer);
             }
             int usSynOffer = obj.usSynOffer;
             if (usSynOffer != 0)
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(usSynOffer, writer);
             }
             int usSynWarChronosphereOffer = obj.usSynWarChronosphereOffer;
             if (usSynWarChronosphereOffer != 0)
             {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(usSynWarChronosphereOffer, writer);
             }
             int sSynWarCrazyOffer = obj.sSynWarCrazyOffer;
             if (sSynWarCrazyOffer != 0)
             {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(sSynWarCrazyOffer, writer);
             }
             uint btSynAltarOffer = obj.btSynAltarOffer;
             if (btSynAltarOffer != 0U)
             {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(btSynAltarOffer, writer);
             }
             uint usSynRank = obj.usSynRank;
             if (usSynRank != 0U)
             {
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(usSynRank, writer);
             }
             // Unknown fields kept by Read are written back after all known fields. A message
@@ -639,43 +639,43 @@ namespace ProtoBuf {
             uint dwData = obj.dwData;
             if (dwData != 0U)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(dwData, writer);
             }
             uint dwPlayerId = obj.dwPlayerId;
             if (dwPlayerId != 0U)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(dwPlayerId, writer);
             }
             uint idMainPlayer = obj.idMainPlayer;
             if (idMainPlayer != 0U)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idMainPlayer, writer);
             }
             uint dwIP = obj.dwIP;
             if (dwIP != 0U)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(dwIP, writer);
             }
             uint dwCheckVal = obj.dwCheckVal;
             if (dwCheckVal != 0U)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(dwCheckVal, writer);
             }
             uint dwErrorCheck = obj.dwErrorCheck;
             if (dwErrorCheck != 0U)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(dwErrorCheck, writer);
             }
             uint ucType = obj.ucType;
             if (ucType != 0U)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(ucType, writer);
             }
             // A null szInfo is omitted entirely. A non-null but empty array is still written as
@@ -691,7 +691,7 @@ namespace ProtoBuf {
             uint idAccount = obj.idAccount;
             if (idAccount != 0U)
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(idAccount, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -855,19 +855,19 @@ namespace ProtoBuf {
             uint isUser = obj.isUser;
             if (isUser != 0U)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(isUser, writer);
             }
             uint usType = obj.usType;
             if (usType != 0U)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(usType, writer);
             }
             uint ucBox = obj.ucBox;
             if (ucBox != 0U)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(ucBox, writer);
             }
             // An empty szBuf is written as a zero-length field 4, while a null one is left out.
@@ -966,5 +966,4 @@ namespace ProtoBuf {
             return obj;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,10 +1,7 @@
-using Pb;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoBuf.Serializers;
 
-namespace Pb.Data.AOT
-{
     public sealed partial class AOTDataConfig : TypeModel
     {
         /// <summary>
@@ -70,4 +67,3 @@ namespace Pb.Data.AOT
         }
 
     }
-}
