@@ -389,7 +389,8 @@ namespace UnityEngine.Internal
 				var items = ((IEnumerable)value).Cast<object>().Select(x => Copy(x, map, depth + 1)).ToList();
 				return MakeCollection(type, element, items);
 			}
-			if (depth > MaxDepth || !Serializable(type) || type.Assembly == typeof(Object).Assembly) return value;
+			if (type.Assembly == typeof(Object).Assembly) return typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(value, null);
+			if (depth > MaxDepth || !Serializable(type)) return value;
 			var copy = Activator.CreateInstance(type, true);
 			foreach (var f in SerializedFields(type)) f.SetValue(copy, Copy(f.GetValue(value), map, depth + 1));
 			return copy;

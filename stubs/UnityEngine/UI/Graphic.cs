@@ -33,7 +33,6 @@ namespace UnityEngine.UI
 	{
 		[SerializeField] protected string m_Text = "";
 		[SerializeField] int m_FontSize = 14;
-		TextGenerator m_Generator;
 
 		public virtual string text { get { return m_Text; } set { m_Text = value ?? ""; } }
 
@@ -85,10 +84,9 @@ namespace UnityEngine.UI
 		{
 			get
 			{
-				if (m_Generator == null) m_Generator = new TextGenerator();
-				m_Generator.m_Characters.Clear();
-				Layout(m_Generator.m_Characters);
-				return m_Generator;
+				var generator = new TextGenerator();
+				Layout(generator.m_Characters);
+				return generator;
 			}
 		}
 	}
