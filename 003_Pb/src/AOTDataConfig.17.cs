@@ -4,7 +4,7 @@ using ProtoBuf.Meta;
 public sealed partial class AOTDataConfig : TypeModel {
 
  /// <summary>
- /// Maps each ErrCode to a fixed wire number (FATAL_ERROR 0, NORMAL_ERROR 1) instead of relying on
+ /// Maps each ErrCode to a fixed wire number (OK 0, FAIL 1) instead of relying on
  /// the enum's numeric value, so the enum can be reordered without changing the wire.
  /// </summary>
  private static void Write(NetMsg.ErrorMsg.ErrCode obj, ProtoBuf.ProtoWriter dest)

@@ -4,9 +4,9 @@ using ProtoBuf.Meta;
 public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
     #region NetMsg.MsgDialogBox.DialogType
     /// <summary>
-    /// Writes the enum as field 1, varint, using explicit wire numbers: NORMAL=1, ERROR=2, WARN=3.
+    /// Writes the enum as field 1, varint, using explicit wire numbers: CONFIRM=1, CONFIRM_CANCEL=2, YES_NO=3.
     /// No member maps to 0, and any other value throws instead of being written. The tag for field
-    /// 1 varint is (1&lt;&lt;3)|0 = 0x08, so ERROR goes out as bytes 08 02.
+    /// 1 varint is (1&lt;&lt;3)|0 = 0x08, so CONFIRM_CANCEL goes out as bytes 08 02.
     /// </summary>
     private static void Write(NetMsg.MsgDialogBox.DialogType value, ProtoBuf.ProtoWriter dest)
     {
@@ -59,7 +59,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
     #endregion
     #region NetMsg.MsgDialogBox.OptType
     /// <summary>
-    /// OK is the only member with a wire number (1), and every other value throws.
+    /// NONE is the only member with a wire number (1), and every other value throws.
     /// </summary>
     private static void Write(NetMsg.MsgDialogBox.OptType value, ProtoBuf.ProtoWriter dest)
     {
@@ -536,7 +536,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
 
     #region NetMsg.MsgGetTaskAwardS2C.ErrCode
     /// <summary>
-    /// ErrCode wire numbers start at 11 (NO_ERR=11, TASK_TERMED=12, TASK_NOT_FINISH=13). Neither 0
+    /// ErrCode wire numbers start at 11 (NOT_FINISHED=11, NOT_FOUND=12, GOT=13). Neither 0
     /// nor any other number below 11 is a valid code, and both directions throw on them.
     /// </summary>
     private static void Write(NetMsg.MsgGetTaskAwardS2C.ErrCode value, ProtoBuf.ProtoWriter dest)

@@ -79,8 +79,8 @@ public sealed partial class AOTDataConfig : TypeModel
 			ProtoBuf.ProtoWriter.WriteString(passportName, destination);
 		}
 		NetMsg.MsgLockGameS2C.ReturnCode rtCode = valueFrom.rtCode;
-		// rtCode is written even for Code_success, so the receiver always sees field 2. For
-		// example, Code_key_locked goes out as tag byte 0x10 ((2 << 3) | 0) followed by the varint
+		// rtCode is written even for LockOk, so the receiver always sees field 2. For
+		// example, NoExist goes out as tag byte 0x10 ((2 << 3) | 0) followed by the varint
 		// 0x04.
 		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, destination);
 		NetMsg.MsgLockGameS2C.ReturnCode returnCode = rtCode;
@@ -379,7 +379,7 @@ public sealed partial class AOTDataConfig : TypeModel
 			ProtoBuf.ProtoWriter.WriteInt32(0, destination);
 			break;
 		default:
-			// Failed is sent as 1. Any value other than Success or Failed throws instead of being
+			// CHEST_SUCCEED is sent as 1. Any value other than CHEST_ERROR or CHEST_SUCCEED throws instead of being
 			// written.
 			if (errCode != NetMsg.MsgLoginChestS2C.ErrCode.CHEST_SUCCEED)
 			{
@@ -517,7 +517,7 @@ public sealed partial class AOTDataConfig : TypeModel
 	}
 
 	/// <summary>
-	/// valueFrom is ignored. Only 0 (Success) and 1 (Failed) map to a result, and any other number
+	/// valueFrom is ignored. Only 0 (CHEST_ERROR) and 1 (CHEST_SUCCEED) map to a result, and any other number
 	/// throws.
 	/// </summary>
 	private static NetMsg.MsgLoginChestS2C.ErrCode Read(NetMsg.MsgLoginChestS2C.ErrCode valueFrom, ProtoBuf.ProtoReader source)

@@ -15,7 +15,7 @@ public sealed partial class AOTDataConfig : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            // Wire values start at 11, not 0: ERR_NO_TASK_ID goes out as 11 and ERR_NOT_FIND_VALUE
+            // Wire values start at 11, not 0: NOT_BIND goes out as 11 and INVALID
             // as 12. Any other value, such as an integer cast to the enum, throws.
             case global::NetMsg.MsgPassportExamS2C.ErrCode.NOT_BIND:
                 ProtoWriter.WriteInt32(11, writer);
@@ -446,7 +446,7 @@ public sealed partial class AOTDataConfig : TypeModel
             ProtoWriter.WriteString(passport, writer);
         }
         global::NetMsg.MsgQueryAuthTokenS2C.ReturnCode rtCode = value.rtCode;
-        // rtCode is written on every call, OK included, so field 2 is always on the wire. A value
+        // rtCode is written on every call, RT_OK included, so field 2 is always on the wire. A value
         // outside the eight names throws instead of being written.
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         switch (rtCode)

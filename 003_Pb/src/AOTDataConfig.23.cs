@@ -17,7 +17,7 @@ public sealed partial class AOTDataConfig : TypeModel
                 ProtoWriter.WriteString(passportName, writer);
             }
             global::NetMsg.MsgQueryLockStatusS2C.LockStatus __typed__value = obj.status;
-            // enLS_None is not written at all. On reading, a message without field 2 leaves status
+            // Unlock is not written at all. On reading, a message without field 2 leaves status
             // at whatever the target object already held.
             if(__typed__value != global::NetMsg.MsgQueryLockStatusS2C.LockStatus.Unlock)
             {
@@ -191,7 +191,7 @@ public sealed partial class AOTDataConfig : TypeModel
             }
             global::NetMsg.RecordType subType = obj.subType;
             // subType, logChannel and lastLogTime are always written, even when zero. subType must
-            // be Logon, Paied or Message, or the write throws.
+            // be RecordType_recently, RecordType_online or RecordType_unread, or the write throws.
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             switch((global::NetMsg.RecordType)subType)
             {

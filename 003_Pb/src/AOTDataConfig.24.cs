@@ -7,7 +7,7 @@ using ProtoBuf;
 public sealed partial class AOTDataConfig : TypeModel {
   /// <summary>
   /// Only the five listed codes are accepted; any other integer on the wire makes the reader throw.
-  /// This set includes Ret_ErrNeedSetLPLock, which the survey ErrCode below does not have.
+  /// This set includes NO_SHARE_TYPE, which the survey ErrCode below does not have.
   /// </summary>
   static NetMsg.MsgQueryShareTaskInfoS2C.ErrCode Read(NetMsg.MsgQueryShareTaskInfoS2C.ErrCode obj, ProtoReader reader) {
     NetMsg.MsgQueryShareTaskInfoS2C.ErrCode result = default(NetMsg.MsgQueryShareTaskInfoS2C.ErrCode);

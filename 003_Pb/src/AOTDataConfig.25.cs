@@ -548,14 +548,14 @@ public sealed partial class AOTDataConfig : TypeModel
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(data, writer);
 		}
-		// Able is the default state and is not written; the inner Able branch is therefore never
+		// NOT_START is the default state and is not written; the inner NOT_START branch is therefore never
 		// reached from this path.
 		global::NetMsg.MsgTaskInfo.State state = obj.state;
 		if (state != global::NetMsg.MsgTaskInfo.State.NOT_START)
 		{
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-			// States map to wire numbers 0 to 4 in declaration order: Able 0, Doing 1, Locked 2,
-			// Finish 3, Submit 4. An unlisted value throws after the field header is already
+			// States map to wire numbers 0 to 4 in declaration order: NOT_START 0, STARTED 1, FINISHED 2,
+			// AWARDED 3, EXPIRED 4. An unlisted value throws after the field header is already
 			// written.
 			global::NetMsg.MsgTaskInfo.State state2 = state;
 			if (state2 == global::NetMsg.MsgTaskInfo.State.NOT_START)

@@ -16,8 +16,8 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
         }
         // write rtCode
         global::NetMsg.MsgUnlockGameS2C.ReturnCode val2 = obj.rtCode;
-        // The return code is always written, Success included. Its tag byte is 0x10 (field 2
-        // shifted left by 3, wire type 0), so Success costs two bytes: 0x10 0x00.
+        // The return code is always written, unlockOk included. Its tag byte is 0x10 (field 2
+        // shifted left by 3, wire type 0), so unlockOk costs two bytes: 0x10 0x00.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, writer);
         // Wire numbers are spelled out per member rather than cast, so renumbering the C# enum
         // does not change the wire format. An unlisted value throws after the field 2 header has
@@ -298,7 +298,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
     {
         // write obj
         global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
-        // Only Research, Exam and Luck map to wire values 1 to 3. Any other value throws after the
+        // Only RecordType_recently, RecordType_online and RecordType_unread map to wire values 1 to 3. Any other value throws after the
         // field 1 header is already out.
         switch (obj)
         {
@@ -507,7 +507,7 @@ public sealed partial class AOTDataConfig : global::ProtoBuf.Meta.TypeModel
         // write unType
         global::NetMsg.SurveySubjectInfo.SubType val3 = obj.unType;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, writer);
-        // Only FILL, CHOICE and COMPLETE are accepted, as 1 to 3. Anything else throws once the
+        // Only SubType_Single, SubType_Mult and SubType_Judge are accepted, as 1 to 3. Anything else throws once the
         // field 3 header is out.
         switch (val3)
         {

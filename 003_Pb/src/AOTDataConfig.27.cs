@@ -48,7 +48,7 @@ public sealed partial class AOTDataConfig : TypeModel
 						obj = newObj3;
 					}
 					int num5 = source.ReadInt32();
-					// Wire values 1, 2 and 3 map to NORMAL, MULCHOICE and PIC; any other number
+					// Wire values 1, 2 and 3 map to SubType_Single, SubType_Mult and SubType_Judge; any other number
 					// throws instead of storing an unmapped enum.
 					switch (num5)
 					{

@@ -749,7 +749,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
     global::NetMsg.MsgDialogBox.OptType opt = obj.opt;
     ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
     // opt has a single valid wire value, 1. Every other value throws, so opt must hold
-    // MsgDialogBox_Yes before this message is written.
+    // NONE before this message is written.
     switch (opt)
     {
       case global::NetMsg.MsgDialogBox.OptType.NONE:

@@ -331,7 +331,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel
         }
         NetMsg.MsgOpenChestS2C.ErrCode tmp8 = obj.returnValue;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        // Only OK, NOT_ENOUGH_MONEY and SERVER_ERROR map, to wire values 0, 1 and 3. Any other
+        // Only CHEST_ERROR, CHEST_SUCCEED and CHEST_NUM_NOT_ENOUGH map, to wire values 0, 1 and 3. Any other
         // ErrCode throws after the field 1 header has already been written, and before fields 3
         // and 4 are written.
         if (tmp8 == NetMsg.MsgOpenChestS2C.ErrCode.CHEST_ERROR) ProtoBuf.ProtoWriter.WriteInt32(0, dest);
