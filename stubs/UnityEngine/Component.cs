@@ -44,7 +44,7 @@ namespace UnityEngine
 		{
 			if (!gameObject.activeInHierarchy)
 			{
-				Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
+				Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
 				return null;
 			}
 			return Coroutines.Start(this, routine);

@@ -52,8 +52,6 @@ namespace UnityEngine
 			return false;
 		}
 
-		public int GetSiblingIndex() { return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this); }
-
 		public void SetSiblingIndex(int index)
 		{
 			if (m_Parent == null) return;
