@@ -572,7 +572,7 @@ public class AppConnectionLogDlg : GUIBaseWindow
 
     void DoReturn(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Confirm)
+        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             BtnReturnClick();
         }

@@ -65,6 +65,13 @@ public class AppSafetyCheckDlg : GUIBaseWindow
     float fCheckFinishTime = 0f;    //检查完成之后显示分值变化
 
     const short TotalCheckCount = 7;    //总检查次数
+    public const uint SECURITY_PASSWORD_PWD = 1;                //密码安全性
+    public const uint SECURITY_PASSWORD_QUESTION = 2;           //安全问题
+    public const uint SECURITY_PASSWORD_BIND_PHONE = 3;         //安全手机
+    public const uint SECURITY_PASSWORD_BIND_MAIL = 4;          //安全邮箱
+    public const uint SECURITY_PASSWORD_IDENTITY_REMIND = 5;    //身份证
+    public const uint SECURITY_PASSWORD_LOCK_INSTRUCTION = 6;   //账户锁
+    public const uint SECURITY_PASSWORD_SETTING = 7;            //安全密码
     const float CheckDeltaTime = 1.5F; //检查项目之间的时间差
 
     float nowValue = 0f;    //记录ProgressText中展示的值
@@ -822,7 +829,7 @@ public class AppSafetyCheckDlg : GUIBaseWindow
 
     void DoReturn(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.CDR_Ok)
+        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             BtnReturnClick();
         }

@@ -251,7 +251,7 @@ public class AppSettingsDlg : GUIBaseWindow
     }
     void LogoutSelectResult(MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.OK)
+        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             //整个的返回
             CppInterface.CppGuiEventHandler.Instance.Handle(CppInterface.CrtlIdDef.AppMain_LogoutBtn, CppInterface.EnumGuiEventType.ClickDown);
@@ -381,7 +381,7 @@ public class AppSettingsDlg : GUIBaseWindow
 
     void OnClean(MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.OK)
+        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             // The deleter and its handlers are created once and then reused, so the events are
             // never subscribed twice.
@@ -481,7 +481,7 @@ public class AppSettingsDlg : GUIBaseWindow
     }
     void BtnWifiSetting(MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.OK)
+        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             bool downO = false;
 

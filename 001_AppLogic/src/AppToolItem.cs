@@ -35,7 +35,7 @@ public class AppToolItem : MonoBehaviour
         if (Singleton<AppLogic.MainScene.Passport.PassportInfoMgr>.Instance.GetDefaultPassport()==null && openDialog != OpenDlg.FindPassportDlg && openDialog != OpenDlg.GetPasswordDlg && openDialog != OpenDlg.CheckUrlDlg)
         {
             MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10180), ( GuiCommonDlg.EnumCommonDlgResult enumResult) => {                
-                if(GuiCommonDlg.EnumCommonDlgResult.BtnOk == enumResult)
+                if(GuiCommonDlg.EnumCommonDlgResult.Ok == enumResult)
                 {
                     // After confirming, the add-account screen opens with the tool menu as its
                     // return target.

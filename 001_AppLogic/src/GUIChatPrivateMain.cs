@@ -120,7 +120,7 @@ public class GUIChatPrivateMain : GUIBaseWindow
         }
 
         Network.StructMsg.MsgTalk.SendMsgError result = Network.StructMsg.MsgTalk.SendMsg(2001, Singleton<GameManager>.Instance.heroDataPool.HeroName, m_PlayerName, strMsg);
-        if (result == Network.StructMsg.MsgTalk.SendMsgError.Success)
+        if (result == Network.StructMsg.MsgTalk.SendMsgError.Sucess)
         {
             ChatHistoryItem chItem = new ChatHistoryItem();
 

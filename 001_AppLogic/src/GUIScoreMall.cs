@@ -224,16 +224,16 @@ public class GUIScoreMall : GUIBaseWindow,IEnhancedScrollerDelegate
         // 个人限购的刷新周期
         switch(integralData.cachedShopItemData.personalResetType)
         {
-            case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_DAY:
+            case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_DAY:
                 labelItemPersonalRemain.text = ND.GET_STR(ENG_STRING_ID.eStr_andcamp_score_mall_ResetTypeDay);
                 break;
-            case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_WEEK:
+            case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_WEEK:
                 labelItemPersonalRemain.text = ND.GET_STR(ENG_STRING_ID.eStr_andcamp_score_mall_ResetTypeWeek);
                 break;
-            case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_MONTH:
+            case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_MONTH:
                 labelItemPersonalRemain.text = ND.GET_STR(ENG_STRING_ID.eStr_andcamp_score_mall_ResetTypeMonth);
                 break;
-            case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_NONE:
+            case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_NONE:
                 labelItemPersonalRemain.text = ND.GET_STR(ENG_STRING_ID.eStr_andcamp_score_mall_ResetTypeNone);
                 break;
             default:
@@ -455,17 +455,17 @@ public class GUIScoreMall : GUIBaseWindow,IEnhancedScrollerDelegate
         {
             switch (integralData.cachedShopItemData.personalResetType)
             {
-                case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_DAY:
+                case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_DAY:
                     // The format takes the period name and the personal purchase count.
                     ND.ShowTip(string.Format(ND.GET_STR(ENG_STRING_ID.eStr_scoreMallPersonalRemain_NoRemain), ND.GET_STR(ENG_STRING_ID.eStr_scoreMall_personal_reset_day), integralData.cachedShopItemData.personalItemCount));
                     break;
-                case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_WEEK:
+                case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_WEEK:
                     ND.ShowTip(string.Format(ND.GET_STR(ENG_STRING_ID.eStr_scoreMallPersonalRemain_NoRemain), ND.GET_STR(ENG_STRING_ID.eStr_scoreMall_personal_reset_week), integralData.cachedShopItemData.personalItemCount));
                     break;
-                case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_MONTH:
+                case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_MONTH:
                     ND.ShowTip(string.Format(ND.GET_STR(ENG_STRING_ID.eStr_scoreMallPersonalRemain_NoRemain), ND.GET_STR(ENG_STRING_ID.eStr_scoreMall_personal_reset_month), integralData.cachedShopItemData.personalItemCount));
                     break;
-                case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_NONE:
+                case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_NONE:
                     ND.ShowTip(ND.GET_STR(ENG_STRING_ID.eStr_scoreMallCannotBuy_NoRemain1));
                     break;
                 default:

@@ -31,6 +31,7 @@ public class GameGlobalDefine
         MoveTo,
         PlayerInfo,
         Booth,
+        Pet = Item,
     }
     public enum FactionType : int
     { 

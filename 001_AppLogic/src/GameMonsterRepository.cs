@@ -116,7 +116,7 @@ public class GameMonsterRepository : MonoBehaviour
 
         // Other notices refresh the current tab in place, while Init notices reset the selection
         // and reopen the tab.
-        if (noticeInfo.nType == GameMonsterPackageMain.FlushType.FLush_Other)
+        if (noticeInfo.nType == GameMonsterPackageMain.FlushType.Flush_PetPackage)
         {
             FlushInfo();
             FlushPackage();

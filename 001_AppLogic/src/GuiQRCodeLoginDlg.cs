@@ -88,18 +88,18 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
     {
         // Every registration here has a matching removal in OnDestroy. Each removal must use the
         // same command and handler as its registration.
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgStrInfo>((int)Network.CMD.Recv.CMD_PPT_REG_RSP, OnQrCodeLoginFinish);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgStrInfo>((int)CppMsgId.QrCodeLoginResult, OnQrCodeLoginFinish);
         MessageHelper.AddListener(MessageName.PassportInfoHadReflash, new MessageHandler(ReflashPassportInfo));
         m_FMaxScanTime = Singleton<GameContents>.Instance.commonConfig.GetNValue("MaxQrCodeScanTime");
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgStrInfo>((int)Network.CMD.Recv.CMD_PPT_PRIVATE, OnPassportKickBind);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgStrInfo>((int)CppMsgId.PassportKickBind, OnPassportKickBind);
     }
     private void OnDestroy()
     {
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>((int)Network.CMD.Recv.CMD_PPT_REG_RSP, OnQrCodeLoginFinish);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>((int)CppMsgId.QrCodeLoginResult, OnQrCodeLoginFinish);
         // A newly built MessageHandler still matches the one that was added, because delegates
         // compare equal when their target and method are equal.
         MessageHelper.RemoveListener(MessageName.PassportInfoHadReflash, new MessageHandler(ReflashPassportInfo));
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>((int)Network.CMD.Recv.CMD_PPT_PRIVATE, OnPassportKickBind);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>((int)CppMsgId.PassportKickBind, OnPassportKickBind);
     }
 
     private void ReflashPassportInfo()

@@ -34,8 +34,8 @@ public class GuiSurveyDlg : GUIBaseWindow
     {
         // Handlers are registered once per window instance in Awake, while Init may run many
         // times, so every reply arrives here and must be filtered by task id.
-        Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQuerySurveySubjectS2C>((uint)NetMsg.MsgDefineMsgID.MSG_SUBJECT_Q_S2C, MsgQuerySurveySubjectHandler);
-        Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgAnswerSurveySubjectS2C>((uint)NetMsg.MsgDefineMsgID.MSG_SUBJECT_A_S2C, MsgAnswerSurveySubjectHandler);
+        Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgQuerySurveySubjectS2C>((short)Network.MessageId.MsgQuerySurveySubjectS2C, MsgQuerySurveySubjectHandler);
+        Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgAnswerSurveySubjectS2C>((short)Network.MessageId.MsgAnswerSurveySubjectS2C, MsgAnswerSurveySubjectHandler);
 
         // The three item prefabs stay hidden and only serve as templates for Instantiate.
         if (tfItemTitle != null)
@@ -447,7 +447,7 @@ public class GuiSurveyDlg : GUIBaseWindow
 
     void CommitSelectResult(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             if (m_SurveySubjectInfoList != null)
             {
@@ -468,7 +468,7 @@ public class GuiSurveyDlg : GUIBaseWindow
                 if (waitLock != null)
                     waitLock.ShowMsg(ND.GET_STR(10358), "", null, 20,1);
 
-                Singleton<AppManager>.Instance.appNetwork.SendPacket<MsgAnswerSurveySubjectC2S>(msg, (ushort)NetMsg.MsgDefineMsgID.MSG_SUBJECT_A_C2S);
+                Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (short)Network.MessageId.MsgAnswerSurveySubjectC2S);
             }
         }
     }
@@ -548,7 +548,7 @@ public class GuiSurveyDlg : GUIBaseWindow
     }
     void OnSetNetClick(MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.OK)
+        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             AppLogic.AppMainScene.ShowAppCommonDlg(AppLogic.AppMainScene.EnumSubDlgAppCommon.SettingsDlg, null, AppLogic.AppMainScene.EnumSubDlgAppCommon.CloseWhenReturn, false);
         }

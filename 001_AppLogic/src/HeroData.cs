@@ -1070,6 +1070,12 @@ public class HeroData
 	    PROFESSIONAL_DARKIDER 		= 70,
     }
 
+    // 商品购买途径
+    public enum SelGoodsWareID
+    {
+        SELGOODS_SECRET_SHOP = 1,
+    }
+
     /// <summary>
     /// 角色的枚举类型
     /// 资料可参考 MsgRoleAttr.cs 中 SYNCHRONIZATION_ROLE_ATTRIBUTE 类的相关操作

@@ -573,7 +573,7 @@ public class Item
             return ItemContainer.Type.PACKAGE_MATERIAL;
         }
 
-        if (GetSort() == eItemSort.ITEMSORT_EQUIPMENT)
+        if (GetSort() == eItemSort.ITEMSORT_OTHER)
         {
             if (GetSubType() / 10000 * 10000 == 70000)
             {
@@ -1870,7 +1870,7 @@ public class Item
     }
     public bool IsNumberAble()
     {
-        if (this.GetSort() == eItemSort.ITEMSORT_EQUIPMENT || (this.GetSort() == eItemSort.ITEMSORT_INCREMENT && (this.GetSubType() / 10000 == 1 || this.GetSubType() / 10000 == 2)))
+        if (this.GetSort() == eItemSort.ITEMSORT_OTHER || (this.GetSort() == eItemSort.ITEMSORT_INCREMENT && (this.GetSubType() / 10000 == 1 || this.GetSubType() / 10000 == 2)))
         {
             return true;
         }
@@ -1904,9 +1904,9 @@ public class Item
                         return true;
                     }
             }
-            if (ItemGetSort(type) != eItemSort.ITEMSORT_EQUIPMENT ||
-                (ItemGetSort(type) == eItemSort.ITEMSORT_EQUIPMENT && this.GetItemType(type) == 70000) ||
-                (ItemGetSort(type) == eItemSort.ITEMSORT_EQUIPMENT && this.GetItemType(type) == 80000))
+            if (ItemGetSort(type) != eItemSort.ITEMSORT_OTHER ||
+                (ItemGetSort(type) == eItemSort.ITEMSORT_OTHER && this.GetItemType(type) == 70000) ||
+                (ItemGetSort(type) == eItemSort.ITEMSORT_OTHER && this.GetItemType(type) == 80000))
             {
                 if (ItemGetSort(type) == eItemSort.ITEMSORT_INCREMENT && this.GetItemType(type) == 10000)
                 {

@@ -55,6 +55,7 @@ internal enum UmengSecureNotify
     UmengSecureNotify_AutoUnlockGame = 10,
     UmengSecureNotify_UnbindFromWeb = 11,
     UmengSecureNotify_ExcetionIpLogin = 12,
+    UmengSecureNotify_HTMLInfo = 13,
     UmengSecureNotify_ForgetPwdAppeal = 18,
     UmengSecureNotify_ResetBelongAttr = 19,
     UmengSecureNotify_ResetAdultAttr = 20,

@@ -135,7 +135,7 @@ public class MainViewChatWorldChannelTextItem : ChatWorldChannelTextItem
                     }
                     else
                     {
-                        if (item.itemtype == NdTextRich.PigeonMsgInfoType.ItemContent)
+                        if (item.itemtype == NdTextRich.PigeonMsgInfoType.Item)
                         {
                             Network.StructMsg.MsgQueryInfo.SendMsgQueryPigeonItemInfo((uint)item.longData, item.strItemName, item.strOwner);
                         }

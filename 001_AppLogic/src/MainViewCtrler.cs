@@ -91,7 +91,7 @@ public class MainViewCtrler : GUIBaseWindow
     void OnLogoutCallback(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
         // Only OK broadcasts Disconnect. Cancel or any other result leaves the connection alone.
-        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             MessageHelper.Broadcast(MessageName.Disconnect);
         }

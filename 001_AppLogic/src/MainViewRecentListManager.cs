@@ -132,7 +132,7 @@ public class MainViewRecentListManager : MonoBehaviour
 
     void OnDeleteAllCallback(MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.OK)
+        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             Singleton<GameManager>.Instance.serverListData.ClearLoginRecord();
 

@@ -180,7 +180,7 @@ public class MonsterBackpack : GUIBaseWindow
 		}
 
 
-		if (eType == PetItemGrid.ePetItemEvenType.EVENT_Enter)
+		if (eType == PetItemGrid.ePetItemEvenType.EVENT_DOWN)
 		{
 			// The grid is looked up by the raw index, which includes the blood soul slot, so it
 			// lines up with the index passed to FlushItem.
@@ -375,7 +375,7 @@ public class MonsterBackpack : GUIBaseWindow
 			if (gameObject.activeSelf == false)
 				return;
 
-			if (noticeInfo.nType == GameMonsterPackageMain.FlushType.Flush_BackPack)
+			if (noticeInfo.nType == GameMonsterPackageMain.FlushType.Flush_PetPackage)
 			{
 				FlushInfo();
 				FlushPackage();

@@ -1129,7 +1129,7 @@ public class MonsterMergeDlg : GUIBaseWindow
 
     void OnInputSub(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.DLGRET_OK)
+        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             // The higher-score confirm is chained into the 1000-score check, so a sub pet that is
             // both gets two prompts in turn.
@@ -1150,7 +1150,7 @@ public class MonsterMergeDlg : GUIBaseWindow
 
     void OnInputSubEx(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.DLGRET_OK)
+        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             FlushSubInfo();
             return;
@@ -1160,7 +1160,7 @@ public class MonsterMergeDlg : GUIBaseWindow
 
     void OnFeed(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.DLGRET_OK)
+        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             // m_FeedType is written by ShowConfirm or BtnPetEatSoul just before the dialog opens,
             // so it always matches the confirm text the player saw. Cancel sends nothing.
@@ -1298,7 +1298,7 @@ public class MonsterMergeDlg : GUIBaseWindow
 
     void OnDisillusionEudemon(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.DLGRET_OK)
+        if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             if (m_eCheckState == eCheckState.CHECK_MAIN)
             {

@@ -184,6 +184,44 @@ public class ND
         GuiCommonDlg.Instance.DlgNumKeyboard.ShowNumKeyboard(txt, del, length, deleTextChange, inputOverwrite, allowZeroFirst);
     }
 
+    //大富翁(积分地图)的字符串
+    public const uint UI_LOTTERY_INTEGRAL = 51001;
+    public const uint IntegaralMapInfoErrorTip = 51002;
+    public const uint IntegralCountError = 51003;
+    public const uint IntegaralNotable = 51004;
+    public const uint NotEnoughShakeTimeTip = 51005;
+    public const uint UI_KAIBAOXIANG = 51006;
+    public const uint WAITING = 51007;
+    public const uint IntegralSet = 51008;
+    public const uint IntegralSetAll = 51009;
+    public const uint ConfirmSetting = 51010;
+    public const uint Cancel = 51011;
+    public const uint LeaveLotteryMap = 51012;
+    public const uint IntegralNotCrash = 51013;
+
+    //角色面板的字符串
+    public class eTextStrDefine
+    {
+        public const uint eText_Player_PackSize = 50901;
+        public const uint eText_Player_Life = 50902;
+        public const uint eText_Player_Mana = 50903;
+        public const uint eText_XinfaRogueMana = 50904;
+        public const uint eText_Player_Atk = 50905;
+        public const uint eText_Player_Def = 50906;
+        public const uint eText_Player_MagicAtk = 50907;
+        public const uint eText_Player_MagicDef = 50908;
+        public const uint eText_Player_ElementAny = 50909;
+        public const uint eText_Player_ElementMetal = 50910;
+        public const uint eText_Player_ElementWood = 50911;
+        public const uint eText_Player_ElementWater = 50912;
+        public const uint eText_Player_ElementNone = 50913;
+        public const uint eText_Player_NonFamily = 50914;
+        public const uint eText_Player_Battle = 50915;
+        public const uint eText_Player_Info = 50916;
+        public const uint eText_Player_TianChong = 50917;
+        public const uint eText_Player_Package = 50918;
+        public const uint eText_Player_Detail = 50919;
+    }
 }
 
 public class MyZone : GUIBaseWindow

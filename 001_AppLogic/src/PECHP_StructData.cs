@@ -172,7 +172,7 @@ public class SafetyNoticeData
     private void OnRebind(MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
         Singleton<AppLogic.MainScene.Passport.PassportInfoMgr>.Instance.ReqPassportInfo(false);
-        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.CDLGR_OK)
+        if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             CppMsg.CppMsgStrInfo msgInput = new CppMsg.CppMsgStrInfo();
             msgInput.infos.Add(this.strPassportName);

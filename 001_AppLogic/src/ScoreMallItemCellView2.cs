@@ -168,16 +168,16 @@ public class ScoreMallItemCellView2 : EnhancedScrollerCellView
 
         switch (itemData.personalResetType)
         {
-            case (int) ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_DAY:
+            case (int) ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_DAY:
                 lblPersonalRemain.text = ND.GET_STR(ENG_STRING_ID.eStr_andcamp_score_mall_ResetTypeDay);
                 break;
-            case (int) ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_WEEK:
+            case (int) ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_WEEK:
                 lblPersonalRemain.text = ND.GET_STR(ENG_STRING_ID.eStr_andcamp_score_mall_ResetTypeWeek);
                 break;
-            case (int) ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_MONTH:
+            case (int) ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_MONTH:
                 lblPersonalRemain.text = ND.GET_STR(ENG_STRING_ID.eStr_andcamp_score_mall_ResetTypeMonth);
                 break;
-            case (int) ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_NONE:
+            case (int) ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_NONE:
                 lblPersonalRemain.text = ND.GET_STR(ENG_STRING_ID.eStr_andcamp_score_mall_ResetTypeNone);
                 break;
             default:
@@ -240,16 +240,16 @@ public class ScoreMallItemCellView2 : EnhancedScrollerCellView
         {
             switch (data.personalResetType)
             {
-                case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_DAY:
+                case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_DAY:
                     ND.ShowTip(string.Format(ND.GET_STR(ENG_STRING_ID.eStr_scoreMallPersonalRemain_NoRemain), ND.GET_STR(ENG_STRING_ID.eStr_scoreMall_personal_reset_day), data.personalItemCount));
                     break;
-                case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_WEEK:
+                case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_WEEK:
                     ND.ShowTip(string.Format(ND.GET_STR(ENG_STRING_ID.eStr_scoreMallPersonalRemain_NoRemain), ND.GET_STR(ENG_STRING_ID.eStr_scoreMall_personal_reset_week), data.personalItemCount));
                     break;
-                case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_MONTH:
+                case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_MONTH:
                     ND.ShowTip(string.Format(ND.GET_STR(ENG_STRING_ID.eStr_scoreMallPersonalRemain_NoRemain), ND.GET_STR(ENG_STRING_ID.eStr_scoreMall_personal_reset_month), data.personalItemCount));
                     break;
-                case (int)ScoreMallPersonalResetType.SCORE_MALL_PERSONAL_RESET_TYPE_NONE:
+                case (int)ScoreMallShopItemResetType.INTEGRAL_SHOP_ITEM_UPDATE_TYPE_PER_NONE:
                     ND.ShowTip(ND.GET_STR(ENG_STRING_ID.eStr_scoreMallCannotBuy_NoRemain1));
                     break;
                 default:

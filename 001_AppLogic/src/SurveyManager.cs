@@ -38,7 +38,7 @@ public class SurveyManager:Singleton<SurveyManager>
     {
         MsgQuerySurveySubjectC2S msg = new MsgQuerySurveySubjectC2S();        
         msg.unTaskId = unTaskId;
-        Singleton<AppManager>.Instance.appNetwork.SendPacket<MsgQuerySurveySubjectC2S>(msg, (ushort)NetMsg.MsgDefineMsgID.MSG_SUBJECT_Q_C2S);
+        Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (short)Network.MessageId.MsgQuerySurveySubjectC2S);
     }
 
     public void SendStepMsg(uint unTaskId,int nStep)
@@ -46,7 +46,7 @@ public class SurveyManager:Singleton<SurveyManager>
         MsgSurveyStepC2S msg = new MsgSurveyStepC2S();
         msg.unTaskId = unTaskId;
         msg.uStep = nStep;
-        Singleton<AppManager>.Instance.appNetwork.SendPacket<MsgSurveyStepC2S>(msg, (ushort)NetMsg.MsgDefineMsgID.MSG_SURVEY_STEP_C2S);
+        Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (short)Network.MessageId.MsgSurveyStepC2S);
     }
 
     #region 文件

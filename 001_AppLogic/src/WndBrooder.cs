@@ -422,7 +422,7 @@ public class WndBrooder : GUIBaseWindow
 
 		// Clears the selection on both rows, then derives the row from which list holds the
 		// clicked grid. It defaults to brood when the grid is found in neither list.
-		if (eType == WndEggGrid.ePetItemEvenType.EVENT_Click || eType == WndEggGrid.ePetItemEvenType.EVENT_Down)
+		if (eType == WndEggGrid.ePetItemEvenType.EVENT_Click || eType == WndEggGrid.ePetItemEvenType.EVENT_DOWN)
 		{
 			m_PackageState = PACKAGE_STATE.PACKAGE_BROOD;
 
@@ -588,7 +588,7 @@ public class WndBrooder : GUIBaseWindow
 
 	private void OnCheckOut(GuiCommonDlg.EnumCommonDlgResult enumResult)
 	{
-		if (enumResult == GuiCommonDlg.EnumCommonDlgResult.MBR_OK)
+		if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
 		{
 			HeroData heroDataPool = GameManager.Instance.heroDataPool;
 			ItemContainer itemContainer = heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_EGG);

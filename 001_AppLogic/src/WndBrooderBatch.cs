@@ -611,7 +611,7 @@ public class WndBrooderBatch : GUIBaseWindow
     /// </summary>
     void OnCheckOut(GuiCommonDlg.EnumCommonDlgResult enumResult)
     {
-        if(enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+        if(enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
         {
             HeroData data = GameManager.Instance.heroDataPool;
             ItemContainer IC = data.GetItemContainer(ItemContainer.Type.PACKAGE_EGG);

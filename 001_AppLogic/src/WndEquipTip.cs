@@ -841,9 +841,9 @@ public class WndEquipTip : MonoBehaviour,IPointerClickHandler
         m_Quality.FlushItem(pItem);
 		m_TxtInfo.text = info;
         FlushTime();
-        // Items whose deadline status is ITEM_DEADLINE_INVINCIBLE hide the timer. FlushTime has
+        // Items whose deadline status is DEADLINE_STATUS_NONE hide the timer. FlushTime has
         // still filled in its text.
-        if (pItem.GetDeadLineStatus() == eDeadLineStatus.ITEM_DEADLINE_INVINCIBLE)
+        if (pItem.GetDeadLineStatus() == ITEM_DEADLINE_STATUS.DEADLINE_STATUS_NONE)
         {
             m_Time.gameObject.SetActive(false);
         }

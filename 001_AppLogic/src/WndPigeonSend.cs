@@ -736,7 +736,7 @@ public class WndPigeonSend : MonoBehaviour, IPointerClickHandler
     {
         switch (enumResult)
         {
-            case GuiCommonDlg.EnumCommonDlgResult.CommonDlgResult_OK:
+            case GuiCommonDlg.EnumCommonDlgResult.Ok:
                 Network.StructMsg.MsgName.SendPigeon(m_oldText);
                 // Clearing the input removes the label from the text, so the next AddInfoText call
                 // resets the single-link state.

@@ -6,6 +6,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.Events;
 using Network.StructMsg;
 using CppMsg;
+using static ND;
 
 
 

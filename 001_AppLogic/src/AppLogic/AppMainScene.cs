@@ -59,6 +59,7 @@ namespace AppLogic
             SignIn,					            //每日签到
             SharePreview,                       //分享预览
             GameLockDlg,                        //游戏锁
+            LastMainUi = GameLockDlg,           //最后一个应用主界面,之后为游戏界面
             // 游戏登录界面
             GameDlgBegin = 30,			        //游戏选区登录界面,此界面开始各个界面可以在游戏界面中浮动显示的界面
             GameChooseServerVersion,	        //游戏登陆添加区服界面
@@ -324,7 +325,7 @@ namespace AppLogic
                     // The device token is pushed to the native layer after each successful login.
                     kvp.strValue = string.Format("{0}", Singleton<AppManager>.Instance.DeviceToken);
                     kvp.strKey = "DeviceToken";
-                    MySingleton<CppMsgSender>.Instance.Send<CppMsg.CppMsgKeyValuePair>(kvp, CppMsgId.PushInfoToCpp);
+                    MySingleton<CppMsgSender>.Instance.Send(kvp, CppMsgId.PushInfoToCpp);
                     LogModule.LogDebug("普通登录发送 DeviceToken{0}", Singleton<AppManager>.Instance.DeviceToken);
                     //在线状态
                     Singleton<AppManager>.Instance.safetyNoticeData.IsOnLine = true;

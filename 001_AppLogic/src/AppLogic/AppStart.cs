@@ -59,8 +59,8 @@ namespace AppLogic
 				ResManager.onPrepareResources = ResourceOnAllUpdated;
 				// Registered once for the app's lifetime. OnDestroy removes only the kick_off
 				// delegate when m_BIsFirst is set.
-				MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgKickOff>((int)(CppMsgId.kick_off), OnKickOff);
-				MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)(CppMsgId.PushOpenDialg), OnPassportKickBind);
+				MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgKickOff>((int)(CppMsgId.KickOff), OnKickOff);
+				MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)(CppMsgId.PassportKickBind), OnPassportKickBind);
 				PlayerPreferenceData.Register();
 			}
 			//每次推出游戏都重新获取devicetoken
@@ -71,7 +71,7 @@ namespace AppLogic
 		{
 			if (m_BIsFirst)
 			{
-				MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgKickOff>((int)(CppMsgId.kick_off), OnKickOff);
+				MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgKickOff>((int)(CppMsgId.KickOff), OnKickOff);
 				Singleton<AppManager>.Get().OnDestroy();
 			}
 

@@ -240,7 +240,7 @@ namespace AppLogic
         }
         private void DoWhenNetworkClose(MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.enumOk)
+            if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 CppInterface.CppInfoGetter.OpenSystemSetDlg();
             }
@@ -311,7 +311,7 @@ namespace AppLogic
                     MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgWait.Close(false);
                     // The error dialog is suppressed when no sub-dialog or the login dialog is
                     // showing, since those screens handle the failure themselves.
-                    if (AppMainScene.CurrShowDlg != AppMainScene.EnumSubDlg.None && AppMainScene.CurrShowDlg != AppMainScene.EnumSubDlg.LoginDlg2)
+                    if (AppMainScene.CurrShowDlg != AppMainScene.EnumSubDlg.MaxIndex && AppMainScene.CurrShowDlg != AppMainScene.EnumSubDlg.LoginDlg2)
                     {
                         MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOk.ShowMsg(string.Format(Singleton<GameContents>.Get().strDefConfig.GetStrById(10009), errorMsg), OnAutoConnectFail);
                     }
@@ -325,7 +325,7 @@ namespace AppLogic
         /// </summary>
         void OnNeedUpdate(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if(enumResult == GuiCommonDlg.EnumCommonDlgResult.enumOk)
+            if(enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 PackageManager.Instance.CheckVersion();
             }

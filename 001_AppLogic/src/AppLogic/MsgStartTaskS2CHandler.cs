@@ -28,13 +28,13 @@ namespace AppLogic
                 info.infos.Add(string.Format("{0}", taskInfo.idtask));
                 switch (taskInfo.tasktype)
                 {
-                    case (uint)NetMsg.MsgTaskType.eTT_SurveryTask:
+                    case (uint)TaskManager.EnumTaskType.Survey:
                         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.TaskSurvey, info, AppMainScene.CurrShowDlg);
                         break;
-                    case (uint)NetMsg.MsgTaskType.eTT_AaqTask:
+                    case (uint)TaskManager.EnumTaskType.AandQ:
                         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.TaskAandQ, info, AppMainScene.CurrShowDlg);
                         break;
-                    case (uint)NetMsg.MsgTaskType.eTT_ShareTask:
+                    case (uint)TaskManager.EnumTaskType.SocialShare:
                         AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.TaskShareMain, info, AppMainScene.CurrShowDlg);
                         break;
                     // Unknown task types start on the server but open nothing here.

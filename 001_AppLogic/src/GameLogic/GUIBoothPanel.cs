@@ -486,7 +486,7 @@ namespace GameLogic
             /// </summary>
             private void ClearAllFavoritesCallback(GuiCommonDlg.EnumCommonDlgResult enumresult)
             {
-                if (enumresult == GuiCommonDlg.EnumCommonDlgResult.RESULT_OK)
+                if (enumresult == GuiCommonDlg.EnumCommonDlgResult.Ok)
                 {
                     Singleton<GameManager>.Get().heroDataPool.boothData.ClearAllFavorites();
                     FlushFavoritePanel();
@@ -658,7 +658,7 @@ namespace GameLogic
                     pItem.MonsterName = "";
                 }
 
-                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM
+                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG
                     && szBuf != "")
                 {
                     pItem.m_strForgeName = szBuf;

@@ -88,7 +88,7 @@ namespace GameLogic
             MessageHelper.AddListener<string, string>(MessageName.LoginGameServerFail, OnLoginGameServerFail);
 
 
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((uint)(LoginGameEvent.ConnectGameServerReqResult), OnConnectGameServerReqResult);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)(CppMsgId.GameLoginResult), OnConnectGameServerReqResult);
         }
 
         void Update()
@@ -121,7 +121,7 @@ namespace GameLogic
             MessageHelper.RemoveListener<int, bool, string>(MessageName.NetworkConnectServerResult, OnConnectServerFinish);
 
 
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((uint)(LoginGameEvent.ConnectGameServerReqResult), OnConnectGameServerReqResult);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsgStrInfo>((int)(CppMsgId.GameLoginResult), OnConnectGameServerReqResult);
         }
 
 

@@ -35,7 +35,7 @@ namespace GameLogic
         {
             instance = this;
 
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgLoadScene>((uint)CppEventId.LognSceneLoadCfs, RecvCppLoadSceneMsg);
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgLoadScene>((uint)CppMsgId.LoadScene, RecvCppLoadSceneMsg);
 
             if (!m_BHadCommonDlgLoad)
             {

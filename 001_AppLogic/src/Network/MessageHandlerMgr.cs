@@ -142,6 +142,11 @@ namespace Network
             }
         }
 
+        public void RegisterDelegate<T>(UInt32 messageId, HandleMsgDelegate<T> delHandler) where T : class
+        {
+            RegisterDelegate<T>((Int16)messageId, delHandler);
+        }
+
         public void RemoveMsgHandler(Int16 messageId)
         {
             if (m_MessageHandlerList.ContainsKey(messageId))

@@ -240,7 +240,7 @@ namespace GameLogic.Market
         /// </summary>
         void ConfirmBuy(GuiCommonDlg.EnumCommonDlgResult enumresult,ActivitySecretShopItemInfo data)
         {
-            if (enumresult == GuiCommonDlg.EnumCommonDlgResult.eCDR_OK)
+            if (enumresult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
 
                 if (data.dwEmoney > 0)

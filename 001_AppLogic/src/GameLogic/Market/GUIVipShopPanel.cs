@@ -203,7 +203,7 @@ namespace GameLogic.Market
             UInt32 purchaseCount = 0;
             UInt32.TryParse(this.txtBuyAmount.text, out purchaseCount);
 
-            if (enumresult == GuiCommonDlg.EnumCommonDlgResult.eCDR_OK)
+            if (enumresult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 // A zero amount or an item with zero price sends nothing. The voucher path adds
                 // the trailing arguments 0 and 2 to choose that currency.

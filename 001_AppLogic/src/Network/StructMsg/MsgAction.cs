@@ -222,7 +222,7 @@ namespace Network.StructMsg
         /// </summary>
         private static void OnVertifyDepotPass(GuiCommonDlg.EnumCommonDlgResult enumResult, string strText)
         {
-            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.ECDR_YES)
+            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 if (String.IsNullOrEmpty(strText))
                 {

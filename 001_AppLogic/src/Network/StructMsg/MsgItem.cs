@@ -243,7 +243,7 @@ namespace Network.StructMsg
 		}
 
 		//通用:
-		public static void CreateBuyItemAndSend(uint id,uint data,uint nAction ,uint nNum,uint nBuyType,uint nPayType,uint nPrice = 0)
+		public static void CreateBuyItemAndSend(uint id,uint data,uint nAction ,uint nNum,uint nBuyType = 0,uint nPayType = 1,uint nPrice = 0)
 		{
 			CppMsg.CppMsgItem msg = new CppMsg.CppMsgItem();
 			msg.id = id;

@@ -144,12 +144,12 @@ namespace Network.StructMsg
                 // Runs for every package type, pets included.
                 pItem.SetReqGod(msg.dwType);
 
-                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM && monsterName != "")
+                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG && monsterName != "")
                 {
                     pItem.m_strForgeName = monsterName;
                 }
                 // Bag items take nData as Data even when the forge name is empty.
-                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM)
+                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                 {
                     pItem.Data = msg.nData;
                 }
@@ -245,7 +245,7 @@ namespace Network.StructMsg
                     MsgItem.ExpBallUseTime(pItem.m_id);
                 }
                 //广播消息
-                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM)
+                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                 {
                     MessageHelper.Broadcast(MessageName.BGPACKAGEEx, 0);
                 }
@@ -337,7 +337,7 @@ namespace Network.StructMsg
                     pItem.SetReqGod(msg.dwType);
                     // Data is written only when the forge name is present, so an unnamed bag item
                     // keeps its old Data; both inner branches assign the same value.
-                    if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM && monsterName != "")
+                    if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG && monsterName != "")
                     {
                         if (monsterName != "")
                         {
@@ -347,7 +347,7 @@ namespace Network.StructMsg
                         {
                             pItem.Data = msg.nData;
                         }
-                        else if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM)
+                        else if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                         {
                             pItem.Data = msg.nData;
                         }
@@ -365,7 +365,7 @@ namespace Network.StructMsg
                         MessageHelper.Broadcast(MessageName.MonsterPackage, gGameMonsterPackageMain);
                     }
                     //广播消息
-                    if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM)
+                    if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                     {
                         MessageHelper.Broadcast(MessageName.BGPACKAGEEx, 0);
                     }
@@ -430,12 +430,12 @@ namespace Network.StructMsg
                 }
                 pItem.SetReqGod(msg.dwType);
 
-                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM && monsterName != "")
+                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG && monsterName != "")
                 {
                     pItem.m_strForgeName = monsterName;
                     pItem.Data = msg.nData;
                 }
-                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM)
+                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                 {
                     pItem.Data = msg.nData;
                 }
@@ -510,12 +510,12 @@ namespace Network.StructMsg
                 }
                 pItem.SetReqGod(msg.dwType);
 
-                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM && monsterName != "")
+                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG && monsterName != "")
                 {
                     pItem.m_strForgeName = monsterName;
                     pItem.Data = msg.nData;
                 }
-                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_ITEM)
+                if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                 {
                     pItem.Data = msg.nData;
                 }

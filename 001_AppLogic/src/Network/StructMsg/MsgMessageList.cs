@@ -16,7 +16,7 @@ namespace Network.StructMsg
     {
 		static public void RegisterHandler()
 		{
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgMessageList>((ushort)CppMsgId._CppMsg_GameServer_MESSAGELIST,
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgMessageList>((ushort)CppMsgId._CppMsg_GameServer_MESSAGE_LIST,
 				HandleStructMsg);
 		}
 

@@ -155,7 +155,7 @@ namespace Network.StructMsg
                             item.SetItemEudmonAttack4(msg.setItemInfo[i].ucEudemonAttack4);
                             item.SetItemSpecialEffect(msg.setItemInfo[i].ucSpecialEffect);
 
-                            if (item.GetPackageType() == ItemContainer.Type.PACKAGE)
+                            if (item.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                             {
                                 string strName = "";
                                 if (strName != "")
@@ -222,7 +222,7 @@ namespace Network.StructMsg
                         item.SetItemEudmonAttack3(msg.setItemInfo[0].ucEudemonAttack3);
                         item.SetItemEudmonAttack4(msg.setItemInfo[0].ucEudemonAttack4);
                         item.SetItemSpecialEffect(msg.setItemInfo[0].ucSpecialEffect);
-                        if (item.GetPackageType() == ItemContainer.Type.PACKAGE)
+                        if (item.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                         {
                             string strName = "";
                             if (strName != "")
@@ -295,7 +295,7 @@ namespace Network.StructMsg
                             item.SetItemEudmonAttack3(msg.setItemInfo[i].ucEudemonAttack3);
                             item.SetItemEudmonAttack4(msg.setItemInfo[i].ucEudemonAttack4);
                             item.SetItemSpecialEffect(msg.setItemInfo[i].ucSpecialEffect);
-                            if (item.GetPackageType() == ItemContainer.Type.PACKAGE)
+                            if (item.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                             {
                                 string strName = "";
                                 if (strName != "")

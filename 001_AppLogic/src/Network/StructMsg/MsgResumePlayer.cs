@@ -12,7 +12,7 @@ namespace Network.StructMsg
 
 		public static void RegisterHandler()
 		{
-			MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgResumePlayer>((uint)CppInterface.CppMsgId._CppMsg_GameServer_RESUME_ROLE, HandleStructMsg);
+			MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgResumePlayer>((uint)CppInterface.CppMsgId._CppMsg_GameServer_ROLE_RESUME, HandleStructMsg);
 		}
 
 		static void HandleStructMsg(CppMsgResumePlayer msgprotobuf)

@@ -49,7 +49,7 @@ namespace Network.StructMsg
 
 		public static void RegisterHandler()
 		{
-			MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgSchoolMember>((uint)CppInterface.CppMsgId._CppMsg_GameServer_SCHOOLMEMBER, HandleStructMsg);
+			MySingleton<CppInterface.CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgSchoolMember>((uint)CppInterface.CppMsgId._CppMsg_GameServer_MESSAGESCHOOLMEMBER, HandleStructMsg);
 		}
 
         private static void HandleStructMsg(CppMsgSchoolMember protomsg)

@@ -32,27 +32,27 @@ namespace Network.StructMsg
 			for (int i = 0; i < msg.setProfferAttribs.Count; i++)
 			{
 				CppMsgST_SYNPROFFERATTRIB profferAttrib = msg.setProfferAttribs[i];
-				if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_BATTLE_PROFFER)
+				if (profferAttrib.usAttributeType == (byte)SynProfferAttribActionType.SYN_PROFFER_EXPLOIT)
 				{
 					mgr.heroAttribute.nProfferBattle = profferAttrib.nAttributeData;
 				}
-				else if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_MONEY_PROFFER)
+				else if (profferAttrib.usAttributeType == (byte)SynProfferAttribActionType.SYN_PROFFER_MONEY)
 				{
 					mgr.heroAttribute.nProfferMoney = profferAttrib.nAttributeData;
 				}
-				else if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_EUDUCATION_PROFFER)
+				else if (profferAttrib.usAttributeType == (byte)SynProfferAttribActionType.SYN_PROFFER_TRAIN)
 				{
 					mgr.heroAttribute.nProfferEuduation = profferAttrib.nAttributeData;
 				}
-				else if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_EUDEMON_PROFFER)
+				else if (profferAttrib.usAttributeType == (byte)SynProfferAttribActionType.SYN_PROFFER_EUDEMON)
 				{
 					mgr.heroAttribute.nProfferEudemon = profferAttrib.nAttributeData;
 				}
-				else if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_EMONEY_PROFFER)
+				else if (profferAttrib.usAttributeType == (byte)SynProfferAttribActionType.SYN_PROFFER_EMONEY)
 				{
 					mgr.heroAttribute.nProfferEmoney = profferAttrib.nAttributeData;
 				}
-				else if (profferAttrib.usAttributeType == (byte)enumSYNPROFFERATTRIB.ATTRIB_SYN_BUILD_PROFFER)
+				else if (profferAttrib.usAttributeType == (byte)SynProfferAttribActionType.SYN_PROFFER_BUILD)
 				{
 					mgr.heroAttribute.nProfferBuild = profferAttrib.nAttributeData;
 				}

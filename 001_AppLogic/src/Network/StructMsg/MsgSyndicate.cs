@@ -11,6 +11,11 @@ namespace Network.StructMsg
     /// </summary>
     public class MsgSyndicate
     {
+		public class ANNOUNCE_ACTION
+		{
+			public const ushort GetAnnounce = 20;	//查询帮派宣言
+		}
+
 		static public void RegisterHandler()
 		{
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgSyndicate>((ushort)CppMsgId._CppMsg_GameServer_SYNDICATE,

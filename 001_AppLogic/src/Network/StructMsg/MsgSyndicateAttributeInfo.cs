@@ -16,7 +16,7 @@ namespace Network.StructMsg
 
 		static public void RegisterHandler()
 		{
-            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgSyndicateAttributeInfo>((ushort)CppMsgId._CppMsg_GameServer_SYNDICATEATTRIBUTEINFO,
+            MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgSyndicateAttributeInfo>((ushort)CppMsgId._CppMsg_GameServer_SYNATTRINFO,
 				HandleStructMsg);
 		}
 

@@ -69,7 +69,7 @@ namespace AppLogic.MainScene.AppMain
         {
             // Only OK opens the add-account window, with the blocked account's name passed in as
             // its first info string.
-            if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.ER_OK)
+            if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 CppMsgStrInfo initInfo = new CppMsgStrInfo();
                 initInfo.infos.Add(m_infoPassport.passportName);

@@ -14,7 +14,7 @@ namespace AppLogic.MainScene.AppSafetyCheck
 
         public static void RegisterHandler()
         {
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<NetMsg.MsgPassportExamS2C>((int)EnumPublicMsgType.PASSPORTEXAM_S2C, HandleStructMsg);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<NetMsg.MsgPassportExamS2C>((int)Network.MessageId.MsgPassportExamS2C, HandleStructMsg);
         }
 
         #endregion
@@ -46,7 +46,7 @@ namespace AppLogic.MainScene.AppSafetyCheck
                 passport = passport,
             };
 
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)EnumPublicMsgType.PASSPORTEXAM_C2S);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)Network.MessageId.MsgPassportExamC2S);
         }
 
         #endregion

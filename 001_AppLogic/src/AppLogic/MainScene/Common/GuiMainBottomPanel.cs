@@ -234,7 +234,7 @@ namespace AppLogic.MainScene.Common
         private void SelectLogin(GuiCommonDlg.EnumCommonDlgResult eDlgResult)
         {
             // Only OK navigates to login; cancel just closes the prompt.
-            if (eDlgResult == GuiCommonDlg.EnumCommonDlgResult.kOk)
+            if (eDlgResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.LoginDlg, null);
             }

@@ -8,7 +8,7 @@ namespace AppLogic.MainScene.Common
         {
             // Registration ties the server reset-token message to the passport login dialog;
             // calling it twice depends on how RegisterDelegate treats duplicates.
-            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgResetAuthTokenS2C>((int)EnumPublicMsgType.RESETAUTHTOKEN_S2C, HandleResetAuthToken);
+            Singleton<AppManager>.Instance.appNetwork.msgHandlerMgr.RegisterDelegate<MsgResetAuthTokenS2C>((int)Network.MessageId.MsgResetAuthTokenS2C, HandleResetAuthToken);
         }
 
         //重置token消息
@@ -27,7 +27,7 @@ namespace AppLogic.MainScene.Common
             MsgCancelResetAuthTokenC2S msg = new MsgCancelResetAuthTokenC2S();
             msg.passport = strPassport;
             msg.OptType = nOperType;
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)EnumPublicMsgType.CANCELRESETAUTHTOKEN_C2S);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)Network.MessageId.MsgCancelResetAuthTokenC2S);
         }
         public static void SendTokenMsg(string strPassport, int nOperType,string token)
         {
@@ -35,7 +35,7 @@ namespace AppLogic.MainScene.Common
             msg.passport = strPassport;
             msg.OptType = nOperType;
             msg.token = token;
-            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)EnumPublicMsgType.SETAUTHTOKEN_C2S);
+            Singleton<AppManager>.Instance.appNetwork.SendPacket(msg, (int)Network.MessageId.MsgSetAuthTokenC2S);
         }
     }
 }

@@ -221,8 +221,8 @@ namespace AppLogic.MainScene.GameLock {
                     string strTmpMsg = string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)10159), nDay);
                     GuiCommonDlg.Instance.dlgOk.ShowMsg(strTmpMsg);
                     SafetyNotice notice = new SafetyNotice(){
-                        State = (int)NoticeState.Passed, 
-                        NotifyType = (int)SecretToolNoticeFunc.LockGame, 
+                        State = (int)EnumSafetyNoticeState.SafetyNoticeState_UnRead, 
+                        NotifyType = (int)SafetyNoticeType.NotifyType_lockGame, 
                         Passport = msg.passportName, 
                         TimeStamp = msg.timeStamp.ToString(), 
                         Param = "" };
@@ -261,7 +261,7 @@ namespace AppLogic.MainScene.GameLock {
                     m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.e_unlock;
                     SetUnlockStatus();
                     SafetyNotice notice = new SafetyNotice(){
-                        State = (int)NoticeState.Passed, NotifyType = (int)SecretToolNoticeFunc.UnlockGame, Passport = msg.passportName, TimeStamp = msg.timeStamp.ToString(), Param = "" };
+                        State = (int)EnumSafetyNoticeState.SafetyNoticeState_UnRead, NotifyType = (int)SafetyNoticeType.NotifyType_UnlockGame, Passport = msg.passportName, TimeStamp = msg.timeStamp.ToString(), Param = "" };
                     Singleton<AppManager>.Instance.safetyNoticeData.AddData(notice);
                 }
                 else if(msg.rtCode == MsgUnlockGameS2C.ReturnCode.e_rc_nosafecode) {

@@ -65,12 +65,12 @@ namespace AppLogic.MainScene.GameLock
         }
 
         /// <summary>
-        /// Counts only while the dialog reports GameLocked. The text is rebuilt only when the shown
+        /// Counts only while the dialog reports Lock. The text is rebuilt only when the shown
         /// unit changes: each day while at least a day is left, each second below that.
         /// </summary>
         void DoCountDown()
         {
-            if (gameLockDlg.lockState == GuiGameLockDlg.EnumGameLockState.GameLocked)
+            if (gameLockDlg.lockState == GuiGameLockDlg.EnumGameLockState.Lock)
             {
                 if (m_NRemindTime > 0)
                 {

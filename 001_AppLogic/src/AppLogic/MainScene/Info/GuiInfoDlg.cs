@@ -522,7 +522,7 @@ namespace AppLogic.MainScene.Info
                 return;
             }
 
-            if (enumResult != GuiCommonDlg.EnumCommonDlgResult.ok)
+            if (enumResult != GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 if (m_DelHandleToken != null)
                 {
@@ -788,7 +788,7 @@ namespace AppLogic.MainScene.Info
 
         void OnSetPassportClick(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.ok)
+            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.PassportListDlg, null, AppMainScene.EnumSubDlg.InfoDlg);
             }
@@ -806,7 +806,7 @@ namespace AppLogic.MainScene.Info
         //离线是提示玩家登陆
         private void SelectLogin(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if(enumResult == GuiCommonDlg.EnumCommonDlgResult.ok)
+            if(enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {          
                 // MaxIndex is passed as the return dialog.
                 AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.LoginDlg, null , AppMainScene.EnumSubDlg.MaxIndex);

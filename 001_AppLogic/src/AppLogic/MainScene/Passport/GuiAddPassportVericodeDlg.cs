@@ -304,7 +304,7 @@ namespace AppLogic.MainScene.Passport
 
         public void OnBtnChangePhoneNumber()
         {
-            ND.ShowInstructionDlg(ND.InstructionType.ChangePhoneNumber);
+            ND.ShowInstructionDlg((int)InstructionsPageEnum.AddPassportVeriCodeChangePhoneNumber);
         }
     }
 }

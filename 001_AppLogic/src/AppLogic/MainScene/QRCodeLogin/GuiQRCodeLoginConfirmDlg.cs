@@ -201,7 +201,7 @@ namespace AppLogic.MainScene.QRCodeLogin
 
         private void DoRebind(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.LeftButton)
+            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 if (m_CurrOperPassportInfo != null)
                 {

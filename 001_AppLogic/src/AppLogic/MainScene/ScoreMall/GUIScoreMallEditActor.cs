@@ -441,7 +441,7 @@ namespace AppLogic.MainScene.ScoreMall
 
         private void DoReturn(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.eYes)
+            if (enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 BtnReturnClick();
             }

@@ -313,7 +313,7 @@ namespace AppLogic.MainScene.ScoreMall
 		//购买提示回调
 		private void ConfirmBuyOkCancelCallback(MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-			if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.OK && m_shopItem != null) {
+			if (enumResult == MyGUI.CommonDlg.GuiCommonDlg.EnumCommonDlgResult.Ok && m_shopItem != null) {
 				if (m_shopItem.type == 0) {
 					// The wait is shown before the send so a fast reply cannot arrive before the
 					// wait dialog.

@@ -461,7 +461,7 @@ namespace AppLogic.MainScene.SecretTool
 
         void DoRebind(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if ((enumResult == GuiCommonDlg.EnumCommonDlgResult.OK) && (m_CurrOperPassportInfo != null))
+            if ((enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok) && (m_CurrOperPassportInfo != null))
             {
                 CppMsgStrInfo msgInfo = new CppMsgStrInfo();
                 msgInfo.infos.Add(m_CurrOperPassportInfo.passportName);
@@ -579,7 +579,7 @@ namespace AppLogic.MainScene.SecretTool
 
         void OnUserSelectCloseLogonLock(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if ((enumResult == GuiCommonDlg.EnumCommonDlgResult.OK) && (m_CurrOperPassportInfo != null))
+            if ((enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok) && (m_CurrOperPassportInfo != null))
             {
                 // 界面进度条显示更新
                 guiLogonLockPanel.SetWaitingStatus();
@@ -689,7 +689,7 @@ namespace AppLogic.MainScene.SecretTool
 
         void DoReturn(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if(enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+            if(enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 BtnReturnClick();
             }
@@ -697,7 +697,7 @@ namespace AppLogic.MainScene.SecretTool
 
         void ShowpassportList(GuiCommonDlg.EnumCommonDlgResult enumResult)
         {
-            if(enumResult == GuiCommonDlg.EnumCommonDlgResult.OK)
+            if(enumResult == GuiCommonDlg.EnumCommonDlgResult.Ok)
             {
                 AppMainScene.ShowDlg(AppMainScene.EnumSubDlg.PassportListDlg, null, AppMainScene.EnumSubDlg.SecretLockDlg);
             }

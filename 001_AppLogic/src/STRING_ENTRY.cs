@@ -1,0 +1,38 @@
+/// <summary>
+/// Ids of StrDef strings used by the bag and the item views.
+/// </summary>
+public enum STRING_ENTRY : uint
+{
+    _BackPackage_TabText_0 = 50101,
+    _BackPackage_TabText_1 = 50102,
+    _BackPackage_TabText_2 = 50103,
+    _BackPackage_TabText_3 = 50104,
+    _Plunder_Desc5 = 50105,
+    _BackPackage_RequireLevel = 50106,
+    _BackPackage_CheckIn_1 = 50107,
+    _BackPackage_NoCheckIn_1 = 50108,
+    _BackPackage_CheckOut = 50109,
+    _BackPackage_NumFull = 50110,
+    _BackPackage_NumNoFull = 50111,
+    _BackPackage_StrogNumFull = 50112,
+    _BackPackage_StrogNumNoFull = 50113,
+    _BackPackage_Bind = 50114,
+    _BackPackpage_ItemName = 50115,
+    _BackPack_NoMake = 50116,
+    _BackPackage_ItemAmount = 50117,
+    _BackPackage_ItemDesc = 50118,
+    _BackPackage_ItemInfo = 50119,
+    _BackPackage_Lev = 50120,
+    _BackPackage_EQUIP_HEAD = 50121,
+    _BackPackage_EQUIP_LNECKLET = 50122,
+    _BackPackage_EQUIP_BODY = 50123,
+    _BackPackage_EQUIP_WEAPON = 50124,
+    _BackPackage_EQUIP_RNECKLET = 50125,
+    _BackPackage_EQUIP_FEET = 50126,
+    _BackPackage_EQUIP_WACROSS = 50127,
+    _BackPackage_EQUIP_HAND = 50128,
+    _BackPackage_EQUIP_LCROSS = 50129,
+    _BackPackage_EQUIP_RCROSS = 50130,
+    _BackPackage_EQUIP_LRING = 50131,
+    _BackPackage_EQUIP_RRING = 50132,
+}
