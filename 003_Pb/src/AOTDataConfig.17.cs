@@ -4,7 +4,7 @@ using ProtoBuf.Meta;
 public sealed partial class AOTDataConfig : TypeModel {
 
  /// <summary>
- /// Maps each ErrCode to a fixed wire number (FATAL_ERROR 0, NORMAL_ERROR 1) instead of relying on
+ /// Maps each ErrCode to a fixed wire number (OK 0, FAIL 1) instead of relying on
  /// the enum's numeric value, so the enum can be reordered without changing the wire.
  /// </summary>
  private static void Write(NetMsg.ErrorMsg.ErrCode obj, ProtoBuf.ProtoWriter dest)
@@ -14,10 +14,10 @@ public sealed partial class AOTDataConfig : TypeModel {
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
   switch(obj)
   {
-   case NetMsg.ErrorMsg.ErrCode.FATAL_ERROR:
+   case NetMsg.ErrorMsg.ErrCode.OK:
     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
     return;
-   case NetMsg.ErrorMsg.ErrCode.NORMAL_ERROR:
+   case NetMsg.ErrorMsg.ErrCode.FAIL:
     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
     return;
    default:
@@ -38,10 +38,10 @@ public sealed partial class AOTDataConfig : TypeModel {
   switch(token)
   {
    case 0:
-    actualValue = NetMsg.ErrorMsg.ErrCode.FATAL_ERROR;
+    actualValue = NetMsg.ErrorMsg.ErrCode.OK;
     return actualValue;
    case 1:
-    actualValue = NetMsg.ErrorMsg.ErrCode.NORMAL_ERROR;
+    actualValue = NetMsg.ErrorMsg.ErrCode.FAIL;
     return actualValue;
   }
   source.ThrowEnumException(typeof(NetMsg.ErrorMsg.ErrCode), token);

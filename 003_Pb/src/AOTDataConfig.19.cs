@@ -4,22 +4,22 @@ using ProtoBuf.Meta;
 public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
     #region NetMsg.MsgDialogBox.DialogType
     /// <summary>
-    /// Writes the enum as field 1, varint, using explicit wire numbers: NORMAL=1, ERROR=2, WARN=3.
+    /// Writes the enum as field 1, varint, using explicit wire numbers: CONFIRM=1, CONFIRM_CANCEL=2, YES_NO=3.
     /// No member maps to 0, and any other value throws instead of being written. The tag for field
-    /// 1 varint is (1&lt;&lt;3)|0 = 0x08, so ERROR goes out as bytes 08 02.
+    /// 1 varint is (1&lt;&lt;3)|0 = 0x08, so CONFIRM_CANCEL goes out as bytes 08 02.
     /// </summary>
     private static void Write(NetMsg.MsgDialogBox.DialogType value, ProtoBuf.ProtoWriter dest)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        if (value.Equals(NetMsg.MsgDialogBox.DialogType.NORMAL))
+        if (value.Equals(NetMsg.MsgDialogBox.DialogType.CONFIRM))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
         }
-        else if (value.Equals(NetMsg.MsgDialogBox.DialogType.ERROR))
+        else if (value.Equals(NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
         }
-        else if (value.Equals(NetMsg.MsgDialogBox.DialogType.WARN))
+        else if (value.Equals(NetMsg.MsgDialogBox.DialogType.YES_NO))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
         }
@@ -40,15 +40,15 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
         int num = source.ReadInt32();
         if (num.Equals((int)1))
         {
-            result = NetMsg.MsgDialogBox.DialogType.NORMAL;
+            result = NetMsg.MsgDialogBox.DialogType.CONFIRM;
         }
         else if (num.Equals((int)2))
         {
-            result = NetMsg.MsgDialogBox.DialogType.ERROR;
+            result = NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL;
         }
         else if (num.Equals((int)3))
         {
-            result = NetMsg.MsgDialogBox.DialogType.WARN;
+            result = NetMsg.MsgDialogBox.DialogType.YES_NO;
         }
         else
         {
@@ -59,12 +59,12 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
     #endregion
     #region NetMsg.MsgDialogBox.OptType
     /// <summary>
-    /// OK is the only member with a wire number (1), and every other value throws.
+    /// NONE is the only member with a wire number (1), and every other value throws.
     /// </summary>
     private static void Write(NetMsg.MsgDialogBox.OptType value, ProtoBuf.ProtoWriter dest)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        if (value.Equals(NetMsg.MsgDialogBox.OptType.OK))
+        if (value.Equals(NetMsg.MsgDialogBox.OptType.NONE))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
         }
@@ -84,7 +84,7 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
         int num = source.ReadInt32();
         if (num.Equals((int)1))
         {
-            result = NetMsg.MsgDialogBox.OptType.OK;
+            result = NetMsg.MsgDialogBox.OptType.NONE;
         }
         else
         {
@@ -536,21 +536,21 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
 
     #region NetMsg.MsgGetTaskAwardS2C.ErrCode
     /// <summary>
-    /// ErrCode wire numbers start at 11 (NO_ERR=11, TASK_TERMED=12, TASK_NOT_FINISH=13). Neither 0
+    /// ErrCode wire numbers start at 11 (NOT_FINISHED=11, NOT_FOUND=12, GOT=13). Neither 0
     /// nor any other number below 11 is a valid code, and both directions throw on them.
     /// </summary>
     private static void Write(NetMsg.MsgGetTaskAwardS2C.ErrCode value, ProtoBuf.ProtoWriter dest)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.NO_ERR))
+        if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.NOT_FINISHED))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
         }
-        else if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.TASK_TERMED))
+        else if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.NOT_FOUND))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
         }
-        else if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.TASK_NOT_FINISH))
+        else if (value.Equals(NetMsg.MsgGetTaskAwardS2C.ErrCode.GOT))
         {
             ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
         }
@@ -569,15 +569,15 @@ public sealed partial class AOTDataConfig : ProtoBuf.Meta.TypeModel {
         int num = source.ReadInt32();
         if (num.Equals((int)11))
         {
-            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.NO_ERR;
+            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.NOT_FINISHED;
         }
         else if (num.Equals((int)12))
         {
-            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.TASK_TERMED;
+            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.NOT_FOUND;
         }
         else if (num.Equals((int)13))
         {
-            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.TASK_NOT_FINISH;
+            result = NetMsg.MsgGetTaskAwardS2C.ErrCode.GOT;
         }
         else
         {
