@@ -253,9 +253,9 @@ public class AppConnectionLogDlg : GUIBaseWindow
             var userTime = AppManager.Instance.loginRecordData.GetLastLogTimeByPassportName(m_CurrOperPassportInfo.passportName);
             // Two queries are sent, type 0 and type 1, each starting from its own last stored
             // timestamp, so only newer records come back.
-            MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, RecordType.ALL_RECORD, 0, userTime);
+            MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, RecordType.RecordType_online, 0, userTime);
             var autoTime = AppManager.Instance.loginRecordData.GetLastLogTimeByPassportName(m_CurrOperPassportInfo.passportName, 1);
-            MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, RecordType.ALL_RECORD, 1, autoTime);
+            MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, RecordType.RecordType_online, 1, autoTime);
         }
     }
 
@@ -401,9 +401,9 @@ public class AppConnectionLogDlg : GUIBaseWindow
             {
                 AppManager.Instance.loginRecordData.SetIsReceivingMessageByName(this.strRequestingPassportName, true);
                 var userTime = AppManager.Instance.loginRecordData.GetLastLogTimeByPassportName(m_CurrOperPassportInfo.passportName);
-                MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, RecordType.ALL_RECORD, 0, userTime);
+                MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, RecordType.RecordType_online, 0, userTime);
                 var autoTime = AppManager.Instance.loginRecordData.GetLastLogTimeByPassportName(m_CurrOperPassportInfo.passportName, 1);
-                MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, RecordType.ALL_RECORD, 1, autoTime);
+                MsgLoginRecord.SendQuery(m_CurrOperPassportInfo.passportName, RecordType.RecordType_online, 1, autoTime);
             }
 
             reflashTime = Time.realtimeSinceStartup;

@@ -767,7 +767,7 @@ public class AppSafetyCheckDlg : GUIBaseWindow
 
             // An account that is gone or in the CPSTATE_FEE state is replaced by the default
             // account.
-            if (m_CurrOperPassportInfo == null || m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.CPSTATE_FEE)
+            if (m_CurrOperPassportInfo == null || m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 bIsNewPassport = false;
                 m_CurrOperPassportInfo = Singleton<PassportInfoMgr>.Instance.GetDefaultPassport();

@@ -213,8 +213,8 @@ public class GuiAandQDlg : GUIBaseWindow
                     {
                         // Normal questions are turned into image questions, because ItemSelect
                         // only accepts image questions.
-                        if (info.unType == NetMsg.AandQSubjectInfo.SubType.SUBTYPE_NORMAL)
-                            info.unType = NetMsg.AandQSubjectInfo.SubType.SUBTYPE_IMAGE;//暂时没有普通题目类型
+                        if (info.unType == NetMsg.AandQSubjectInfo.SubType.SubType_Default)
+                            info.unType = NetMsg.AandQSubjectInfo.SubType.SubType_Single;//暂时没有普通题目类型
 
                         m_AandQSubjectInfoList.Add(info);
                     }
@@ -435,7 +435,7 @@ public class GuiAandQDlg : GUIBaseWindow
             return;
 
         NetMsg.AandQSubjectInfo.SubType type = info.unType;
-        if(type==NetMsg.AandQSubjectInfo.SubType.SUBTYPE_IMAGE)
+        if(type==NetMsg.AandQSubjectInfo.SubType.SubType_Single)
         {
             // The answer is stored before the send, so the recount in SetPg after the reply sees
             // it.

@@ -24,7 +24,7 @@ public class GuiAandQItemTitle : MonoBehaviour
         if (txtTitle != null && info!=null && txtType!=null)
         {
             NetMsg.AandQSubjectInfo.SubType type = info.unType;
-            if(type==NetMsg.AandQSubjectInfo.SubType.SUBTYPE_IMAGE)
+            if(type==NetMsg.AandQSubjectInfo.SubType.SubType_Single)
             {
                 txtType.text = ND.GET_STR(10340u);
             }

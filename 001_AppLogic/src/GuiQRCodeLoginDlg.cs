@@ -328,7 +328,7 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
     private void ScanQrCode()
     {
         // Frames are neither captured nor decoded unless the selected account is in the OK state.
-        if (m_CurrSelectInfo.state != CppMsg.CppMsgPassportInfo.PassportState.PS_OK)
+        if (m_CurrSelectInfo.state != CppMsg.CppMsgPassportInfo.PassportState.NORMAL)
         {
             return;
         }
@@ -957,7 +957,7 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
         m_CurrSelectInfo = listItems[m_NCurrSelectIndex].GetInfo();
         // An invalid account shows the invalid panel and stops the camera. Any other account
         // restarts scanning.
-        if (m_CurrSelectInfo.state == CppMsg.CppMsgPassportInfo.PassportState.PS_INVALID)
+        if (m_CurrSelectInfo.state == CppMsg.CppMsgPassportInfo.PassportState.UNVALID)
         {
             ftUnValidPanel.gameObject.SetActive(true);
             txtUnvalid.gameObject.SetActive(true);

@@ -379,7 +379,7 @@ public class GuiSurveyDlg : GUIBaseWindow
         SurveySubjectInfo.SubType subType = info.unType;
         switch (subType)
         {
-            case SurveySubjectInfo.SubType.SubTypeChose:
+            case SurveySubjectInfo.SubType.SubType_Single:
                 //更新选项状态
                 foreach (GuiSurveyItemSelect item in m_SelectItemList)
                 {

@@ -26,7 +26,7 @@ public class GuiSurveyItemTitle : MonoBehaviour {
         {
             switch (info.unType)
             {
-                case SurveySubjectInfo.SubType.SubTypeChose:
+                case SurveySubjectInfo.SubType.SubType_Single:
                     txtType.text = ND.GET_STR(10340);
                     break;
                 default:

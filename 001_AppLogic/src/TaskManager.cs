@@ -228,7 +228,7 @@ public class TaskManager
 	/// </summary>
 	public void AddTaskInfo(MsgTaskInfo taskInfo)
     {
-        if (taskInfo.state != MsgTaskInfo.State.TasK_Expire)
+        if (taskInfo.state != MsgTaskInfo.State.EXPIRED)
         {
             taskList.Add(taskInfo);
         }
@@ -244,8 +244,8 @@ public class TaskManager
         MsgTaskInfo msgTaskInfo = GetTaskInfoByID(taskInfo.idtask);
         if (msgTaskInfo != null)
         {
-            if (taskInfo.state != MsgTaskInfo.State.TasK_Expire ||
-                taskInfo.state != MsgTaskInfo.State.TasK_Finish)
+            if (taskInfo.state != MsgTaskInfo.State.EXPIRED ||
+                taskInfo.state != MsgTaskInfo.State.AWARDED)
             {
                 msgTaskInfo.Copy(taskInfo);
             }
@@ -270,10 +270,10 @@ public class TaskManager
         if (taskInfo != null)
         {
             taskInfo.step = (uint)nStep;
-            if (taskInfo.state == MsgTaskInfo.State.TasK_Invalid &&
+            if (taskInfo.state == MsgTaskInfo.State.NOT_START &&
                 taskInfo.step > 0)
             {
-                taskInfo.state = MsgTaskInfo.State.TasK_Runing;
+                taskInfo.state = MsgTaskInfo.State.STARTED;
             }
         }
     }
@@ -306,20 +306,20 @@ public class TaskManager
 				    return 0;
 			    }
 			    //已完成
-			    if (l == (int)MsgTaskInfo.State.TasK_Accomplish && r != (int)MsgTaskInfo.State.TasK_Accomplish)
+			    if (l == (int)MsgTaskInfo.State.FINISHED && r != (int)MsgTaskInfo.State.FINISHED)
 			    {
 				    return ret;
 			    }
-			    if (l != (int)MsgTaskInfo.State.TasK_Accomplish && r == (int)MsgTaskInfo.State.TasK_Accomplish)
+			    if (l != (int)MsgTaskInfo.State.FINISHED && r == (int)MsgTaskInfo.State.FINISHED)
 			    {
 				    return 1;
 			    }
 			    //进行中
-			    if (l == (int)MsgTaskInfo.State.TasK_Runing && r != (int)MsgTaskInfo.State.TasK_Runing)
+			    if (l == (int)MsgTaskInfo.State.STARTED && r != (int)MsgTaskInfo.State.STARTED)
 			    {
 				    return ret;
 			    }
-			    if (l != (int)MsgTaskInfo.State.TasK_Runing && r == (int)MsgTaskInfo.State.TasK_Runing)
+			    if (l != (int)MsgTaskInfo.State.STARTED && r == (int)MsgTaskInfo.State.STARTED)
 			    {
 				    return 1;
 			    }

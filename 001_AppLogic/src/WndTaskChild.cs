@@ -48,26 +48,26 @@ class WndTaskChild : ViewCell
     {
         if (msgTaskInfo != null)
         {
-            if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Invalid)
+            if (msgTaskInfo.state == MsgTaskInfo.State.NOT_START)
             {
                 mBtnStartTask.gameObject.SetActive(true);
                 mBtnContinueTask.gameObject.SetActive(false);
                 mBtnAwardtTask.gameObject.SetActive(false);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Runing)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.STARTED)
             {
                 mBtnStartTask.gameObject.SetActive(false);
                 mBtnContinueTask.gameObject.SetActive(true);
                 mBtnAwardtTask.gameObject.SetActive(false);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Accomplish)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.FINISHED)
             {
                 mBtnStartTask.gameObject.SetActive(false);
                 mBtnContinueTask.gameObject.SetActive(false);
                 mBtnAwardtTask.interactable = true;
                 mBtnAwardtTask.gameObject.SetActive(true);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Finish)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.AWARDED)
             {
                 mBtnStartTask.gameObject.SetActive(false);
                 mBtnContinueTask.gameObject.SetActive(false);
@@ -81,7 +81,7 @@ class WndTaskChild : ViewCell
     {
         if (msgTaskInfo != null)
         {
-            if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Invalid)
+            if (msgTaskInfo.state == MsgTaskInfo.State.NOT_START)
             {
                 // showTaskNotice != 0 means the user chose not to see the notice again; with no
                 // saved setting the notice is shown and starting is left to it.
@@ -100,13 +100,13 @@ class WndTaskChild : ViewCell
 
                 AppLogic.MsgStartTaskC2SHandler.StartTask(msgTaskInfo.idtask, 0);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Runing)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.STARTED)
             {
                 // Resets the manager's State before continuing a running task.
                 Singleton<GameManager>.Instance.taskManager.State = 0;
                 AppLogic.MsgStartTaskC2SHandler.StartTask(msgTaskInfo.idtask, 0);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Accomplish)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.FINISHED)
             {
 				AppLogic.MsgGetTaskAwardC2SHandler.GetTaskAward(msgTaskInfo.idtask);
             }

@@ -67,26 +67,26 @@ public class WndTaskInfo : GUIBaseWindow
     {
         if (msgTaskInfo != null)
         {
-            if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Invalid)
+            if (msgTaskInfo.state == MsgTaskInfo.State.NOT_START)
             {
                 mBtnStartTask.gameObject.SetActive(true);
                 mBtnContinueTask.gameObject.SetActive(false);
                 mBtnAwardtTask.gameObject.SetActive(false);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Runing)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.STARTED)
             {
                 mBtnStartTask.gameObject.SetActive(false);
                 mBtnContinueTask.gameObject.SetActive(true);
                 mBtnAwardtTask.gameObject.SetActive(false);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Accomplish)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.FINISHED)
             {
                 mBtnStartTask.gameObject.SetActive(false);
                 mBtnContinueTask.gameObject.SetActive(false);
                 mBtnAwardtTask.interactable = true;
                 mBtnAwardtTask.gameObject.SetActive(true);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Finish)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.AWARDED)
             {
                 mBtnStartTask.gameObject.SetActive(false);
                 mBtnContinueTask.gameObject.SetActive(false);
@@ -104,20 +104,20 @@ public class WndTaskInfo : GUIBaseWindow
             // Progress ratio, e.g. step 2 with parameter 5 gives 0.4; a parameter of 0 makes the
             // float division yield infinity or NaN.
             mSlider.value = (float)(msgTaskInfo.step / (float)taskImformationTmp.parameter);
-            if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Invalid)
+            if (msgTaskInfo.state == MsgTaskInfo.State.NOT_START)
             {
                 // Every state shows the same "step/parameter" text, e.g. "2/5".
                 mProcessVaule.text = string.Format("{0}/{1}", msgTaskInfo.step, taskImformationTmp.parameter);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Runing)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.STARTED)
             {
                 mProcessVaule.text = string.Format("{0}/{1}", msgTaskInfo.step, taskImformationTmp.parameter);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Accomplish)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.FINISHED)
             {
                 mProcessVaule.text = string.Format("{0}/{1}", msgTaskInfo.step, taskImformationTmp.parameter);
             }
-            else if (msgTaskInfo.state == MsgTaskInfo.State.TasK_Finish)
+            else if (msgTaskInfo.state == MsgTaskInfo.State.AWARDED)
             {
                 mProcessVaule.text = string.Format("{0}/{1}", msgTaskInfo.step, taskImformationTmp.parameter);
             }

@@ -17,12 +17,12 @@ namespace AppLogic
         {
             switch ((NetMsg.MsgDialogBox.DialogType)msg.dlType)
             {
-                case NetMsg.MsgDialogBox.DialogType.Ok:
+                case NetMsg.MsgDialogBox.DialogType.CONFIRM:
                     MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgWait.Close(false);
                     MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOk.ShowMsg(msg.content,null,"",0);
                     break;
-                case NetMsg.MsgDialogBox.DialogType.OkCancel:
-                case NetMsg.MsgDialogBox.DialogType.ReconnectOrCancel:
+                case NetMsg.MsgDialogBox.DialogType.CONFIRM_CANCEL:
+                case NetMsg.MsgDialogBox.DialogType.YES_NO:
                     MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgWait.Close(false);
                     MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(msg.content, null,"", "", "");
                     break;

@@ -161,6 +161,8 @@ namespace NetMsg {
       CHEST_ERROR = 0,
       [global::ProtoBuf.ProtoEnum(Name=@"CHEST_SUCCEED", Value=1)]
       CHEST_SUCCEED = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"CHEST_NOT_ENOUGH_DAY", Value=2)]
+      CHEST_NOT_ENOUGH_DAY = 2,
       [global::ProtoBuf.ProtoEnum(Name=@"CHEST_NUM_NOT_ENOUGH", Value=3)]
       CHEST_NUM_NOT_ENOUGH = 3
     }

@@ -28,7 +28,7 @@ namespace AppLogic.MainScene.AppMain
         public void SetPassPortInfo(CppMsgPassportInfo infoPassport)
         {
             txtPassportName.text = PassportInfoMgr.TransForShow(infoPassport.passportName);
-            bool bValid=(infoPassport.state == CppMsgPassportInfo.PassportState.PS_NORMAL);
+            bool bValid=(infoPassport.state == CppMsgPassportInfo.PassportState.NORMAL);
             txtUnValidTip.gameObject.SetActive(!bValid);  //被封禁了
 
             imgHeadNormal.gameObject.SetActive(bValid);
@@ -49,7 +49,7 @@ namespace AppLogic.MainScene.AppMain
 
             // Blocked accounts are not switched; the user is offered a rebind through the
             // add-account window instead.
-            if (m_infoPassport.state == CppMsgPassportInfo.PassportState.PS_BLOCK)
+            if (m_infoPassport.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                  // 点击已封禁
                 MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgOk.ShowMsg(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10083U), DoRebind);

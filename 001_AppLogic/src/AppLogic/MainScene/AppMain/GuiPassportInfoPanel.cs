@@ -70,7 +70,7 @@ namespace AppLogic.MainScene.AppMain
             // 程序需要设置为大小合适的
             rtfPassportName.sizeDelta = new Vector2(txtPassportName.preferredWidth, rtfPassportName.sizeDelta.y);
 
-            bool bValid = (passportInfo.state == CppMsgPassportInfo.PassportState.PS_NORMAL);
+            bool bValid = (passportInfo.state == CppMsgPassportInfo.PassportState.NORMAL);
 
             txtUnValidTip.gameObject.SetActive(!bValid);  //被封禁了
             imgLocalIcno.gameObject.SetActive(bValid);
@@ -128,7 +128,7 @@ namespace AppLogic.MainScene.AppMain
                 {
                     // With both ids 0 it asks for login records; the reply comes back through
                     // HandleLoginRecordMsg.
-                    MsgLoginRecord.SendQuery(passportInfo.passportName, RecordType.LOGIN, 0, 0);
+                    MsgLoginRecord.SendQuery(passportInfo.passportName, RecordType.RecordType_recently, 0, 0);
                 }
 
 
@@ -211,7 +211,7 @@ namespace AppLogic.MainScene.AppMain
             if (msg == null)
                 return;
 
-            if (msg.subType == RecordType.LOGIN)
+            if (msg.subType == RecordType.RecordType_recently)
             {
                 if (msg.records.Count >= 1)
                 {

@@ -26,7 +26,7 @@ namespace AppLogic.MainScene.Common
             {
                 // A passport counts as usable only in the S_OFFLINE state; every other state shows
                 // the unusable variants.
-                bool bValid = info.state == CppMsg.CppMsgPassportInfo.PassportState.S_OFFLINE;
+                bool bValid = info.state == CppMsg.CppMsgPassportInfo.PassportState.NORMAL;
                 // The current-passport marker is shown only for the current passport, in the valid
                 // or unusable style to match.
                 imgCurr.gameObject.SetActive(bValid && info.bIsCurrPassport);

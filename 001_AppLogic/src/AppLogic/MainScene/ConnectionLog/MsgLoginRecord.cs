@@ -31,7 +31,7 @@ namespace AppLogic.MainScene.ConnectionLog
         static void HandleStructMsg(MsgQueryLoginRecordS2C msg)
         {
             // Only passport-type replies are stored; other subtypes are dropped here.
-            if (RecordType.RECORD_TYPE_PASSPORT == msg.subType)
+            if (RecordType.RecordType_online == msg.subType)
             {
                 Singleton<AppManager>.Get().loginRecordData.SetData(msg);
             }

@@ -45,7 +45,7 @@ namespace AppLogic.MainScene.GameLock {
 
         private CppMsgPassportInfo m_CurrOperPassportInfo = null;
         private string m_SSpecifyPassport = "";
-        private NetMsg.MsgQueryLockStatusS2C.LockStatus m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.e_none;
+        private NetMsg.MsgQueryLockStatusS2C.LockStatus m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.PassportNoExist;
         
         /// <summary>
         /// Message ids: 100 or 101 query status, 102 or 103 lock, 104 or 105 unlock. Every handler
@@ -117,7 +117,7 @@ namespace AppLogic.MainScene.GameLock {
                 if (!string.IsNullOrEmpty(m_SSpecifyPassport))
                 {
                     m_CurrOperPassportInfo = Singleton<PassportInfoMgr>.Instance.GetInfo(m_SSpecifyPassport);
-                    if (m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.ePassportState_UnLock) {
+                    if (m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.NORMAL) {
                         TempleChangeCurrPassportInner(m_CurrOperPassportInfo);
                     }
                     else{
@@ -129,7 +129,7 @@ namespace AppLogic.MainScene.GameLock {
                     if (m_CurrOperPassportInfo != null){
                         m_CurrOperPassportInfo = Singleton<PassportInfoMgr>.Instance.GetInfo(m_CurrOperPassportInfo.passportName);
                     }
-                    if (m_CurrOperPassportInfo == null || m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.ePassportState_Lock){
+                    if (m_CurrOperPassportInfo == null || m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID){
                         bSpecifyInvalid = false;
                         m_CurrOperPassportInfo = Singleton<PassportInfoMgr>.Instance.GetDefaultPassport();
                     }
@@ -189,12 +189,12 @@ namespace AppLogic.MainScene.GameLock {
                 m_SCurrPassportGameLockState = msg.status;
                 switch (m_SCurrPassportGameLockState)
                 {
-                    case MsgQueryLockStatusS2C.LockStatus.e_unlock:
+                    case MsgQueryLockStatusS2C.LockStatus.Unlock:
                         SetUnlockStatus();
                         break;
 
-                    case MsgQueryLockStatusS2C.LockStatus.e_lock:
-                    case MsgQueryLockStatusS2C.LockStatus.e_lock_pro:
+                    case MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
+                    case MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
                         SetLockStatus(msg.RemainTime);
                         break;
 
@@ -206,13 +206,13 @@ namespace AppLogic.MainScene.GameLock {
 
         private void HandlerLockResult(MsgLockGameS2C msg) {
             if (msg != null && m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.passportName == msg.passportName) {
-                if (msg.rtCode == MsgLockGameS2C.ReturnCode.e_rc_ok) {
+                if (msg.rtCode == MsgLockGameS2C.ReturnCode.LockOk) {
                     //这里主要是为了避免不弹出设置保护码对话框的情况，如游戏锁与应用锁的重设等
                     if (msg.HasSafeCode) {
-                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.e_lock_pro;
+                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode;
                     }
                     else {
-                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.e_lock;
+                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode;
                     }
                     SetLockStatus(msg.RemainTime);
                     // RemainTime is in seconds; it is shown as whole days, e.g. 259200 / 86400 =
@@ -234,7 +234,7 @@ namespace AppLogic.MainScene.GameLock {
                     string strTmpMsg = string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)10140), SecretToolErrorCodeTranslate.TranslateLockGameErrorCode(msg.rtCode));
                     // A passport error offers rebinding through the add-passport dialog instead of
                     // a plain notice.
-                    if (msg.rtCode == MsgLockGameS2C.ReturnCode.e_rc_passport_error) {
+                    if (msg.rtCode == MsgLockGameS2C.ReturnCode.NoExist) {
                         GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(strTmpMsg, DoRebind, "", ND.GET_STR((uint)10329), ND.GET_STR((uint)10330));
                     }
                     else {
@@ -256,15 +256,15 @@ namespace AppLogic.MainScene.GameLock {
         
         private void HandlerUnLockResult(MsgUnlockGameS2C msg) {
             if (msg != null && m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.passportName == msg.passportName) {
-                if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.e_rc_ok)  {
+                if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.unlockOk)  {
                     Singleton<SecureLockOperIntervalMgr>.Instance.SaveLastReqTime(m_CurrOperPassportInfo.passportName, SecureLockOperIntervalMgr.SecureLockType.GameLock);
-                    m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.e_unlock;
+                    m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.Unlock;
                     SetUnlockStatus();
                     SafetyNotice notice = new SafetyNotice(){
                         State = (int)EnumSafetyNoticeState.SafetyNoticeState_UnRead, NotifyType = (int)SafetyNoticeType.NotifyType_UnlockGame, Passport = msg.passportName, TimeStamp = msg.timeStamp.ToString(), Param = "" };
                     Singleton<AppManager>.Instance.safetyNoticeData.AddData(notice);
                 }
-                else if(msg.rtCode == MsgUnlockGameS2C.ReturnCode.e_rc_nosafecode) {
+                else if(msg.rtCode == MsgUnlockGameS2C.ReturnCode.SafeCodeError) {
                     tfSecretCodePanel.gameObject.SetActive(true);
                     txtErrorCodeTip.gameObject.SetActive(true);
                     edtSecretCode.text = "";
@@ -277,7 +277,7 @@ namespace AppLogic.MainScene.GameLock {
                     string strTmpMsg = string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)10150), strTmpTip);
                     if (!string.IsNullOrEmpty(strTmpTip))
                     {
-                        if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.e_rc_passport_error)
+                        if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.NoExist)
                         {
                             GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(strTmpMsg, DoRebind, "", ND.GET_STR((uint)10329), ND.GET_STR((uint)10330));
                         }
@@ -338,12 +338,12 @@ namespace AppLogic.MainScene.GameLock {
         private void SendChangeGameLockStateReqInner(){
             // A locked passport cannot change its game lock, so the user is offered the passport
             // list instead.
-            if(m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.ePassportState_Lock){
+            if(m_CurrOperPassportInfo != null && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID){
                 GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)10202), ShowpassportList, "", Singleton<GameContents>.Instance.strDefConfig.GetStrById((uint)10203), "");
             }
             else{
 				switch(m_SCurrPassportGameLockState){
-					case MsgQueryLockStatusS2C.LockStatus.e_unlock:
+					case MsgQueryLockStatusS2C.LockStatus.Unlock:
 						if(m_CurrOperPassportInfo != null){
 							SetLockingStatus();
 							MsgLockGameC2S msg = new MsgLockGameC2S();
@@ -352,7 +352,7 @@ namespace AppLogic.MainScene.GameLock {
 						}
 						break;
 
-					case MsgQueryLockStatusS2C.LockStatus.e_lock:
+					case MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
 						if (m_CurrOperPassportInfo != null)  {
 							// Unlock requests are rate-limited per passport; the time is recorded
 							// in HandlerUnLockResult on success.
@@ -369,7 +369,7 @@ namespace AppLogic.MainScene.GameLock {
 
 					// Protected locks collect the code first; the request is sent from
 					// BtnSecretCodeOkBtnClick.
-					case MsgQueryLockStatusS2C.LockStatus.e_lock_pro:
+					case MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
                         if (!Singleton<SecureLockOperIntervalMgr>.Instance.CanReqCheck(m_CurrOperPassportInfo.passportName, SecureLockOperIntervalMgr.SecureLockType.GameLock)) {
                             return;
                         }

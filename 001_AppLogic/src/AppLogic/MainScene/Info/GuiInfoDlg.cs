@@ -141,7 +141,7 @@ namespace AppLogic.MainScene.Info
                         if (!string.IsNullOrEmpty(webviews[i].CurrOperPassport))
                         {
                             CppMsgPassportInfo info = Singleton<PassportInfoMgr>.Instance.GetInfo(webviews[i].CurrOperPassport);
-                            if (info == null || info.state != CppMsgPassportInfo.PassportState.PS_Valid)
+                            if (info == null || info.state != CppMsgPassportInfo.PassportState.NORMAL)
                             {
                                 webviews[i].CleanAllCookie();
                                 webviews[i].Reload();
@@ -434,7 +434,7 @@ namespace AppLogic.MainScene.Info
                 return;
             }
             if(Singleton<PassportInfoMgr>.Instance.GetCurrPassport() != null
-                && Singleton<PassportInfoMgr>.Instance.GetCurrPassport().state == CppMsgPassportInfo.PassportState.PS_Valid)
+                && Singleton<PassportInfoMgr>.Instance.GetCurrPassport().state == CppMsgPassportInfo.PassportState.NORMAL)
             {
                 // The cookie belongs to whichever passport last saved it. When the account
                 // changes, the old cookie is wiped and the page is reloaded before a new token is
@@ -485,7 +485,7 @@ namespace AppLogic.MainScene.Info
             {
                 // Only the handler most recently stored in m_DelHandleToken receives the token. A
                 // later request overwrites an earlier one.
-                case MsgQueryAuthTokenS2C.ReturnCode.SucceededTG:
+                case MsgQueryAuthTokenS2C.ReturnCode.RT_OK:
                     if (m_DelHandleToken != null)
                     {
                         m_DelHandleToken(msg.token, msg.passport);
@@ -493,9 +493,9 @@ namespace AppLogic.MainScene.Info
                     break;
                 // These codes end silently and the pending handler is not called, so the page
                 // stays as loaded.
-                case MsgQueryAuthTokenS2C.ReturnCode.InvalidPassport:
-                case MsgQueryAuthTokenS2C.ReturnCode.EmailNotAccess:
-                case MsgQueryAuthTokenS2C.ReturnCode.UnknownError:
+                case MsgQueryAuthTokenS2C.ReturnCode.RT_INVALID:
+                case MsgQueryAuthTokenS2C.ReturnCode.RT_USER_CANCEL:
+                case MsgQueryAuthTokenS2C.ReturnCode.RT_ERROR:
                     break;
                 default:
                     string strErr = MsgAutoLoginUrlHandler.TransQueryAuthTokenError(msg.rtCode);
@@ -752,7 +752,7 @@ namespace AppLogic.MainScene.Info
             }
 
             if (Singleton<PassportInfoMgr>.Instance.GetCurrPassport() != null
-                 && Singleton<PassportInfoMgr>.Instance.GetCurrPassport().state == CppMsgPassportInfo.PassportState.PS_Valid)
+                 && Singleton<PassportInfoMgr>.Instance.GetCurrPassport().state == CppMsgPassportInfo.PassportState.NORMAL)
             {
                 MsgAutoLoginUrlHandler.SendQueryAuthTokenMsg(Singleton<PassportInfoMgr>.Instance.GetCurrPassportName());
                 if (strType == EnumCurrentShowType.Gw.ToString())

@@ -41,21 +41,21 @@ namespace AppLogic.MainScene.Info {
         }
 
         /// <summary>
-        /// e_rc_bind_limit maps to an empty string, so callers can test for empty to show no text;
+        /// RT_MAX_TIME maps to an empty string, so callers can test for empty to show no text;
         /// unknown codes show the generic text plus the raw code.
         /// </summary>
         public static String TransQueryAuthTokenError(MsgQueryAuthTokenS2C.ReturnCode errorCode) {
             switch (errorCode) {
-                case MsgQueryAuthTokenS2C.ReturnCode.e_rc_no_passport: {
+                case MsgQueryAuthTokenS2C.ReturnCode.RT_NO_BIND: {
                         return ND.GET_STR(10319);
                     }
-                case MsgQueryAuthTokenS2C.ReturnCode.e_rc_token_failed: {
+                case MsgQueryAuthTokenS2C.ReturnCode.RT_NULL_TOKEN: {
                         return ND.GET_STR(10320); 
                     }
-                case MsgQueryAuthTokenS2C.ReturnCode.e_rc_token_net_busy: {
+                case MsgQueryAuthTokenS2C.ReturnCode.RT_TIME_OUT: {
                         return ND.GET_STR(10321); 
                     }
-                case MsgQueryAuthTokenS2C.ReturnCode.e_rc_bind_limit: {
+                case MsgQueryAuthTokenS2C.ReturnCode.RT_MAX_TIME: {
                         return "";
                     }
 

@@ -252,15 +252,15 @@ namespace AppLogic.MainScene.Integral
         {
             switch(msg.rtCode)
             {
-                case MsgModifyIntegralConsigneeRealS2C.returnCode.success:
+                case MsgModifyIntegralConsigneeRealS2C.returnCode.Success:
                     {
                         IntegralConsigneeReal realInfo = msg.consigneddInfo;
                         Singleton<AppManager>.Get().integralData.UpdateConsigneeRealItem(realInfo);
                     }
                     break;
-                case MsgModifyIntegralConsigneeRealS2C.returnCode.notExist:
+                case MsgModifyIntegralConsigneeRealS2C.returnCode.Error:
                     break;
-                case MsgModifyIntegralConsigneeRealS2C.returnCode.noData:
+                case MsgModifyIntegralConsigneeRealS2C.returnCode.GoodsNoEnough:
                     break;
             }
             // This broadcasts for every return code, not just success. Listeners must check the
@@ -278,13 +278,13 @@ namespace AppLogic.MainScene.Integral
                         Singleton<AppManager>.Get().integralData.UpdateConsigneeVirtualItem(virtualInfo);
                     }
                     break;
-                case MsgAddIntegralConsigneeVirtualS2C.returnCode.fail:
+                case MsgAddIntegralConsigneeVirtualS2C.returnCode.exceedMaximum:
                     break;
-                case MsgAddIntegralConsigneeVirtualS2C.returnCode.noData:
+                case MsgAddIntegralConsigneeVirtualS2C.returnCode.fullEmptyContent:
                     break;
-                case MsgAddIntegralConsigneeVirtualS2C.returnCode.exist:
+                case MsgAddIntegralConsigneeVirtualS2C.returnCode.alreadyExist:
                     break;
-                case MsgAddIntegralConsigneeVirtualS2C.returnCode.notMatch:
+                case MsgAddIntegralConsigneeVirtualS2C.returnCode.phoneNumberError:
                     break;
             }
             // This broadcasts for every code, including fail, exist and notMatch. Only success
@@ -296,17 +296,17 @@ namespace AppLogic.MainScene.Integral
         {
             switch(msg.rtCode)
             {
-                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.success:
+                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.Success:
                     {
                         IntegralConsigneeVirtual virtualInfo = msg.consigneddInfo;
                         Singleton<AppManager>.Get().integralData.UpdateConsigneeVirtualItem(virtualInfo);
                     }
                     break;
-                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.notExist:
+                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.Error:
                     break;
-                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.noData:
+                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.DB_ERROR:
                     break;
-                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.notMatch:
+                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.PARA_ERROR:
                     break;
             }
             // This broadcasts for every code. The stored entry changes only on success.
@@ -317,13 +317,13 @@ namespace AppLogic.MainScene.Integral
         {
             switch(msg.rtCode)
             {
-                case MsgExchangeIntegralItemS2C.returnCode.success:
+                case MsgExchangeIntegralItemS2C.returnCode.OK:
                     break;
-                case MsgExchangeIntegralItemS2C.returnCode.notEnough:
+                case MsgExchangeIntegralItemS2C.returnCode.NOT_ENOUGH_INTEGRAL:
                     break;
-                case MsgExchangeIntegralItemS2C.returnCode.noData:
+                case MsgExchangeIntegralItemS2C.returnCode.NOT_EXITS_SPECIAL_ITEM:
                     break;
-                case MsgExchangeIntegralItemS2C.returnCode.fail:
+                case MsgExchangeIntegralItemS2C.returnCode.NOT_IN_EXCHANGE_TIME:
                     break;
             }
             // Every code is broadcast and nothing is stored here. The total comes separately
@@ -408,9 +408,9 @@ namespace AppLogic.MainScene.Integral
         private static void HandleLoginChestS2C(MsgLoginChestS2C msg)
         {
             switch(msg.returnValue) {
-                case MsgLoginChestS2C.ErrCode.Invalid:
+                case MsgLoginChestS2C.ErrCode.CHEST_ERROR:
                     break;
-                case MsgLoginChestS2C.ErrCode.CarryOpen: {
+                case MsgLoginChestS2C.ErrCode.CHEST_SUCCEED: {
                         // The data is stored before the dialog opens so the dialog can read it.
                         Singleton<AppManager>.Get().integralData.AwakeSignInNote(msg);
                         AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.SignInNote);
@@ -423,11 +423,11 @@ namespace AppLogic.MainScene.Integral
         private static void HandleQueryChestS2C(MsgQueryChestS2C msg)
         {
             switch(msg.returnValue) {
-                case MsgQueryChestS2C.ErrCode.Invalid:
+                case MsgQueryChestS2C.ErrCode.CHEST_ERROR:
                     break;
-                case MsgQueryChestS2C.ErrCode.CarryOpen: {
-                        // Only CarryOpen updates anything. Invalid and any other code leave the
-                        // sign-in data and panel unchanged.
+                case MsgQueryChestS2C.ErrCode.CHEST_SUCCEED: {
+                        // Only CHEST_SUCCEED updates anything. CHEST_ERROR and any other code leave
+                        // the sign-in data and panel unchanged.
                         Singleton<AppManager>.Get().integralData.UpdateSignInMain(msg);
                         MessageHelper.Broadcast(MessageName.RefreshSignInData);
                     }

@@ -229,12 +229,12 @@ namespace AppLogic.MainScene.Passport
             {
                 // States other than Normal and NeedAuth leave the buttons as the last menu set
                 // them.
-                if (passportInfo.state == CppMsgPassportInfo.PassportState.Normal)
+                if (passportInfo.state == CppMsgPassportInfo.PassportState.NORMAL)
                 {
                     btnSwitch.gameObject.SetActive(!passportInfo.bIsCurrPassport);
                     btnRebind.gameObject.SetActive(false);
                 }
-                else if (passportInfo.state == CppMsgPassportInfo.PassportState.NeedAuth)
+                else if (passportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
                 {
                     btnSwitch.gameObject.SetActive(false);
                     btnRebind.gameObject.SetActive(true);

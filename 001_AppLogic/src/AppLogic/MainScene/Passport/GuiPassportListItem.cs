@@ -55,11 +55,11 @@ namespace AppLogic.MainScene.Passport
 
             // Each state turns on only its own head and background images; an unknown state shows
             // neither.
-            tfUnValidTip.gameObject.SetActive(m_PassportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.NeedAuth);
-            imgHeadNormal.gameObject.SetActive(m_PassportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.Normal);
-            imgHeadUnvalid.gameObject.SetActive(m_PassportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.NeedAuth);
-            imgHeadBgNormal.gameObject.SetActive(m_PassportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.Normal);
-            imgHeadBgUnvalid.gameObject.SetActive(m_PassportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.NeedAuth);
+            tfUnValidTip.gameObject.SetActive(m_PassportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.UNVALID);
+            imgHeadNormal.gameObject.SetActive(m_PassportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.NORMAL);
+            imgHeadUnvalid.gameObject.SetActive(m_PassportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.UNVALID);
+            imgHeadBgNormal.gameObject.SetActive(m_PassportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.NORMAL);
+            imgHeadBgUnvalid.gameObject.SetActive(m_PassportInfo.state == CppMsg.CppMsgPassportInfo.PassportState.UNVALID);
             txtCurrtTip.gameObject.SetActive( m_PassportInfo.bIsCurrPassport );
             imgHeadCurr.gameObject.SetActive( m_PassportInfo.bIsCurrPassport );
         }

@@ -124,7 +124,7 @@ namespace AppLogic.MainScene.Passport
                 {
                     AddInfo(infos.infos[i]);
                     // Passports reported as in risk are marked for a new check by their name.
-                    if (infos.infos[i].state == CppMsgPassportInfo.PassportState.E_PASSPORT_IN_RISK)
+                    if (infos.infos[i].state == CppMsgPassportInfo.PassportState.UNVALID)
                     {
                         Singleton<PassportExamDataManager>.Instance.SetNeedChecKAgain(infos.infos[i].passportName);
                     }
@@ -136,7 +136,7 @@ namespace AppLogic.MainScene.Passport
             if (oldPassportInfo != null)
             {
                 CppMsgPassportInfo currPassportInfo = GetCurrPassport();
-                if(currPassportInfo == null || currPassportInfo.state == CppMsgPassportInfo.PassportState.E_PASSPORT_IN_RISK)
+                if(currPassportInfo == null || currPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
                 {
                     //如果当前背景改成有问题的状态
                     MessageHelper.Broadcast(MessageName.Disconnect);
@@ -150,7 +150,7 @@ namespace AppLogic.MainScene.Passport
                     }
                     else
                     {
-                        if(currPassportInfo.state == CppMsgPassportInfo.PassportState.E_PASSPORT_IN_RISK)
+                        if(currPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
                         {
                             MessageHelper.Broadcast(MessageName.Disconnect);
                         }
@@ -217,11 +217,11 @@ namespace AppLogic.MainScene.Passport
             CppMsgPassportInfo currPassport = PassportInfoMgr.Instance.GetCurrPassport();
             // With no usable current passport, the first safe one in list order is used; null if
             // none is safe.
-            if (currPassport == null || currPassport.state == CppMsgPassportInfo.PassportState.E_PASSPORT_IN_RISK)
+            if (currPassport == null || currPassport.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 foreach (var item in m_PassportInfos)
                 {
-                    if (item.state == CppMsgPassportInfo.PassportState.E_PASSPORT_IN_SAFE)
+                    if (item.state == CppMsgPassportInfo.PassportState.NORMAL)
                     {
                         return item;
                     }

@@ -354,7 +354,7 @@ namespace AppLogic.MainScene.ScoreMall
                     CppMsgPassportInfo cmpiData = AppLogic.MainScene.Passport.PassportInfoMgr.Instance.GetInfo(m_cvdata.passport_account);
                     // If the stored consignee's passport is gone or not valid, the default
                     // passport is used instead.
-                    if (cmpiData != null && cmpiData.state == CppMsgPassportInfo.PassportState.ePassportState_Valid)
+                    if (cmpiData != null && cmpiData.state == CppMsgPassportInfo.PassportState.NORMAL)
                     {
                         m_CurrOperPassportInfo = cmpiData;
                     }
@@ -369,7 +369,7 @@ namespace AppLogic.MainScene.ScoreMall
                 // default passport.
                 if (m_cvdata == null)
                 {
-                    if (m_CurrOperPassportInfo == null || m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.ePassportState_InValid)
+                    if (m_CurrOperPassportInfo == null || m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID)
                     {
                         m_CurrOperPassportInfo = AppLogic.MainScene.Passport.PassportInfoMgr.Instance.GetDefaultPassport();
                     }
@@ -390,7 +390,7 @@ namespace AppLogic.MainScene.ScoreMall
                 GuiCommonDlg.Instance.dlgOk.ShowMsg(10180, DoReturn, "");
             }
 
-            return m_CurrOperPassportInfo != null && m_cvdata != null && m_CurrOperPassportInfo.passportName.Equals(m_cvdata.passport_account) && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.ePassportState_Valid;
+            return m_CurrOperPassportInfo != null && m_cvdata != null && m_CurrOperPassportInfo.passportName.Equals(m_cvdata.passport_account) && m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.NORMAL;
         }
 
         /// <summary>
@@ -471,18 +471,18 @@ namespace AppLogic.MainScene.ScoreMall
         {
             switch (arg)
             {
-                case MsgAddIntegralConsigneeVirtualS2C.returnCode.eResult_Success:
+                case MsgAddIntegralConsigneeVirtualS2C.returnCode.success:
                     Singleton<AppManager>.Get().integralData.UpdateRoleInfoXml(m_roleInfo);
                     ND.ShowTip(ND.GET_STR(20096));
                     this.BtnReturnClick();
                     break;
-                case MsgAddIntegralConsigneeVirtualS2C.returnCode.eResult_OverMaxAddress:
+                case MsgAddIntegralConsigneeVirtualS2C.returnCode.exceedMaximum:
                     ND.ShowTip(ND.GET_STR(20099));
                     break;
-                case MsgAddIntegralConsigneeVirtualS2C.returnCode.eResult_Same:
+                case MsgAddIntegralConsigneeVirtualS2C.returnCode.alreadyExist:
                     ND.ShowTip(ND.GET_STR(20100));
                     break;
-                case MsgAddIntegralConsigneeVirtualS2C.returnCode.eResult_Faild:
+                case MsgAddIntegralConsigneeVirtualS2C.returnCode.fullEmptyContent:
                     ND.ShowTip(ND.GET_STR(20095));
                     break;
             }
@@ -492,18 +492,18 @@ namespace AppLogic.MainScene.ScoreMall
         {
             switch (arg)
             {
-                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.eResult_Success:
+                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.Success:
                     Singleton<AppManager>.Get().integralData.UpdateRoleInfoXml(m_roleInfo);
                     ND.ShowTip(ND.GET_STR(20097));
                     this.BtnReturnClick();
                     break;
-                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.eResult_Faild:
+                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.Error:
                     ND.ShowTip(ND.GET_STR(20095));
                     break;
-                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.eResult_VirtualIDError:
+                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.PARA_ERROR:
                     ND.ShowTip(ND.GET_STR(20093));
                     break;
-                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.eResult_RoleOverMaxAddress:
+                case MsgModifyIntegralConsigneeVirtualS2C.returnCode.DB_ERROR:
                     ND.ShowTip(ND.GET_STR(20098));
                     break;
                 default:

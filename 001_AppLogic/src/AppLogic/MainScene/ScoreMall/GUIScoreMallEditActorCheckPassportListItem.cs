@@ -25,7 +25,7 @@ namespace AppLogic.MainScene.ScoreMall
         {
             txtPassportName.text = AppLogic.MainScene.Passport.PassportInfoMgr.TransForShow(infoPassport.passportName);
             // The invalid tip shows for any state other than valid.
-            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsgPassportInfo.PassportState.ePassportState_Valid);
+            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsgPassportInfo.PassportState.NORMAL);
             if (guiHead != null)
             {
                 guiHead.SetPassportInfo(infoPassport);
@@ -61,7 +61,7 @@ namespace AppLogic.MainScene.ScoreMall
                 return;
             }
             // Passports marked invalid cannot be picked.
-            if (m_infoPassport.state != CppMsgPassportInfo.PassportState.ePassportState_InValid)
+            if (m_infoPassport.state != CppMsgPassportInfo.PassportState.UNVALID)
             {
                 GUIScoreMallEditActor.TempleChangeCurrPassport(m_infoPassport);
             }

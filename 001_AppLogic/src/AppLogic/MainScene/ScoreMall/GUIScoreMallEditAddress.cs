@@ -261,20 +261,20 @@ namespace AppLogic.MainScene.ScoreMall
         {
             switch (rtCode)
             {
-                case MsgModifyIntegralConsigneeRealS2C.returnCode.eResult_Success:
+                case MsgModifyIntegralConsigneeRealS2C.returnCode.Success:
                     ND.ShowTip(ND.GET_STR(20092));
                     this.BtnReturnClick();
                     break;
-                case MsgModifyIntegralConsigneeRealS2C.returnCode.eResult_IDError:
+                case MsgModifyIntegralConsigneeRealS2C.returnCode.Error:
                     ND.ShowTip(ND.GET_STR(20094));
                     break;
                 // A "same" reply is treated like success: the screen closes with the saved
                 // message.
-                case MsgModifyIntegralConsigneeRealS2C.returnCode.eResult_Same:
+                case MsgModifyIntegralConsigneeRealS2C.returnCode.NO_ACTIVITY:
                     ND.ShowTip(ND.GET_STR(20092));
                     this.BtnReturnClick();
                     break;
-                case MsgModifyIntegralConsigneeRealS2C.returnCode.eResult_Faild:
+                case MsgModifyIntegralConsigneeRealS2C.returnCode.GoodsNoEnough:
                     ND.ShowTip(ND.GET_STR(20095));
                     break;
                 default:

@@ -179,7 +179,7 @@ namespace AppLogic.MainScene.ScoreMall
         {
 			ND.CloseWait ();
 			switch (rtCode) {
-			case NetMsg.MsgExchangeIntegralItemS2C.returnCode.SUCCESS://兑换成功
+			case NetMsg.MsgExchangeIntegralItemS2C.returnCode.OK://兑换成功
 				ND.ShowTip (ND.GET_STR (20077));
 				// For a game item the chosen id is already cached. For a gift, the local choice is
 				// written to the cache only on success, because the success dialog reads it from
@@ -193,7 +193,7 @@ namespace AppLogic.MainScene.ScoreMall
 				CppMsg.CppMsgStrInfo cachedInfo = new CppMsg.CppMsgStrInfo();
 				AppMainScene.ShowAppCommonDlg(AppMainScene.EnumSubDlgAppCommon.ScoreMallExchangeSuccess, cachedInfo, AppMainScene.EnumSubDlgAppCommon.ScoreMall, false);
 				break;
-            case NetMsg.MsgExchangeIntegralItemS2C.returnCode.IS_RESET_TODAY:
+            case NetMsg.MsgExchangeIntegralItemS2C.returnCode.NOT_SATISFIED_LIMIT:
                 // The message depends on the item's personal reset period; 0 and unknown values
                 // share one message.
                 switch (m_shopItem.personalResetType)
@@ -216,16 +216,16 @@ namespace AppLogic.MainScene.ScoreMall
                 }
 				
 				break;
-			case NetMsg.MsgExchangeIntegralItemS2C.returnCode.LACK_OF_INTEGRAL://积分不够
+			case NetMsg.MsgExchangeIntegralItemS2C.returnCode.NOT_ENOUGH_INTEGRAL://积分不够
 				ND.ShowTip(ND.GET_STR(20075));
 				break;
-			case NetMsg.MsgExchangeIntegralItemS2C.returnCode.NO_MORE_THIS_ITEM://没货
+			case NetMsg.MsgExchangeIntegralItemS2C.returnCode.NOT_SUFFICIENT_SUPPLY://没货
 				ND.ShowTip(ND.GET_STR(20102));
 				break;
-			case NetMsg.MsgExchangeIntegralItemS2C.returnCode.NOT_EXISTED://没该物品
+			case NetMsg.MsgExchangeIntegralItemS2C.returnCode.NOT_EXITS_SPECIAL_ITEM://没该物品
 				ND.ShowTip(ND.GET_STR(20074));
 				break;
-			case NetMsg.MsgExchangeIntegralItemS2C.returnCode.FAILED://未知的原因
+			case NetMsg.MsgExchangeIntegralItemS2C.returnCode.NOT_IN_EXCHANGE_TIME://未知的原因
 				ND.ShowTip(ND.GET_STR(20095));
 				break;
 			default:

@@ -18,7 +18,7 @@ namespace AppLogic.MainScene.SecretTool
         public void SetPassPortInfo(CppMsg.CppMsgPassportInfo infoPassport)
         {
             txtPassportName.text = Passport.PassportInfoMgr.TransForShow(infoPassport.passportName);
-            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.S_OFFLINE);
+            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.NORMAL);
             // guiHead is used without a null check, so it must be assigned in the prefab.
             guiHead.SetPassportInfo(infoPassport);
             m_infoPassport = infoPassport;
@@ -59,7 +59,7 @@ namespace AppLogic.MainScene.SecretTool
                 return;
             }
 
-            if (m_infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.S_FREEZE)
+            if (m_infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.UNVALID)
             {
                 AppConnectionLogDlg.TempleChangeCurrPassport(m_infoPassport);
             }

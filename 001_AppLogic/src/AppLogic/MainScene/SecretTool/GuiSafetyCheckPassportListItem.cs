@@ -19,7 +19,7 @@ namespace AppLogic.MainScene.SecretTool
         public void SetPassPortInfo(CppMsg.CppMsgPassportInfo infoPassport)
         {
             txtPassportName.text = Passport.PassportInfoMgr.TransForShow(infoPassport.passportName);
-            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.S_OFFLINE);
+            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.NORMAL);
             // A missing head is tolerated here, unlike the connection-log item.
             if (guiHead != null)
             {
@@ -64,7 +64,7 @@ namespace AppLogic.MainScene.SecretTool
                 return;
             }
 
-            if (m_infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.S_FREEZE)
+            if (m_infoPassport.state != CppMsg.CppMsgPassportInfo.PassportState.UNVALID)
             {
                 AppSafetyCheckDlg.TempleChangeCurrPassport(m_infoPassport);
             }

@@ -33,10 +33,10 @@ namespace AppLogic.MainScene.SecretTool
         public Button btnSecretCodeOk;
 
         /// <summary>
-        /// Starts as QUERY_STATUS, which no case in the game-lock switch handles, so tapping the
+        /// Starts as PassportNoExist, which no case in the game-lock switch handles, so tapping the
         /// game lock before the first status reply does nothing.
         /// </summary>
-        MsgQueryLockStatusS2C.LockStatus m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.QUERY_STATUS;
+        MsgQueryLockStatusS2C.LockStatus m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.PassportNoExist;
         /// <summary>
         /// Starts at MaxValue, which matches no case in the logon switches, so until the first
         /// status reply arrives neither a set nor a clear logon-lock request can be sent.
@@ -147,7 +147,7 @@ namespace AppLogic.MainScene.SecretTool
                     m_CurrOperPassportInfo = Singleton<PassportInfoMgr>.Instance.GetInfo(m_SSpecifyPassport);
                     // A named account that is missing or not bound ends the screen instead of
                     // falling back to another account.
-                    if ((m_CurrOperPassportInfo != null) && (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.Bing))
+                    if ((m_CurrOperPassportInfo != null) && (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.NORMAL))
                     {
                         TempleChangeCurrPassportInner(m_CurrOperPassportInfo);
                         return;
@@ -168,7 +168,7 @@ namespace AppLogic.MainScene.SecretTool
                 }
 
                 // 没有当前操作账号或当前账号已经删除
-                if ((m_CurrOperPassportInfo == null) || (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UnBind))
+                if ((m_CurrOperPassportInfo == null) || (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID))
                 {
                     bNeedChange = false;
                     m_CurrOperPassportInfo = Singleton<PassportInfoMgr>.Instance.GetDefaultPassport();
@@ -255,11 +255,11 @@ namespace AppLogic.MainScene.SecretTool
 
                 switch (m_SCurrPassportGameLockState)
                 {
-                    case MsgQueryLockStatusS2C.LockStatus.UNLOCKED:
+                    case MsgQueryLockStatusS2C.LockStatus.Unlock:
                         guiGameLockPanel.SetUnLockStatue();
                         break;
-                    case MsgQueryLockStatusS2C.LockStatus.LOCKED:
-                    case MsgQueryLockStatusS2C.LockStatus.LOCKED_SAFE:
+                    case MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
+                    case MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
                         guiGameLockPanel.SetLockStatue((int)msg.RemainTime);
                         break;
                 }
@@ -290,7 +290,7 @@ namespace AppLogic.MainScene.SecretTool
         void SendChangeGameLockStateReqInner()
         {
             // 临时账户
-            if ((m_CurrOperPassportInfo != null) && (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UnBind))
+            if ((m_CurrOperPassportInfo != null) && (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID))
             {
                 GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(
                     Singleton<GameContents>.Instance.strDefConfig.GetStrById(10202),
@@ -304,7 +304,7 @@ namespace AppLogic.MainScene.SecretTool
                 // 请求分两步，首先请求安全锁状态，请求过程，当前状态锁定，处理状态：如果有安全码要求输入安全码，没有请求开启安全锁；当前状态开启，处理状态：请求关闭安全锁；
                 switch (m_SCurrPassportGameLockState)
                 {
-                    case MsgQueryLockStatusS2C.LockStatus.UNLOCKED:
+                    case MsgQueryLockStatusS2C.LockStatus.Unlock:
                         if (m_CurrOperPassportInfo != null)
                         {
                             // 界面进度条显示更新
@@ -314,7 +314,7 @@ namespace AppLogic.MainScene.SecretTool
                             Singleton<AppManager>.Instance.appNetwork.SendPacket(lockMsg, 102);
                         }
                         break;
-                    case MsgQueryLockStatusS2C.LockStatus.LOCKED:
+                    case MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode:
                         if (m_CurrOperPassportInfo != null)
                         {
                             // Unlocking is rate limited per account and lock type; the interval
@@ -331,7 +331,7 @@ namespace AppLogic.MainScene.SecretTool
                             Singleton<AppManager>.Instance.appNetwork.SendPacket(unLockMsg, 104);
                         }
                         break;
-                    case MsgQueryLockStatusS2C.LockStatus.LOCKED_SAFE:
+                    case MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode:
                         // The check runs before the code panel opens, so a user within the
                         // interval never gets to enter a code.
                         if (!Singleton<SecureLockOperIntervalMgr>.Instance.CanReqCheck(m_CurrOperPassportInfo.passportName, SecureLockOperIntervalMgr.SecureLockType.GameLock))
@@ -403,17 +403,17 @@ namespace AppLogic.MainScene.SecretTool
         {
             if ((msg != null) && (m_CurrOperPassportInfo != null) && (m_CurrOperPassportInfo.passportName == msg.passportName))
             {
-                if (msg.rtCode == MsgLockGameS2C.ReturnCode.OK)
+                if (msg.rtCode == MsgLockGameS2C.ReturnCode.LockOk)
                 {
                     // The server says whether the new lock carries a safety code, which decides
                     // whether the next unlock asks for one.
                     if (msg.HasSafeCode == true)
                     {
-                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.LOCKED_SAFE;
+                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.LockedWithSafeCode;
                     }
                     else
                     {
-                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.LOCKED;
+                        m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.LockedWithoutSafeCode;
                     }
 
                     // 界面进度条显示更新
@@ -445,9 +445,9 @@ namespace AppLogic.MainScene.SecretTool
 
                     string strErrTip = string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10140), SecretToolErrorCodeTranslate.TranslateLockGameErrorCode(msg.rtCode));
 
-                    // With NOT_EXIST_PW_INFO the user is offered a rebind of this account instead
+                    // With NoExist the user is offered a rebind of this account instead
                     // of a plain message.
-                    if (msg.rtCode == MsgLockGameS2C.ReturnCode.NOT_EXIST_PW_INFO)
+                    if (msg.rtCode == MsgLockGameS2C.ReturnCode.NoExist)
                     {
                         GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(strErrTip, DoRebind, "", ND.GET_STR(10329), ND.GET_STR(10330));
                     }
@@ -475,11 +475,11 @@ namespace AppLogic.MainScene.SecretTool
         {
             if ((msg != null) && (m_CurrOperPassportInfo != null) && (m_CurrOperPassportInfo.passportName == msg.passportName))
             {
-                if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.OK)
+                if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.unlockOk)
                 {
                     // Saved only on success, so failed unlocks do not start the interval.
                     Singleton<SecureLockOperIntervalMgr>.Instance.SaveLastReqTime(m_CurrOperPassportInfo.passportName, SecureLockOperIntervalMgr.SecureLockType.GameLock);
-                    m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.UNLOCKED;
+                    m_SCurrPassportGameLockState = MsgQueryLockStatusS2C.LockStatus.Unlock;
                     guiGameLockPanel.SetUnLockStatue();
 
                     // 加入安全通知
@@ -491,7 +491,7 @@ namespace AppLogic.MainScene.SecretTool
                     notice.Param = "";
                     Singleton<AppManager>.Instance.safetyNoticeData.AddData(notice);
                 }
-                else if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.WRONG_SAFEWORD)
+                else if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.SafeCodeError)
                 {
                     // A wrong code keeps the lock as it is and shows the panel again with the
                     // error tip and a cleared field, so the user can retry at once.
@@ -509,7 +509,7 @@ namespace AppLogic.MainScene.SecretTool
                     string strTipTotal = string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10150), strFailReason);
                     if (!string.IsNullOrEmpty(strFailReason))
                     {
-                        if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.NOT_EXIST_PW_INFO)
+                        if (msg.rtCode == MsgUnlockGameS2C.ReturnCode.NoExist)
                         {
                             GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(strTipTotal, DoRebind, "", ND.GET_STR(10329), ND.GET_STR(10330));
                         }
@@ -538,7 +538,7 @@ namespace AppLogic.MainScene.SecretTool
                 return;
 
             // 临时账户
-            if ((m_CurrOperPassportInfo != null) && (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UnBind))
+            if ((m_CurrOperPassportInfo != null) && (m_CurrOperPassportInfo.state == CppMsgPassportInfo.PassportState.UNVALID))
             {
                 GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(
                     Singleton<GameContents>.Instance.strDefConfig.GetStrById(10202),
@@ -625,7 +625,7 @@ namespace AppLogic.MainScene.SecretTool
 
                     string strTip = string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10208), SecretToolErrorCodeTranslate.TranslateLockLogonLockErrorcode(msg.returnValue.errcode));
 
-                    // Handled like NOT_EXIST_PW_INFO for the game lock, with a rebind offer.
+                    // Handled like NoExist for the game lock, with a rebind offer.
                     if (msg.returnValue.errcode == 12)
                     {
                         GuiCommonDlg.Instance.dlgOkCancel.ShowMsg(strTip, DoRebind, "", ND.GET_STR(10329), ND.GET_STR(10330));

@@ -29,7 +29,7 @@ namespace AppLogic.MainScene.SecretTool
         {
             txtPassportName.text = PassportInfoMgr.TransForShow(infoPassport.passportName);
             // The warning shows for every state other than PS_NORMAL, not only PS_BLOCK.
-            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsgPassportInfo.PassportState.PS_NORMAL);  //被封禁了
+            txtUnValidTip.gameObject.SetActive(infoPassport.state != CppMsgPassportInfo.PassportState.NORMAL);  //被封禁了
 
             if (guiHead != null)
             {
@@ -73,7 +73,7 @@ namespace AppLogic.MainScene.SecretTool
         {
             // Clicks before SetPassPortInfo, or on a PS_BLOCK account, do nothing; other
             // non-normal states still switch.
-            if (this.m_infoPassport == null || m_infoPassport.state == CppMsgPassportInfo.PassportState.PS_BLOCK)
+            if (this.m_infoPassport == null || m_infoPassport.state == CppMsgPassportInfo.PassportState.UNVALID)
             {
                 return;
             }

@@ -13,20 +13,20 @@ namespace AppLogic.MainScene.SecretTool
         {
             switch (nErrorCode)
             {
-                case NetMsg.MsgLockGameS2C.ReturnCode.CanNotLock:
+                case NetMsg.MsgLockGameS2C.ReturnCode.LockFail:
                     // Lock result codes map to string table entries; unknown codes fall to the
                     // default branch.
                     return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10141U);
-                case NetMsg.MsgLockGameS2C.ReturnCode.Timeinterval:
+                case NetMsg.MsgLockGameS2C.ReturnCode.frequently:
                     // The config value is in seconds and is shown in whole minutes by integer
                     // division, so 150 becomes 2 and anything under 60 becomes 0.
                     Int32 nTimeSec = Singleton<GameContents>.Instance.commonConfig.GetNValue("GameLockOperInterval") / 60; // 配置的秒数
                     return string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10142U), nTimeSec); // 请等待%d分钟后再锁定帐号
-                case NetMsg.MsgLockGameS2C.ReturnCode.NouBind:
+                case NetMsg.MsgLockGameS2C.ReturnCode.NoExist:
                     return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10143U);
-                case NetMsg.MsgLockGameS2C.ReturnCode.GameAlreadyLocked:
+                case NetMsg.MsgLockGameS2C.ReturnCode.LockedAlready:
                      return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10144U); // 帐号已经被锁定
-                case NetMsg.MsgLockGameS2C.ReturnCode.PasswordToolNumberWrong:
+                case NetMsg.MsgLockGameS2C.ReturnCode.unverify:
                      return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10145U);// 密保令牌不匹配
                 default:
                     LogModule.Warn("TranslateLockGameErrorCode:{0}", nErrorCode);
@@ -43,21 +43,21 @@ namespace AppLogic.MainScene.SecretTool
         {
             switch (nErrorCode)
             {
-                case NetMsg.MsgUnlockGameS2C.ReturnCode.CanNotUnlock:
+                case NetMsg.MsgUnlockGameS2C.ReturnCode.unlockFail:
                     // Unlock result codes map to string table entries; an empty string means no
                     // message to show.
                     return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10151U);
-                case NetMsg.MsgUnlockGameS2C.ReturnCode.Timeinterval:
+                case NetMsg.MsgUnlockGameS2C.ReturnCode.Frequently:
                     return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10152U);
-                case NetMsg.MsgUnlockGameS2C.ReturnCode.NouBind:
+                case NetMsg.MsgUnlockGameS2C.ReturnCode.NoExist:
                     return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10153U);
-                case NetMsg.MsgUnlockGameS2C.ReturnCode.AlreadyUnlock:
+                case NetMsg.MsgUnlockGameS2C.ReturnCode.NoLocked:
                      return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10139U); // 帐号已经被解除锁定
-                case NetMsg.MsgUnlockGameS2C.ReturnCode.HasUnLockQuestionOrIDCardStatus: // 成功
-                     // This code counts as success and yields an empty string, so callers can test
+                case NetMsg.MsgUnlockGameS2C.ReturnCode.UserCancel: // 成功
+                     // A user cancel yields an empty string, so callers can test
                      // for empty to mean no error.
                      return String.Empty;
-                case NetMsg.MsgUnlockGameS2C.ReturnCode.InvalidUnLockTime:
+                case NetMsg.MsgUnlockGameS2C.ReturnCode.unverify:
                     {
                         // Uses the same setting as the lock interval, converted from seconds to
                         // whole minutes, for example 600 becomes 10.
@@ -81,13 +81,13 @@ namespace AppLogic.MainScene.SecretTool
             // the enum to match.
             switch (errCode)
             {
-                case (int)MsgLogonLockS2C.ReturnCode.HasBeenLocked: 
+                case (int)NetMsg.MsgSetLogonLockS2C.ErrCode.HAS_SECURITY_KEY: 
                     return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10206U);
-                case (int)MsgLogonLockS2C.ReturnCode.InputWrongAnswer: 
+                case (int)NetMsg.MsgSetLogonLockS2C.ErrCode.INVALID: 
                     return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10202U);
-                case (int)MsgLogonLockS2C.ReturnCode.NotBindQuestionOrIDCardStatus: 
+                case (int)NetMsg.MsgSetLogonLockS2C.ErrCode.NOT_BIND: 
                     return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10207U);
-                case (int)MsgLogonLockS2C.ReturnCode.InvalidLockTime:
+                case (int)NetMsg.MsgSetLogonLockS2C.ErrCode.FREQUENTLY:
                      {
                          // LogonLockInterval is in seconds; dividing by 60 truncates, so 90 shows
                          // as 1 minute.
@@ -108,18 +108,18 @@ namespace AppLogic.MainScene.SecretTool
         {
             switch (errCode)
             {
-                case (int)MsgLogonUnlockS2C.ReturnCode.HasBeenLocked: 
+                case (int)NetMsg.MsgClearLogonLockS2C.ErrCode.NOT_BIND: 
                     return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10206U);
-                case (int)MsgLogonUnlockS2C.ReturnCode.InputWrongAnswer: 
+                case (int)NetMsg.MsgClearLogonLockS2C.ErrCode.INVALID: 
                     return Singleton<GameContents>.Instance.strDefConfig.GetStrById(10202U);
-                case (int)MsgLogonUnlockS2C.ReturnCode.InvalidLockTime:
+                case (int)NetMsg.MsgClearLogonLockS2C.ErrCode.FREQUENTLY:
                      {
                          int nTimeSec = Singleton<GameContents>.Instance.commonConfig.GetNValue("LogonLockInterval") / 60; // 配置的秒数
                          return string.Format(Singleton<GameContents>.Instance.strDefConfig.GetStrById(10328U), nTimeSec);
                      }
-                // Success returns an empty string, the same convention as the game unlock
-                // translator.
-                case (int)MsgLogonUnlockS2C.ReturnCode.UnlockSccuess:  
+                // A user cancel returns an empty string (no message), the same convention as the
+                // game unlock translator.
+                case (int)NetMsg.MsgClearLogonLockS2C.ErrCode.USER_CANCEL:  
                      {
                          return string.Empty;
                      }

@@ -122,7 +122,7 @@ namespace AppLogic.MainScene.SignIn{
             // this reply is matched to the last box clicked.
             switch (openChestData.errCode)
             {
-                case NetMsg.MsgOpenChestS2C.ErrCode.ERR_SUCC:
+                case NetMsg.MsgOpenChestS2C.ErrCode.CHEST_SUCCEED:
                     Color color;
                     dicId_Color.TryGetValue(chestType,out color);
 
@@ -131,19 +131,19 @@ namespace AppLogic.MainScene.SignIn{
                     waitLock.Close();
                     break;
 
-                case NetMsg.MsgOpenChestS2C.ErrCode.ERR_NO_CHEST:
+                case NetMsg.MsgOpenChestS2C.ErrCode.CHEST_NUM_NOT_ENOUGH:
                     MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip2.ShowMsg(ND.GET_STR(40021), 2);
                     OnOpenPanelReturn();
                     break;
 
-                case NetMsg.MsgOpenChestS2C.ErrCode.ERR_NO_DAY:
+                case NetMsg.MsgOpenChestS2C.ErrCode.CHEST_NOT_ENOUGH_DAY:
                     MyGUI.CommonDlg.GuiCommonDlg.Instance.dlgTip2.ShowMsg(ND.GET_STR(40026), 2);
                     OnOpenPanelReturn();
                     break;
 
                 // A system error does nothing, so waitLock stays up until its 5 second timeout
                 // calls OpenBoxFailed.
-                case NetMsg.MsgOpenChestS2C.ErrCode.ERR_SYS:
+                case NetMsg.MsgOpenChestS2C.ErrCode.CHEST_ERROR:
                     break;
             }
         }
