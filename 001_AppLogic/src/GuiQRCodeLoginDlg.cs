@@ -88,18 +88,18 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
     {
         // Every registration here has a matching removal in OnDestroy. Each removal must use the
         // same command and handler as its registration.
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgStrInfo>((int)Network.CMD.Recv.CMD_PPT_REG_RSP, OnQrCodeLoginFinish);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgStrInfo>((int)CppMsgId.QrCodeLoginResult, OnQrCodeLoginFinish);
         MessageHelper.AddListener(MessageName.PassportInfoHadReflash, new MessageHandler(ReflashPassportInfo));
         m_FMaxScanTime = Singleton<GameContents>.Instance.commonConfig.GetNValue("MaxQrCodeScanTime");
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgStrInfo>((int)Network.CMD.Recv.CMD_PPT_PRIVATE, OnPassportKickBind);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsg.CppMsgStrInfo>((int)CppMsgId.PassportKickBind, OnPassportKickBind);
     }
     private void OnDestroy()
     {
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>((int)Network.CMD.Recv.CMD_PPT_REG_RSP, OnQrCodeLoginFinish);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>((int)CppMsgId.QrCodeLoginResult, OnQrCodeLoginFinish);
         // A newly built MessageHandler still matches the one that was added, because delegates
         // compare equal when their target and method are equal.
         MessageHelper.RemoveListener(MessageName.PassportInfoHadReflash, new MessageHandler(ReflashPassportInfo));
-        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>((int)Network.CMD.Recv.CMD_PPT_PRIVATE, OnPassportKickBind);
+        MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>((int)CppMsgId.PassportKickBind, OnPassportKickBind);
     }
 
     private void ReflashPassportInfo()
@@ -328,7 +328,7 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
     private void ScanQrCode()
     {
         // Frames are neither captured nor decoded unless the selected account is in the OK state.
-        if (m_CurrSelectInfo.state != CppMsg.CppMsgPassportInfo.PassportState.PS_OK)
+        if (m_CurrSelectInfo.state != CppMsg.CppMsgPassportInfo.PassportState.NORMAL)
         {
             return;
         }
@@ -957,7 +957,7 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
         m_CurrSelectInfo = listItems[m_NCurrSelectIndex].GetInfo();
         // An invalid account shows the invalid panel and stops the camera. Any other account
         // restarts scanning.
-        if (m_CurrSelectInfo.state == CppMsg.CppMsgPassportInfo.PassportState.PS_INVALID)
+        if (m_CurrSelectInfo.state == CppMsg.CppMsgPassportInfo.PassportState.UNVALID)
         {
             ftUnValidPanel.gameObject.SetActive(true);
             txtUnvalid.gameObject.SetActive(true);
