@@ -44,7 +44,7 @@ namespace AppHost
 
 			Player.RegisterScene("AppStart", () => Build("AppStart", "GUIStartPanel"));
 			Player.RegisterScene("AppConnectServer", () => Build("GUIConnectServer", "GameCtrler"));
-			Player.RegisterScene("AppMain", () => Build("AppMainUICanvas", "AppCommonDlgCanvas", "GuiCommonDlg", "DetectFingers", "AppMainScene"));
+			Player.RegisterScene("AppMain", () => Build("EventSystem", "AppMainUICanvas", "AppCommonDlgCanvas", "GuiCommonDlg", "DetectFingers", "ShareSdkManager", "AppMainScene"));
 			SceneManager.LoadScene("AppStart");
 
 			var lines = new BlockingCollection<string>();
@@ -99,15 +99,14 @@ namespace AppHost
 					Console.Out.Flush();
 					return 0;
 				case "click" when target != null:
-					var pointer = new PointerEventData(EventSystem.current);
-					ExecuteEvents.Execute(target, pointer, ExecuteEvents.pointerDownHandler);
-					ExecuteEvents.Execute(target, pointer, ExecuteEvents.pointerUpHandler);
-					ExecuteEvents.Execute(target, pointer, ExecuteEvents.pointerClickHandler);
+					Send(target, ExecuteEvents.pointerDownHandler);
+					Send(target, ExecuteEvents.pointerUpHandler);
+					Send(target, ExecuteEvents.pointerClickHandler);
 					return 0;
 				case "type" when target != null && target.GetComponent<InputField>() != null:
 					InputField input = target.GetComponent<InputField>();
 					input.text = parts.Length > 2 ? parts[2] : "";
-					input.onEndEdit.Invoke(input.text);
+					ExecuteEvents.Execute(target, new PointerEventData(EventSystem.current), ExecuteEvents.submitHandler);
 					return 0;
 				case "wait" when parts.Length == 2:
 					return double.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture);
@@ -118,6 +117,14 @@ namespace AppHost
 			Console.Out.WriteLine(target == null && parts.Length > 1 ? "no object " + parts[1] : "unknown command: " + command);
 			Console.Out.Flush();
 			return 0;
+		}
+
+		// As Unity's event system does: the event goes to the nearest object, up from the one touched, that handles it.
+		static void Send<T>(GameObject target, ExecuteEvents.EventFunction<T> handler) where T : IEventSystemHandler
+		{
+			for (Transform t = target.transform; t != null; t = t.parent)
+				if (ExecuteEvents.Execute(t.gameObject, new PointerEventData(EventSystem.current), handler))
+					return;
 		}
 
 		static void Print(Transform t, string path, StringBuilder screen)
