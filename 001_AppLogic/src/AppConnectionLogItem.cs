@@ -1,4 +1,3 @@
-using CSProtocol;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

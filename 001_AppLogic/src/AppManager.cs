@@ -1,5 +1,5 @@
 using AppLogic;
-using AppLogic.AppMainScene;
+using static AppLogic.AppMainScene;
 using AppLogic.MainScene.AppSafetyCheck;
 using AppLogic.MainScene.Common;
 using AppLogic.MainScene.ConnectionLog;

@@ -8,8 +8,6 @@ using AppLogic.MainScene.Passport;
 using MyGUI;
 using MyGUI.CommonDlg;
 
-using GameStruct;
-using CSGameClass;
 using CppMsg;
 
 

@@ -269,7 +269,7 @@ public class AppSettingsDlg : GUIBaseWindow
 
         string subAccount ="";
 
-        PassportNode pass =Singleton<PassportInfoMgr>.Instance.GetCurrPassport();
+        CppMsg.CppMsgPassportInfo pass =Singleton<PassportInfoMgr>.Instance.GetCurrPassport();
         if (pass != null)
         {
             subAccount = pass.passportName;

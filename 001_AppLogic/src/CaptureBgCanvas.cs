@@ -4,7 +4,6 @@ using System.IO;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using Base;
-using LuaInterface;
 
 /// <summary>
 /// Single-instance helper that grabs the background camera and merges a captured screen region into

@@ -3,9 +3,6 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using GameData;
-using GameNetCore.CoreSystem;
-using Base.Logic.Core;
 
 /// <summary>
 /// 历史聊天数据项

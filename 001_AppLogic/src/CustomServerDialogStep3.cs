@@ -4,7 +4,6 @@ using EnhancedUI.EnhancedScroller;
 using Data;
 using MyGUI.CommonDlg;
 using UnityEngine;
-using Str = StringManager;
 using AppLogic.MainScene.ScoreMall;
 using CppMsg;
 using AppLogic.MainScene.Integral;

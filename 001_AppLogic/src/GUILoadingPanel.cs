@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using System.Runtime.CompilerServices;
 using GameLogic;
 using Network;
-using Common;
 
 public class GUILoadingPanel : MonoBehaviour
 {

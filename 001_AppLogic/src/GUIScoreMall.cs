@@ -6,7 +6,6 @@ using AppLogic.MainScene.ScoreMall;
 using DataConfig;
 using AppLogic;
 using EnhancedUI.EnhancedScroller;
-using AppLogic.CustomScrollers;
 using Base;
 using CppMsg;
 using AppLogic.MainScene.Integral;

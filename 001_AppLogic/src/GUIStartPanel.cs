@@ -4,7 +4,6 @@ using GameLogic;
 using UnityEngine;
 using UnityEngine.UI;
 using Network;
-using Common;
 
 /// <summary>
 /// Shows resource update progress. The slider eases toward a target value set by each update step.

@@ -1,4 +1,3 @@
-using GNET;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -227,7 +227,7 @@ public class GuiAandQDlg : GUIBaseWindow
                     m_NAddIntegralCount = 0;
                     SetAddIntegral(true);
 
-                    BinFileOper.SaveToFile(m_AandQSubjectInfoList, m_StrFileName);
+                    Base.BinFileOper.SaveToFile(m_AandQSubjectInfoList, m_StrFileName);
 
                     SetPg();
 
@@ -484,7 +484,7 @@ public class GuiAandQDlg : GUIBaseWindow
                     PlatFormFunc.Vibrate();
                 }
 
-                BinFileOper.SaveToFile(m_AandQSubjectInfoList, m_StrFileName);
+                Base.BinFileOper.SaveToFile(m_AandQSubjectInfoList, m_StrFileName);
 
                 Singleton<GameManager>.Instance.taskManager.UpdateTaskInfoStep(m_nCurrTaskId, m_NAnswerCount);
 

@@ -9,11 +9,9 @@ using AppLogic;
 using AppLogic.MainScene.Passport;
 using AppLogic.MainScene.QRCodeLogin;
 using Base;
-using Security;
 using CppInterface;
 using CppMsg;
 using MyGUI;
-using ND = AppLogic.NetData.NetData;
 using MyGUI.CommonDlg;
 
 public class GuiQRCodeLoginDlg : GUIBaseWindow

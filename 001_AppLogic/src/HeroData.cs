@@ -1,6 +1,4 @@
 using UnityEngine;
-using Framework.Managers;
-using Network.Packet;
 using System;
 using System.Collections.Generic;
 using GameLogic.Market;

@@ -1,9 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using Base;
-using Engine.Utility;
 using DataConfig;
-using GameCmd;
 using UnityEngine;
 
 //

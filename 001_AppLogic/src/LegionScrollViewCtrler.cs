@@ -1,5 +1,4 @@
 using CppMsg;
-using SELLEZOEngine;
 using EnhancedUI.EnhancedScroller;
 using GameLogic.LogicObj;
 using UnityEngine;

@@ -7,7 +7,6 @@ using Network.StructMsg;
 using GameLogic.LogicObj;
 
 using ProtoBuf;
-using ProtoBufData;
 
 using UnityEngine;
 
@@ -15,9 +14,7 @@ using Network;
 
 using GameLogic;
 using Data;
-using Data.ActiveCode;
 using AppLogic;
-using DevUtils;
 
 /// <summary>
 /// Marked obsolete and has no members. It exists only as a subclass of LoginMgr.

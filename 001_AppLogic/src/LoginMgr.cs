@@ -1,7 +1,6 @@
 using System;
 
 using ProtoBuf;
-using ProtoBufData;
 
 using CppInterface;
 using Network.StructMsg;
@@ -15,15 +14,8 @@ using AppLogic;
 using GameLogic;
 
 using Data;
-using Data.ActiveCode;
 using GameLogic.GameMain;
-using AppLogic.Libao;
-using AppLogic.YellowVip;
-using Data.AccountVerify;
-using Data.ErrorLog;
 using GameLogic.Market;
-using Game.MarkReward;
-using DevUtils;
 
 /// <summary>
 /// Marked obsolete and has no members. LogicMgr_Windows still derives from it, so removing it means

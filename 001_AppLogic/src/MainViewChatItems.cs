@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using AppLogic.MainScene.Common;
 using MyGUI.CommonDlg;
-using AppSingle.Tip;
 
 /// <summary>
 /// Chat line for the world channel on the main screen; rebuilds its link table from the parsed

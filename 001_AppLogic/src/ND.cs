@@ -1,6 +1,5 @@
 using System;
 using AppLogic;
-using Protocol;
 using DataConfig;
 using MyGUI.CommonDlg;
 using UnityEngine.Events;
@@ -14,7 +13,7 @@ public class ND
 
     public static string GET_STR(uint id)
     {
-        return Protocol.Singleton<Protocol.GameContents>.Get().strDefConfig.GetStrById(id);
+        return Singleton<GameContents>.Get().strDefConfig.GetStrById(id);
     }
 
     /* 

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using AppLogic;
 using UnityEngine.UI;
-using ProtoTable;
 using MyGUI.CommonDlg;
 
 
@@ -49,7 +48,7 @@ public class OffScreenRender : MonoBehaviour
     public string GetCachePath(string url, bool bCreate = false)
     {
         //PersistentDataPath:数据的持久化路径(可读可写)  DataPath/streamingAssetsPath:资源存储路径  platformPath:资源存储路径+平台路径
-        string destPath = Path.Combine(PahtUtils.PersistentDataPath(), imageCacheFolder + url);
+        string destPath = Path.Combine(Base.PahtUtils.PersistentDataPath(), imageCacheFolder + url);
 
         if (bCreate)
         {

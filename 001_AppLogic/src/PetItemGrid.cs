@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using System.Collections.Generic;
-using Lite.GCheck;
 
 /// <summary>
 /// Slot for one pet or item. The pointer handlers only record flags and a timestamp. Update turns
@@ -115,7 +114,7 @@ public class PetItemGrid : MonoBehaviour, IPointerDownHandler,IPointerUpHandler,
             int nStar = pItem.GetStarLev();
             TextStar.gameObject.SetActive(true);
             ImgStarBg.gameObject.SetActive(true);            
-            TextStar.text = string.Format(GobalDefine.ND.GET_STR(30110), nStar);
+            TextStar.text = string.Format(ND.GET_STR(30110), nStar);
             string strPath = string.Format("Textures/petface/round/face{0}.png", pItem.m_idItemType);
             ItemImage.gameObject.SetActive(true);
             m_ImgItemNoneBg.gameObject.SetActive(true);
@@ -138,7 +137,7 @@ public class PetItemGrid : MonoBehaviour, IPointerDownHandler,IPointerUpHandler,
             m_ImgSeletBg.gameObject.SetActive(true);
             TextState.gameObject.SetActive(true);
             ImgStateBg.gameObject.SetActive(true);
-            TextState.text = GobalDefine.ND.GET_STR(30089);
+            TextState.text = ND.GET_STR(30089);
             m_bSelect = true;
         }
         else if (m_bSubItem)
@@ -146,7 +145,7 @@ public class PetItemGrid : MonoBehaviour, IPointerDownHandler,IPointerUpHandler,
             m_ImgSeletBg.gameObject.SetActive(true);
             TextState.gameObject.SetActive(true);
             ImgStateBg.gameObject.SetActive(true);
-            TextState.text = GobalDefine.ND.GET_STR(30090);
+            TextState.text = ND.GET_STR(30090);
             m_bSelect = true;
         }
 
@@ -257,7 +256,7 @@ public class PetItemGrid : MonoBehaviour, IPointerDownHandler,IPointerUpHandler,
             int nStar = pItem.GetStarLev();
             TextStar.gameObject.SetActive(true);
             ImgStarBg.gameObject.SetActive(true);
-            TextStar.text = string.Format(GobalDefine.ND.GET_STR(30110), nStar);
+            TextStar.text = string.Format(ND.GET_STR(30110), nStar);
             string strPath = string.Format("Textures/petface/round/face{0}.png", pItem.m_idItemType);
             ItemImage.gameObject.SetActive(true);
             m_ImgItemNoneBg.gameObject.SetActive(true);
@@ -412,7 +411,7 @@ public class PetItemGrid : MonoBehaviour, IPointerDownHandler,IPointerUpHandler,
             int nStar = pItem.GetStarLev();
             TextStar.gameObject.SetActive(true);
             ImgStarBg.gameObject.SetActive(true);
-            TextStar.text = string.Format(GobalDefine.ND.GET_STR(30110), nStar);
+            TextStar.text = string.Format(ND.GET_STR(30110), nStar);
             string strPath = string.Format("Textures/petface/round/face{0}.png", pItem.m_idItemType);
             ItemImage.gameObject.SetActive(true);
             m_ImgItemNoneBg.gameObject.SetActive(true);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Protocol;
 
 /// <summary>
 /// One sign element (link) of a broadcast message, with its type, data, colour and underline flag.

@@ -1,5 +1,4 @@
 using Data;
-using GNET;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -6,9 +6,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using Base;
-using BigMath;
 using Data;
-using Data.Config;
 using LitJson;
 using Network;
 using UnityEngine;
@@ -848,7 +846,7 @@ public class ResManager:MonoBehaviour
         }
         else
         {
-            RemoteLog.RemoteLog.Report("onPrepareResources is null");
+            Base.RemoteLog.RemoteLog.Report("onPrepareResources is null");
         }
 
         CurUpdateResult = UpdateResult.Success;

@@ -1,15 +1,8 @@
 using System;
-using Protocol;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using CppMsg;
-using Engine;
-using Engine.Utility;
-using Engine.Xml;
-using likly_com;
-using Protocol;
 using UnityEngine.UI;
-using Engine;
 using Base;
 using AppLogic;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using AppLogic.MainScene.Common;
 using MyGUI.CommonDlg;
-using MyGUI.MonsterServantPack;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;

@@ -3,9 +3,7 @@ using UnityEngine;
 using cn.sharesdk.unity3d;
 using MyGUI.CommonDlg;
 
-using CommonCommand;
 using AppLogic;
-using Protocol;
 
 /// <summary>
 /// Shows the share platform list and turns a successful share into a share-task completion request

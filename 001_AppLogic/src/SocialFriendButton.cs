@@ -87,7 +87,7 @@ public class SocialFriendButton : MonoBehaviour
     IEnumerator SetAvatar()
     {
         // The model id is the looked-up value offset by 10000.
-        uint modelID = GameMain.LookFaceData.GetValueByName(friendData.szName) + 10000;
+        uint modelID = GameLogic.GameMain.LookFaceData.GetValueByName(friendData.szName) + 10000;
         avatarImage.SetData(modelID);
         yield return null;
     }

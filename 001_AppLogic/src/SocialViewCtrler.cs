@@ -1,10 +1,8 @@
 using AppLogic;
 using CppMsg;
-using DataCenter;
 using GameLogic;
 using GameLogic.LogicObj;
 using Network;
-using Network.pb;
 using Network.StructMsg;
 using UnityEngine;
 

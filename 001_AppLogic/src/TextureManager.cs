@@ -1,4 +1,3 @@
-using Fm_Mgr;
 using System;
 using System.Collections.Generic;
 using System.Collections;
@@ -96,9 +95,9 @@ public class TextureManager : MonoBehaviour
             }
             
             bool bOnlyWifi = false;
-            if (Protocol.Singleton<GameManager>.Instance.myUserSetting != null)
+            if (Singleton<GameManager>.Instance.myUserSetting != null)
             {
-                bOnlyWifi = Protocol.Singleton<GameManager>.Instance.myUserSetting.DownImgOnlyInWifi();
+                bOnlyWifi = Singleton<GameManager>.Instance.myUserSetting.DownImgOnlyInWifi();
             }
 
             // When downloading is limited to Wi-Fi and there is none, the path is not recorded. A
@@ -124,10 +123,10 @@ public class TextureManager : MonoBehaviour
     }
     public string GetTextureUrl(string strPath)
     {
-        string strRemoteImageUrl = Protocol.Singleton<Protocol.GameContents>.Instance.commonConfig.GetStrValue("RemoteImageURL");
-        if (Protocol.Singleton<AppLogic.AppManager>.Instance.IsDebug)
+        string strRemoteImageUrl = Singleton<GameContents>.Instance.commonConfig.GetStrValue("RemoteImageURL");
+        if (Singleton<AppManager>.Instance.IsDebug)
         {
-            strRemoteImageUrl = Protocol.Singleton<Protocol.GameContents>.Instance.commonConfig.GetStrValue("RemoteImageURLD");
+            strRemoteImageUrl = Singleton<GameContents>.Instance.commonConfig.GetStrValue("RemoteImageURLD");
         }
         string url = Uri.EscapeUriString(Path.Combine(strRemoteImageUrl, strPath));
         return url;
@@ -236,9 +235,9 @@ public class TextureManager : MonoBehaviour
             if (m_SptiteListRemote.Count > 0)
             {
                 bool bOnlyWifi = false;
-                if (Protocol.Singleton<GameManager>.Instance.myUserSetting != null)
+                if (Singleton<GameManager>.Instance.myUserSetting != null)
                 {
-                    bOnlyWifi = Protocol.Singleton<GameManager>.Instance.myUserSetting.DownImgOnlyInWifi();
+                    bOnlyWifi = Singleton<GameManager>.Instance.myUserSetting.DownImgOnlyInWifi();
                 }
 
                 if (!bOnlyWifi || (Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork & bOnlyWifi))

@@ -1,5 +1,5 @@
 using UnityEngine;
-using ChatLogic;
+using static ChatLogic;
 
 public class UIResource
 {

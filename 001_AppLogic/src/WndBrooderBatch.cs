@@ -2,14 +2,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using System.Collections.Generic;
-using Network.Packet.ClientMap.MsgItem;
-using Network.ClientNetwork;
-using Network.Game.ClientMap;
 using Network.StructMsg;
 using ProtoBuf;
 using System;
-using Network.PacketMsg;
-using Network.ProtocolDefine;
 using MyGUI.CommonDlg;
 /// <summary>
 /// Batch-hatching window with two grids: the brooder (fixed 40 cells) and the egg bag (fixed 6

@@ -8,7 +8,6 @@ using System;
 using System.Text;
 using UnityEngine.UI;
 using Network.StructMsg;
-using Network.GameMsg;
 using UnityEngine.EventSystems;
 
 /// <summary>

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
 using AppLogic;
-using ProtoTable;
 
 // 截图预览（用于QQ和QQ分享图片预览）
 public class WndSharePreview : GUIBaseWindow

@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using AppLogic;
-using Protocol;
-using Module.Log;
 
 
 /// <summary>
@@ -165,7 +163,7 @@ class WndTaskShareList : ScrollView
     }
 
 
-    public void ItemClick(int nIndex, AppLogic.ViewCell viewCell)
+    public void ItemClick(int nIndex, ViewCell viewCell)
     {
 
     }

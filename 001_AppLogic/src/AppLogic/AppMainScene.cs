@@ -1,15 +1,11 @@
 using UnityEngine;
 using CppInterface;
 using Network;
-using GF.Service;
-using Engine;
 using AppLogic.MainScene;
 using AppLogic.MainScene.Common;
 using AppLogic.MainScene.Passport;
-using AppLogic.MainScene.SecretTokenGame;
 using AppLogic.MainScene.SignIn;
 using AppLogic.MainScene.QRCodeLogin;
-using LogicControl.Task;
 
 namespace AppLogic
 {

@@ -1,12 +1,10 @@
 using UnityEngine;
 using System.Collections;
-using GameFramework;
 using Network;
 using CppInterface;
 using Base;
 using CppMsg;
 using MyGUI.CommonDlg;
-using Module.Log;
 using System.Text;
 using AppLogic.MainScene;
 

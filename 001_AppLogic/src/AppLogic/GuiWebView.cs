@@ -1,11 +1,9 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using MyGUI.CommonDlg.GuiNotNetwork;
 using MyGUI.CommonDlg;
 using MyGUI.GUICtrl;
 using AppLogic.MainScene.Info;
-using MyGUI.FramworkGUI.GUITools;
 
 namespace AppLogic
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameFramework;
 using Network;
 using NetMsg;
 

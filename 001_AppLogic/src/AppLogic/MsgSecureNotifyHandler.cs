@@ -1,8 +1,6 @@
 using UnityEngine;
-using GameFramework;
 using Network;
 using NetMsg;
-using Module.Log;
 
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Base;
-using Legacy;
 using CppInterface;
 using XMLParse;
 using AppLogic.MainScene.Common;
@@ -13,8 +12,8 @@ namespace Data
     class GameServerData
     {
         public VersionXmlData versionData;
-        public SectionXmlData sectionData;
-        public ServerXmlData serverXmlData;
+        public MySectionXmlData sectionData;
+        public MyServerXmlData serverXmlData;
     }
 
 	/// <summary>

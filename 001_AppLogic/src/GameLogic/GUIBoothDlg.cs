@@ -4,9 +4,7 @@ using CppMsg;
 using MyGUI.CommonDlg;
 using AppLogic.MainScene.Passport;
 using System;
-using NewResourceSolution;
 using UnityEngine.UI;
-using ExcelData;
 
 namespace GameLogic
 {

@@ -29,7 +29,7 @@ namespace GameLogic
             public Text txtConfirmBuy;
 
             private uint m_itemtype_buy;
-            private GameLogic.Item m_pItem_buy;
+            private Item m_pItem_buy;
             private uint m_uprice_buy;
             private uint m_pricetype_buy;
             private uint m_boothid_buy;

@@ -6,8 +6,6 @@ using CppInterface;
 using Network;
 using GameLogic.Login;
 
-using ProtoMsg;
-using MessageHandler.ProtoGame;
 using AppLogic;
 using AppLogic.MainScene.Passport;
 using Base.RemoteLog;

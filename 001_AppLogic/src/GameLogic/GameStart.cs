@@ -1,7 +1,6 @@
 using UnityEngine;
 using CppInterface;
 using Network;
-using ProtoMsg;
 using DataConfig;
 using MyGUI.CommonDlg;
 using GameLogic.Login;

@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using System.Collections;
-using gui;
 using CppInterface;
-using ProtoMsg;
 using CppMsg;
 
 namespace GameLogic

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DataConfig;
-using ProtoTable;
 
 namespace GameLogic
 {

@@ -5,10 +5,8 @@ using EnhancedUI.EnhancedScroller;
 using AppLogic.MainScene.Novel;
 using MyGUI.CommonDlg;
 using AppLogic;
-using AppLogic.Jump;
 using MyGUI.GUICtrl;
 using CppMsg;
-using ModuleConst;
 
 namespace AppLogic.Novel
 {

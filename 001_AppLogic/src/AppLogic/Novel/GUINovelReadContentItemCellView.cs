@@ -1,4 +1,4 @@
-using MyGUI.GUICtrl.CtrlCollapsableCellItem;
+using static MyGUI.GUICtrl.CtrlCollapsableCellItem;
 using UnityEngine;
 using UnityEngine.UI;
 using AppLogic.MainScene.Novel;

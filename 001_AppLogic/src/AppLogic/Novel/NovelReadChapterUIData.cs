@@ -1,6 +1,6 @@
 namespace AppLogic.Novel
 {
-    using MyGUI.GUICtrl.CtrlCollapsableCellItem;
+    using static MyGUI.GUICtrl.CtrlCollapsableCellItem;
 
     /// <summary>
     /// One chapter entry inside a volume row; bIsCurrChapter marks the chapter being read.

@@ -1,7 +1,7 @@
 namespace AppLogic.Novel
 {
     using System.Collections.Generic;
-    using MyGUI.GUICtrl.CtrlCollapsableCellItem;
+    using static MyGUI.GUICtrl.CtrlCollapsableCellItem;
 
 
     /// <summary>

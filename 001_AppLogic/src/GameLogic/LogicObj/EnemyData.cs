@@ -4,7 +4,6 @@ using GameLogic.LogicObj;
 using Network;
 using Network.StructMsg;
 using GameLogic;
-using Protocol;
 
 namespace GameLogic.LogicObj
 {

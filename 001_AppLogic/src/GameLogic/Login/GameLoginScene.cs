@@ -1,8 +1,3 @@
-using Engine;
-using Engine.Utility;
-using Protocol;
-using GUI;
-using DataCenter;
 using CppMsg;
 using UnityEngine;
 

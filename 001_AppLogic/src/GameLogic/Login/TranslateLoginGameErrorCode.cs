@@ -1,6 +1,5 @@
 using Network;
 using GameLogic;
-using Protocol;
 namespace GameLogic.Login
 {
 public class TranslateLoginGameErrorCode

@@ -3,7 +3,6 @@ using UnityEngine;
 using EnhancedUI.EnhancedScroller;
 
 using Base;
-using GUIDefine;
 
 namespace MenuPrefabs.ServerDlg
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Protocol;
 using UnityEngine.UI;
 
 namespace MyGUI.CommonDlg

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Linq;
-using Protocol;
 using System;
 using UnityEngine.UI;
 using Base;

@@ -1,4 +1,3 @@
-using Logic.LuaSystem;
 using UnityEngine;
 using UnityEngine.UI;
 

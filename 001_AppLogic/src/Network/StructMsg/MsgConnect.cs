@@ -2,7 +2,6 @@ using System;
 
 using GameLogic;
 using Network;
-using Network.PackageMsg;
 using CppMsg;
 using CppInterface;
 namespace Network.StructMsg

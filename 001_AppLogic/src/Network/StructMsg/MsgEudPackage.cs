@@ -7,7 +7,6 @@ using CppMsg;
 using UnityEngine;
 using CppInterface;
 using Network.StructMsg;
-using ProtoBufData;
 namespace Network.StructMsg
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using ProtoDef;
 using CppMsg;
 using CppInterface;
 

@@ -4,7 +4,6 @@
 using UnityEngine;
 using CppInterface;
 using CppMsg;
-using ProtoBufData;
 
 namespace Network.StructMsg
 {

@@ -6,7 +6,6 @@ using CppInterface;
 using CppMsg;
 using UnityEngine;
 using Network.StructMsg;
-using ProtoBufData;
 
 
 namespace Network.StructMsg

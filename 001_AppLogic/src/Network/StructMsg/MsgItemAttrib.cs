@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Protocol;
 using CppInterface;
 
 namespace Network.StructMsg

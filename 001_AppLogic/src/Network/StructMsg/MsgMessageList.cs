@@ -5,7 +5,6 @@ using CppMsg;
 using UnityEngine;
 using CppInterface;
 using Network;
-using Protocol;
 
 namespace Network.StructMsg
 {

@@ -4,7 +4,6 @@ using CppMsg;
 using CppInterface;
 using System.Security.Cryptography;
 using MyGUI.CommonDlg;
-using Role.Evo;
 
 namespace Network.StructMsg
 {

@@ -1,4 +1,3 @@
-using MyGUI.MiniJSON;
 using UnityEngine;
 using UnityEngine.UI;
 using MyGUI.CommonDlg;

@@ -1,4 +1,3 @@
-using MyGUI.MiniJSON;
 using System;
 using UnityEngine;
 using MyGUI.CommonDlg;

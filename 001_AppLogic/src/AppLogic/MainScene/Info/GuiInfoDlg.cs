@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-using MyCode;
 using CppMsg;
 using NetMsg;
 using MyGUI;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CFClient;
 using MyGUI;
 using CppMsg;
 using AppLogic;

@@ -4,7 +4,7 @@ using System.IO;
 using System.Text;
 using AppLogic.MainScene.AppSafetyCheck;
 using AppLogic.MainScene.Common;
-using AppMainScene;
+using static AppLogic.AppMainScene;
 using Base;
 using CppInterface;
 using CppMsg;

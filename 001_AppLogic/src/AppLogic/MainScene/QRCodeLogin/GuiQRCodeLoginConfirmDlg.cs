@@ -56,7 +56,7 @@ namespace AppLogic.MainScene.QRCodeLogin
                         ND.GET_STR(20047) + "-" + initInfo.infos[1] : ND.GET_STR(20046));
                 string strIp = initInfo.infos[2];
                 txtIpInfo.text = strIp;
-                IpTranslate.GetIpRegionAsync(strIp, OnIpTranslateFinish);
+                Base.IpTranslate.GetIpRegionAsync(strIp, OnIpTranslateFinish);
             }
 
             // The countdown starts even when initInfo is too short, using the configured total

@@ -6,7 +6,6 @@ using MyGUI.CommonDlg;
 using AppLogic.MainScene.Common;
 using AppLogic.MainScene.Passport;
 using MyGUI.GUICtrl;
-using ND.TDConfig;
 
 
 namespace AppLogic.MainScene.QRCodeLogin

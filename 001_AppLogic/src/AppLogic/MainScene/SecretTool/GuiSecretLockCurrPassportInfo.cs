@@ -2,7 +2,6 @@ using CppMsg;
 using UnityEngine;
 using UIWidgets;
 using UnityEngine.UI;
-using AppLogic.MainScene.FriendPassport;
 using AppLogic.MainScene.Passport;
 using AppLogic.MainScene.Common;
 

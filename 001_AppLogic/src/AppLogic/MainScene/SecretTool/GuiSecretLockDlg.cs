@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using GF.QL.Protocols;
 using CppMsg;
 using NetMsg;
 using AppLogic.MainScene.Passport;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GF.QL.Protocols;
 using AppLogic.MainScene.Passport;
 using CppMsg;
 

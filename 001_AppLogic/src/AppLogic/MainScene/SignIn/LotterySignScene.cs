@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using NetMsg;
 using UnityEngine.UI;
 using AppLogic.MainScene;
-using Utltiy;
 using CppMsg;
 using MyGUI.CommonDlg;
-using DownLoadHelp;
 
 
 namespace AppLogic.MainScene.SignIn
