@@ -4,14 +4,6 @@ using UnityEngine;
 using System.IO;
 
 //LOG类，可直接调用此类输出错误信息或日志信息
-public enum LogLevel : byte
-{
-    error = 0,
-    warn,
-    info,
-    debug,
-    trace
-}
 
 /// <summary>
 /// Static logging entry points. Each level call formats the message, appends one time-stamped line

@@ -1,4 +1,4 @@
-using UnityEngine;
+using System;
 
 /// <summary>
 ///  Mathf 扩展类: easing curves from start to end at val (0..1). Called each frame with the
@@ -11,7 +11,7 @@ public static class MathfEx
     /// </summary>
     public static float EaseOutSine(float start, float end, float val)
     {
-        return (end - start) * Mathf.Sin(val * (Mathf.PI * 0.5f)) + start;
+        return (end - start) * (float)Math.Sin(val * (Math.PI * 0.5)) + start;
     }
 
     /// <summary>
@@ -19,8 +19,8 @@ public static class MathfEx
     /// </summary>
     public static float Spring(float start, float end, float val)
     {
-        val = Mathf.Clamp01(val);
-        val = (Mathf.Sin(val * Mathf.PI * (0.2f + 2.5f * val * val * val)) * Mathf.Pow(1f - val, 2.2f) + val) * (1f + (1.2f * (1f - val)));
+        val = Math.Clamp(val, 0f, 1f);
+        val = (float)(Math.Sin(val * Math.PI * (0.2f + 2.5f * val * val * val)) * Math.Pow(1f - val, 2.2f) + val) * (1f + (1.2f * (1f - val)));
         return start + (end - start) * val;
     }
 }

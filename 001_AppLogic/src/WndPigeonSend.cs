@@ -443,7 +443,7 @@ public class WndPigeonSend : MonoBehaviour, IPointerClickHandler
 			ND.AddMsg3(ECommon.ECommon_boothnuminvalid);
 			return;
 		}
-        BoothNavigateDB boothData = Singleton<GameManager>.Instance.myGameData.GetBoothNavigateInfoByIndex(nBoothIndex);
+        MyGameData.BoothNavigateInfo boothData = Singleton<GameManager>.Instance.myGameData.GetBoothNavigateInfoByIndex(nBoothIndex);
         if (boothData != null)
         {
 			int color = 0xffffff;
