@@ -134,7 +134,7 @@ public class MainViewChatWorldChannelTextItem : ChatWorldChannelTextItem
                     }
                     else
                     {
-                        if (item.itemtype == NdTextRich.PigeonMsgInfoType.ItemContent)
+                        if (item.itemtype == NdTextRich.PigeonMsgInfoType.Item)
                         {
                             Network.StructMsg.MsgQueryInfo.SendMsgQueryPigeonItemInfo((uint)item.longData, item.strItemName, item.strOwner);
                         }
