@@ -275,7 +275,7 @@ public class AppSafetyCheckDlg : GUIBaseWindow
             // Each item is moved to the same sibling index just below the header text, so the
             // newest item appears above the earlier ones.
             listItem.gameObject.transform.SetSiblingIndex(itemSiblingIndex);
-            listItem.Show(CheckDeltaTime);
+            listItem.Show(CheckDeltaTime, true);
             lastItem = listItem;
         }
 

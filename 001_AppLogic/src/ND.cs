@@ -179,7 +179,7 @@ public class ND
         }
         return itemType;
     }
-    public static void ShowNumKeyboard(UnityEngine.UI.Text txt, GuiNumberKeyboard.DelKeyboardHide del, int length, GuiNumberKeyboard.TextChange deleTextChange, bool inputOverwrite, bool allowZeroFirst)
+    public static void ShowNumKeyboard(UnityEngine.UI.Text txt, GuiNumberKeyboard.DelKeyboardHide del, int length, GuiNumberKeyboard.TextChange deleTextChange, bool inputOverwrite = false, bool allowZeroFirst = true)
     {
         GuiCommonDlg.Instance.DlgNumKeyboard.ShowNumKeyboard(txt, del, length, deleTextChange, inputOverwrite, allowZeroFirst);
     }

@@ -53,7 +53,7 @@ public class PigeonSend
     /// <summary>
     /// Replaces any earlier sign, so at most one is ever held; always returns true.
     /// </summary>
-    public bool AddPigeonSignInfo(PIGEON_MSG_INFO_TYPE nType, int dwData, string pszBuff, int dwColor, bool bUnderLine)
+    public bool AddPigeonSignInfo(PIGEON_MSG_INFO_TYPE nType, int dwData, string pszBuff, int dwColor, bool bUnderLine = false)
     {
         m_vecSignInfo.Clear();
 

@@ -555,8 +555,8 @@ public class WndPlayer : GUIBaseWindow {
             HeroData hero = Singleton<GameManager>.Instance.heroDataPool;
             m_TxtSysName.text = Singleton<GameManager>.Instance.heroDataPool.PlayerDummy.m_strSysName;
             
-            int nRank  = hero.PlayerDummy.m_ucMemberTitle;
-            string szRankName = SynMemberTitleResource.GetInstance().GetTitle(nRank, hero.PlayerDummy.m_usSynRank);
+            int nRank  = (int)hero.PlayerDummy.m_ucMemberTitle;
+            string szRankName = SynMemberTitleResource.GetInstance().GetTitle(nRank, (int)hero.PlayerDummy.m_usSynRank);
             m_TxtSysRankName.text = szRankName;
         }
     }

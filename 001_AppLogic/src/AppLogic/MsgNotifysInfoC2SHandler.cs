@@ -16,7 +16,7 @@ namespace AppLogic
                 int nIndex = 0;
                 // The newest stored notice id lets the server return only newer notices, and the
                 // index it writes back is not used here.
-                ulong nnotifyId = Singleton<AppManager>.Instance.safetyNoticeData.GetNewNoticesID(ref nIndex);
+                ulong nnotifyId = (ulong)Singleton<AppManager>.Instance.safetyNoticeData.GetNewNoticesID(ref nIndex);
                 // An id above long.MaxValue wraps to a negative number in this cast.
                 msg.lastExitNotifyId = (long)nnotifyId;
                 //发送向游戏服务器拉取消息的请求

@@ -590,7 +590,7 @@ namespace GameLogic
                     GUIBaseWindow win = AppMainScene.GetDlg(AppMainScene.EnumSubDlg.GameMainDlg);
                     if (win != null)
                     {
-                        win.Init();
+                        win.Init(null, false);
                     }
                 }
                 else

@@ -453,7 +453,7 @@ namespace AppLogic.MainScene
 
                     // The request time is saved before the countdown starts, so the wait survives
                     // reopening the dialog.
-                    SMSCheckCodeMgr.Instance.SaveLastReqTime(SMSCheckCodeMgr.EnumOperType.BoxLogin);
+                    SMSCheckCodeMgr.Instance.SaveLastReqTime(SMSCheckCodeMgr.EnumOperType.BoxLogin, "");
                     StartCountdown(SMSCheckCodeMgr.Instance.GetLeaveTime(SMSCheckCodeMgr.EnumOperType.BoxLogin, ""));
                 }
             }

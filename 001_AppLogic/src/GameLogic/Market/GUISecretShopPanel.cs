@@ -268,7 +268,7 @@ namespace GameLogic.Market
 
             DateTime endTime = Base.TimeStamp.StampToDateTime(lRemindingTime.ToString());
             long nowTimeStamp = Base.TimeStamp.GetUtcNowTimeStampLong();
-            nowTimeStamp = nowTimeStamp - Singleton<GameManager>.Instance.heroDataPool.GetSystemTimeOff();
+            nowTimeStamp = nowTimeStamp - Singleton<GameManager>.Instance.heroDataPool.GetSystemTimeOff(false);
             long zoneOff = -Base.TimeStamp.GetTimeUtcOffset() - Singleton<GameManager>.Instance.heroDataPool.ServerZone;
             nowTimeStamp = nowTimeStamp + zoneOff;
             DateTime temp = Base.TimeStamp.StampToDateTime(nowTimeStamp.ToString());

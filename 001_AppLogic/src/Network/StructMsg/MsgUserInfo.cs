@@ -65,9 +65,9 @@ namespace Network.StructMsg
             Singleton<GameManager>.Instance.heroDataPool.m_nTransform = ND.GetTransformLookField(msg.dwLookFace);
             Singleton<GameManager>.Instance.heroDataPool.m_bGod = msg.ucGodLevel != 0;
             Singleton<GameManager>.Instance.heroDataPool.m_nGodLev = msg.ucGodLevel;
-            Singleton<GameManager>.Instance.heroDataPool.m_nForce = (int)msg.usForce;
-            Singleton<GameManager>.Instance.heroDataPool.m_nBestBattleLev = (int)msg.nBestBattleLev;
-            Singleton<GameManager>.Instance.heroDataPool.SetEudBroodPackSize((int)msg.ucEudBroodPackSize);
+            Singleton<GameManager>.Instance.heroDataPool.m_nForce = (uint)msg.usForce;
+            Singleton<GameManager>.Instance.heroDataPool.m_nBestBattleLev = (uint)msg.nBestBattleLev;
+            Singleton<GameManager>.Instance.heroDataPool.SetEudBroodPackSize((uint)msg.ucEudBroodPackSize);
 
             Singleton<GameManager>.Instance.heroDataPool.FLushBatchHatchMaxTime();
 

@@ -640,7 +640,7 @@ namespace AppLogic.MainScene.ConnectionLog
         /// <summary>
         /// Returns 0 for an unknown passport or channel, which asks for the full history.
         /// </summary>
-        public uint GetLastLogTimeByPassportName(string passportName, int channel)
+        public uint GetLastLogTimeByPassportName(string passportName, int channel = 0)
         {
             uint time = 0;
             switch (channel)
