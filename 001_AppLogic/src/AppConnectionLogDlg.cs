@@ -311,7 +311,7 @@ public class AppConnectionLogDlg : GUIBaseWindow
     {
         if (PassportInfoMgr.Instance.GetCurrPassport() != null)
         {
-            MsgLoginRecord.SendQuery(PassportInfoMgr.Instance.GetCurrPassport().passportName, reqBegin: 0);
+            MsgLoginRecord.SendQuery(PassportInfoMgr.Instance.GetCurrPassport().passportName, RecordType.RecordType_online, 0, 0);
         }
     }
     void AddLogItem(LoginRecordLog msg, bool flag)

@@ -575,7 +575,7 @@ public class WndEquipTip : MonoBehaviour,IPointerClickHandler
 
             //hp mp 等
 
-            MyGameData.ItemAdditionInfo itemAdditionInfo = null;
+            MyGameData.ItemAdditionInfo itemAdditionInfo = default(MyGameData.ItemAdditionInfo);
 
 
             // The bonus stats are looked up by item type together with the god upgrade and normal

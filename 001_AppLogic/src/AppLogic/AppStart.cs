@@ -228,7 +228,7 @@ namespace AppLogic
 				if (Singleton<PassportInfoMgr>.Instance.GetBingPassportCount() > 0)
 				{
 					LogModule.LogDebug("===================QueryAuthorizeInfo");
-                    MySingleton<CppGuiEventHandler>.Instance.Handle((uint)CrtlIdDef.AppMain_QRCodeLoginConfirmDlg_QueryAuthorizeInfo, EnumGuiEventType.ClickDown);
+                    MySingleton<CppGuiEventHandler>.Instance.Handle(CrtlIdDef.AppMain_QRCodeLoginConfirmDlg_QueryAuthorizeInfo, EnumGuiEventType.ClickDown);
 				}
 				m_BSendReqAfterTime = false;
 			}
