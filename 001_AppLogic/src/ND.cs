@@ -1,6 +1,5 @@
 using System;
 using AppLogic;
-using Protocol;
 using DataConfig;
 using MyGUI.CommonDlg;
 using UnityEngine.Events;
@@ -14,7 +13,7 @@ public class ND
 
     public static string GET_STR(uint id)
     {
-        return Protocol.Singleton<Protocol.GameContents>.Get().strDefConfig.GetStrById(id);
+        return Singleton<GameContents>.Get().strDefConfig.GetStrById(id);
     }
 
     /* 
@@ -179,7 +178,7 @@ public class ND
         }
         return itemType;
     }
-    public static void ShowNumKeyboard(UnityEngine.UI.Text txt, GuiNumberKeyboard.DelKeyboardHide del, int length, GuiNumberKeyboard.TextChange deleTextChange, bool inputOverwrite, bool allowZeroFirst)
+    public static void ShowNumKeyboard(UnityEngine.UI.Text txt, GuiNumberKeyboard.DelKeyboardHide del, int length, GuiNumberKeyboard.TextChange deleTextChange, bool inputOverwrite = false, bool allowZeroFirst = true)
     {
         GuiCommonDlg.Instance.DlgNumKeyboard.ShowNumKeyboard(txt, del, length, deleTextChange, inputOverwrite, allowZeroFirst);
     }
