@@ -6,8 +6,6 @@ using CppInterface;
 using Network;
 using GameLogic.Login;
 
-using ProtoMsg;
-using MessageHandler.ProtoGame;
 using AppLogic;
 using AppLogic.MainScene.Passport;
 using Base.RemoteLog;
@@ -590,7 +588,7 @@ namespace GameLogic
                     GUIBaseWindow win = AppMainScene.GetDlg(AppMainScene.EnumSubDlg.GameMainDlg);
                     if (win != null)
                     {
-                        win.Init();
+                        win.Init(null, false);
                     }
                 }
                 else
