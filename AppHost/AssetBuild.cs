@@ -74,7 +74,8 @@ namespace AppHost
 			File.WriteAllBytes(file, data);
 		}
 
-		// Each line a row of DataConfig.<file name>Array; an empty cell leaves its field unset.
+		// Each line a row of DataConfig.<file name>Array; an empty cell leaves its field unset, a column whose name
+		// starts with '#' is a comment, and \n in a cell is a line break.
 		static byte[] DataConfigBytes(string file)
 		{
 			string[] lines = File.ReadAllLines(file, Encoding.UTF8);
@@ -89,11 +90,11 @@ namespace AppHost
 				object item = Activator.CreateInstance(itemType);
 				for (int i = 0; i < columns.Length && i < cells.Length; i++)
 				{
-					if (cells[i].Length == 0)
+					if (cells[i].Length == 0 || columns[i].StartsWith("#"))
 						continue;
 					var property = itemType.GetProperty(columns[i]);
 					Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-					property.SetValue(item, type.IsEnum ? Enum.Parse(type, cells[i]) : Convert.ChangeType(cells[i], type, CultureInfo.InvariantCulture));
+					property.SetValue(item, type.IsEnum ? Enum.Parse(type, cells[i]) : Convert.ChangeType(cells[i].Replace("\\n", "\n"), type, CultureInfo.InvariantCulture));
 				}
 				items.Add(item);
 			}

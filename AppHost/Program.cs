@@ -41,6 +41,8 @@ namespace AppHost
 			Directory.CreateDirectory(data);
 			Player.SetPaths(dir, data, Path.Combine(dir, "StreamingAssets"), Path.Combine(data, "cache"));
 			Player.ResourcesFolder = Path.Combine(dir, "Resources");
+			// The player loads the game's scripts before the first scene.
+			System.Reflection.Assembly.Load("AppLogic");
 
 			Player.RegisterScene("AppStart", () => Build("AppStart", "GUIStartPanel"));
 			Player.RegisterScene("AppConnectServer", () => Build("GUIConnectServer", "GameCtrler"));

@@ -117,7 +117,7 @@ namespace AppLogic.Tests
                     Thread.Sleep(20);
                 }
                 return false;
-            }, "a screen showing " + text, seconds);
+            }, "screen showing " + text, seconds);
             return screen;
         }
 
