@@ -56,20 +56,20 @@ namespace AppHost
 			while (!Player.IsQuitting)
 			{
 				double frameStart = clock.Elapsed.TotalSeconds;
-				Player.RunFrame();
 				string command;
-				while (!Player.IsQuitting && clock.Elapsed.TotalSeconds >= waitUntil && lines.TryTake(out command))
+				while (!Player.IsQuitting && frameStart >= waitUntil && lines.TryTake(out command))
 				{
 					double seconds = Handle(command.Trim());
 					if (seconds > 0)
-						waitUntil = clock.Elapsed.TotalSeconds + seconds;
+						waitUntil = frameStart + seconds;
 				}
+				// After a quit, this frame is the last: it sends OnApplicationQuit.
+				Player.RunFrame();
 				int rate = Application.targetFrameRate > 0 ? Application.targetFrameRate : 60;
 				double rest = frameStart + 1.0 / rate - clock.Elapsed.TotalSeconds;
 				if (rest > 0)
 					Thread.Sleep(TimeSpan.FromSeconds(rest));
 			}
-			Player.RunFrame();
 			return 0;
 		}
 
@@ -110,8 +110,8 @@ namespace AppHost
 					input.text = parts.Length > 2 ? parts[2] : "";
 					ExecuteEvents.Execute(target, new PointerEventData(EventSystem.current), ExecuteEvents.submitHandler);
 					return 0;
-				case "wait" when parts.Length == 2:
-					return double.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture);
+				case "wait" when parts.Length == 2 && double.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double seconds):
+					return seconds;
 				case "quit":
 					Application.Quit();
 					return 0;
