@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Text;
 using StbImageSharp;
 using StbImageWriteSharp;
@@ -242,6 +243,8 @@ namespace UnityEngine
 	public class AssetBundle : Object
 	{
 		readonly Dictionary<string, byte[]> m_Entries = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
+		// Bundles loaded and not unloaded: a prefab's "@" reference may sit in one of them, as a dependency.
+		static readonly List<AssetBundle> s_Loaded = new List<AssetBundle>();
 
 		public static AssetBundle LoadFromFile(string path)
 		{
@@ -260,6 +263,7 @@ namespace UnityEngine
 						}
 					}
 				bundle.name = Path.GetFileName(path);
+				s_Loaded.Add(bundle);
 				return bundle;
 			}
 			catch (Exception e)
@@ -286,10 +290,11 @@ namespace UnityEngine
 			if (data == null) return null;
 			string entry = name;
 			foreach (var kv in m_Entries) if (kv.Value == data) entry = kv.Key;
-			return Assets.Load(entry, data, typeof(T), p => Entry(p) ?? Assets.ReadFile(Player.ResourcesFolder, p)) as T;
+			return Assets.Load(entry, data, typeof(T), p => Entry(p) ?? s_Loaded.Select(b => b.Entry(p)).FirstOrDefault(d => d != null)
+				?? Assets.ReadFile(Player.ResourcesFolder, p)) as T;
 		}
 
-		public void Unload(bool unloadAllLoadedObjects) { m_Destroyed = true; }
+		public void Unload(bool unloadAllLoadedObjects) { m_Destroyed = true; s_Loaded.Remove(this); }
 	}
 
 	// The manifest is a text entry: one line per bundle, "bundle: dependency dependency ...".
