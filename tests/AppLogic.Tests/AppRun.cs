@@ -21,7 +21,7 @@ namespace AppLogic.Tests
         private readonly Process m_Process;
         private readonly List<string> m_Lines = new List<string>();
         private readonly List<string> m_Out = new List<string>();
-        private readonly string m_DataDir;
+        private string m_DataDir;
 
         private AppRun(string project, string dll, string args, string dataDir)
         {
@@ -75,6 +75,16 @@ namespace AppLogic.Tests
             return new AppRun("AppHost", "AppHost.dll", data, data);
         }
 
+        /// <summary>Quits the app as a user does and starts it again on the same data folder, which the new run then owns.</summary>
+        public AppRun Restart()
+        {
+            Send("quit");
+            m_Process.WaitForExit(30000);
+            string data = m_DataDir;
+            m_DataDir = null;
+            return new AppRun("AppHost", "AppHost.dll", data, data);
+        }
+
         public string[] Lines
         {
             get { lock (m_Lines) return m_Lines.ToArray(); }
@@ -92,6 +102,24 @@ namespace AppLogic.Tests
             Match found = null;
             Until(() => (found = Lines.Select(l => Regex.Match(l, pattern)).FirstOrDefault(m => m.Success)) != null, pattern, seconds);
             return found;
+        }
+
+        /// <summary>
+        /// Logs in from the login dialog with PHONE (the seed's account by default) and the SMS code that SERVER prints,
+        /// as a user does; returns the screen of the main dialog.
+        /// </summary>
+        public string[] Login(AppRun server, string phone = "13800000001")
+        {
+            const string dlg = "AppMainUICanvas/LoginDlg(Clone)/";
+            Screen(dlg + "btnOk");
+            int from = server.Lines.Length;
+            Send("type " + dlg + "edtPhoneNo " + phone);
+            Send("click " + dlg + "edtVeriCode/btnGetVeriCode");
+            Match code = null;
+            server.Until(() => (code = server.Lines.Skip(from).Select(l => Regex.Match(l, @"\[sms\] code (\d+) for " + phone + " ")).FirstOrDefault(m => m.Success)) != null, "SMS code for " + phone);
+            Send("type " + dlg + "edtVeriCode " + code.Groups[1].Value);
+            Send("click " + dlg + "btnOk");
+            return Screen("AppMainDlg(Clone)");
         }
 
         /// <summary>Sends `screen` until a screen shows a line containing TEXT; returns that screen's lines.</summary>
