@@ -7,16 +7,10 @@ namespace AppLogic.Tests
         const string Lock = "AppMainUICanvas/SecureLockDlg(Clone)/";
         const string Ok = "GuiCommonDlg/MsgBox_OK(Clone)/rectBg/";
 
-        // Logs in with the seeded phone, as a user does, and opens the Tools tab's account lock.
+        // Logs in and opens the Tools tab's account lock.
         internal static void OpenSecureLock(AppRun server, AppRun app)
         {
-            app.Screen("LoginDlg(Clone)/btnOk");
-            app.Send("type AppMainUICanvas/LoginDlg(Clone)/edtPhoneNo 13800000001");
-            app.Send("click AppMainUICanvas/LoginDlg(Clone)/edtVeriCode/btnGetVeriCode");
-            string code = server.WaitFor(@"\[sms\] code (\d+) for 13800000001").Groups[1].Value;
-            app.Send("type AppMainUICanvas/LoginDlg(Clone)/edtVeriCode " + code);
-            app.Send("click AppMainUICanvas/LoginDlg(Clone)/btnOk");
-            app.Screen("AppMainDlg(Clone)/MainBottomPanel(Clone)/btnSecretTool");
+            app.Login(server);
             app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnSecretTool");
             app.Screen("SecretToolMainDlg(Clone)/tfCenterPanel/btnSecretLock");
             app.Send("click AppMainUICanvas/SecretToolMainDlg(Clone)/tfCenterPanel/btnSecretLock");
