@@ -142,7 +142,7 @@ namespace Base.Elroria
             }
         }
         string _desKey = null;
-        private const string desKeyDefault = "<DES_KEY_DEFAULT>";
+        private const string desKeyDefault = "<DESKEY>";
 
         string _sessionId;
 

@@ -1,0 +1,42 @@
+using Xunit;
+
+namespace AppLogic.Tests
+{
+    public class AuthTokenTests
+    {
+        // Job 20: unlocking tester02 (protection code 8642, auth token run out) makes the server ask for the passport's
+        // password (154); a wrong password is refused at the passport web login, the right one with the captcha gets a
+        // token (153) and the unlock goes through.
+        [Fact]
+        public void ExpiredTokenAsksForThePasswordAndThenUnlocks()
+        {
+            const string Lock = "AppMainUICanvas/SecureLockDlg(Clone)/";
+            const string Dlg = "GuiCommonDlg/PassportLoginDlg(Clone)/rectBg/";
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                LockTests.OpenSecureLock(server, app);
+                app.Send("click " + Lock + "guiCurrPassportInfo");
+                app.Send("click " + Lock + "guiPassportList/ftListContent/rtListItemTemp");
+                app.Screen(Lock + "guiGameLockPanel/txtDesc: 剩余");
+                app.Send("click " + Lock + "guiGameLockPanel/ctrlSwitch");
+                app.Send("type " + Lock + "tfSecretCodePanel/edtSecretCode 8642");
+                app.Send("click " + Lock + "tfSecretCodePanel/btnSecretCodeOk");
+                app.Screen(Dlg + "rtfCheckCodePanel/edtCheckCode");
+                Assert.Contains(app.Screen(Dlg + "rtfTopPanel/txtMsg"), l => l.EndsWith("请输入通行证te****02的密码以完成验证"));
+                foreach (string password in new[] { "pass0001", "pass0002" })
+                {
+                    // The captcha's code is printed with each new captcha; a refused login brings a new one.
+                    string captcha = System.Array.FindLast(server.Lines, l => l.StartsWith("[captcha] code ")).Split(' ')[2];
+                    app.Send("type " + Dlg + "rtfTopPanel/edtPassWord " + password);
+                    app.Send("type " + Dlg + "rtfCheckCodePanel/edtCheckCode " + captcha);
+                    app.Send("click " + Dlg + "btnNext");
+                    if (password == "pass0001")
+                        app.Screen(Dlg + "rtfTipPanel/txtErrorMsg: 登录失败：账号或密码错误");
+                }
+                app.Screen(Lock + "guiGameLockPanel/txtDesc: 未开启游戏锁");
+                Assert.Contains(server.Lines, l => l.Contains("<- net 153"));
+            }
+        }
+    }
+}
