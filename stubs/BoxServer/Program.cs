@@ -10,8 +10,8 @@ using System.Threading;
 namespace BoxServer
 {
     /// <summary>
-    /// Usage: BoxServer [appPort gamePort httpPort]. The defaults match the app's shipped
-    /// DataConfigs/BoxServer.bytes and CommonConfig URLs.
+    /// Usage: BoxServer [appPort gamePort httpPort [seed file]]. The defaults match the app's shipped
+    /// DataConfigs/BoxServer.bytes and CommonConfig URLs; the seed is seed.json beside the program.
     /// </summary>
     static class Program
     {
@@ -30,7 +30,7 @@ namespace BoxServer
             }
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 
-            State.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            State.Load(args.Length >= 4 ? args[3] : Path.Combine(AppContext.BaseDirectory, "seed.json"));
 
             AppPort.Start(AppPortNo);
             GamePort.Start(GamePortNo);

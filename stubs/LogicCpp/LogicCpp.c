@@ -2,7 +2,8 @@
  * CppInterface/LogicCppInterface.cs declares. It keeps the send queues of each network and the
  * queue to C#, and passes messages between them and the app server stand-in, which holds all the
  * logic. The cipher is the identity. Packets everywhere: [int16 size incl. header][int16 id][body],
- * little-endian.
+ * little-endian. The handshake (6) carries the pairs pushed so far (CppMsg 4), as a
+ * CppMsgKeyValuePairInfos, so that the server knows the install on every connect.
  */
 #include <stdint.h>
 #include <stdlib.h>
@@ -15,6 +16,8 @@
 #define APP_MSG_TO_CPP 901 /* app server -> C#: [int16 CppMsgId][protobuf] */
 #define APP_MSG_ACCOUNT 902 /* app server -> native: UTF-8 box account */
 #define APP_MSG_HANDSHAKE 6
+#define CPP_MSG_PUSH_INFO 4 /* CppMsgKeyValuePair */
+#define MAX_PUSHES 64
 #define GAME_MSG_TICK 1012
 
 typedef struct { uint8_t *p; int len, cap; } Queue;
@@ -33,6 +36,8 @@ static Queue g_toManaged;
 static int g_nToManagedSize = 0;
 static Queue g_infoReply;
 static char g_szAccount[256] = "";
+static Queue g_pushes[MAX_PUSHES]; /* the latest CppMsgKeyValuePair of each key, as pushed */
+static int g_nPushCount = 0;
 
 static void QueueReserve(Queue *q, int n)
 {
@@ -89,6 +94,50 @@ static void PutPacket(Queue *q, int id, const uint8_t *body, int n)
 	QueueAppend(q, body, n);
 }
 
+static void PutVarint(Queue *q, int n)
+{
+	do
+	{
+		uint8_t b = (uint8_t)((n & 0x7F) | (n > 0x7F ? 0x80 : 0));
+		QueueAppend(q, &b, 1);
+		n >>= 7;
+	} while (n > 0);
+}
+
+/* The length of a field 1 (length-delimited) at the start of buf; *pos is set past its varint. */
+static int GetField1Len(const uint8_t *buf, int nLen, int *pos)
+{
+	int nStrLen = 0, nShift = 0;
+	*pos = 1;
+	if (nLen < 2 || buf[0] != 0x0A)
+		return -1;
+	while (*pos < nLen && nShift < 28)
+	{
+		nStrLen |= (buf[*pos] & 0x7F) << nShift;
+		nShift += 7;
+		if ((buf[(*pos)++] & 0x80) == 0)
+			break;
+	}
+	return *pos + nStrLen <= nLen ? nStrLen : -1;
+}
+
+/* A pair replaces the kept one with the same key (field 1, written first). */
+static void KeepPush(const uint8_t *buf, int nLen)
+{
+	int nPos, nKeyLen = GetField1Len(buf, nLen, &nPos), i;
+	if (nKeyLen < 0)
+		return;
+	for (i = 0; i < g_nPushCount; i++)
+		if (g_pushes[i].len >= nPos + nKeyLen && memcmp(g_pushes[i].p, buf, nPos + nKeyLen) == 0)
+			break;
+	if (i == MAX_PUSHES)
+		return;
+	if (i == g_nPushCount)
+		g_nPushCount++;
+	g_pushes[i].len = 0;
+	QueueAppend(&g_pushes[i], buf, nLen);
+}
+
 static Network *GetNet(int nNetIndex)
 {
 	return (nNetIndex >= 0 && nNetIndex < g_nNetCount) ? &g_nets[nNetIndex] : NULL;
@@ -118,6 +167,9 @@ EXPORT void AppDestory(void)
 	g_nNetCount = 0;
 	QueueFree(&g_toManaged);
 	QueueFree(&g_infoReply);
+	for (int i = 0; i < g_nPushCount; i++)
+		QueueFree(&g_pushes[i]);
+	g_nPushCount = 0;
 }
 
 EXPORT int CreateNetWork(int bIsEncrypt, int bNeedMd5, int bBackupWhenUnConnect)
@@ -131,14 +183,24 @@ EXPORT int CreateNetWork(int bIsEncrypt, int bNeedMd5, int bBackupWhenUnConnect)
 	return g_nNetCount++;
 }
 
-/* The handshake goes out alone while GUIConnectServer.IsLogining; a stale one is dropped first. */
+/* The handshake goes out alone while GUIConnectServer.IsLogining; a stale one is dropped first.
+ * Its body is a CppMsgKeyValuePairInfos of the kept pushes: field 1 once for each. */
 EXPORT void OnConnectToAppServer(void)
 {
 	Network *net = FindNet(1);
+	Queue body = { NULL, 0, 0 };
+	uint8_t tag = 0x0A;
 	if (net == NULL)
 		return;
+	for (int i = 0; i < g_nPushCount; i++)
+	{
+		QueueAppend(&body, &tag, 1);
+		PutVarint(&body, g_pushes[i].len);
+		QueueAppend(&body, g_pushes[i].p, g_pushes[i].len);
+	}
 	net->conn.len = 0;
-	PutPacket(&net->conn, APP_MSG_HANDSHAKE, NULL, 0);
+	PutPacket(&net->conn, APP_MSG_HANDSHAKE, body.p, body.len);
+	QueueFree(&body);
 }
 
 /* Ids below 1000 go to the app server wrapped in a 900; game ids go to the game server as they are. */
@@ -147,6 +209,8 @@ EXPORT void SendReqToCpp(int16_t sMsgType, uint8_t *buf, int16_t sLen)
 	Network *net = FindNet(sMsgType < 1000);
 	if (net == NULL)
 		return;
+	if (sMsgType == CPP_MSG_PUSH_INFO)
+		KeepPush(buf, sLen);
 	if (sMsgType < 1000)
 	{
 		PutInt16(&net->send, sLen + 6);
@@ -188,15 +252,9 @@ EXPORT void ChangeEncryptorCode(int nEncryptorIndex, uint32_t dwCode) { (void)nE
 
 static void PutStrInfo(Queue *q, const char *str)
 {
-	int n = (int)strlen(str);
 	uint8_t tag = 0x0A; /* field 1, length-delimited */
 	QueueAppend(q, &tag, 1);
-	do
-	{
-		uint8_t b = (uint8_t)((n & 0x7F) | (n > 0x7F ? 0x80 : 0));
-		QueueAppend(q, &b, 1);
-		n >>= 7;
-	} while (n > 0);
+	PutVarint(q, (int)strlen(str));
 	QueueAppend(q, str, (int)strlen(str));
 }
 
@@ -204,19 +262,9 @@ static void PutStrInfo(Queue *q, const char *str)
 EXPORT int16_t GetInfoReq(uint8_t *buf, int16_t nLen)
 {
 	char szQuery[64] = "";
-	int nPos = 1, nStrLen = 0, nShift = 0;
-	if (nLen > 1 && buf[0] == 0x0A)
-	{
-		while (nPos < nLen && nShift < 28)
-		{
-			nStrLen |= (buf[nPos] & 0x7F) << nShift;
-			nShift += 7;
-			if ((buf[nPos++] & 0x80) == 0)
-				break;
-		}
-		if (nStrLen < (int)sizeof(szQuery) && nPos + nStrLen <= nLen)
-			memcpy(szQuery, buf + nPos, nStrLen);
-	}
+	int nPos, nStrLen = GetField1Len(buf, nLen, &nPos);
+	if (nStrLen >= 0 && nStrLen < (int)sizeof(szQuery))
+		memcpy(szQuery, buf + nPos, nStrLen);
 	g_infoReply.len = 0;
 	if (strcmp(szQuery, "GetCurrBoxAccount") == 0)
 		PutStrInfo(&g_infoReply, g_szAccount);

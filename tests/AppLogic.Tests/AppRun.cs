@@ -23,13 +23,9 @@ namespace AppLogic.Tests
         private readonly List<string> m_Out = new List<string>();
         private string m_DataDir;
 
-        private AppRun(string project, string dll, string args, string dataDir)
+        private AppRun(string project, string dll, string dataDir, params string[] args)
         {
-            // Built outputs sit side by side: <root>/tests/AppLogic.Tests/bin/<Configuration>/net10.0/ and
-            // <root>/<project>/bin/<Configuration>/net10.0/.
-            var bin = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/', '\\'));
-            string root = Path.GetFullPath(Path.Combine(bin.FullName, "../../../../.."));
-            string dir = Path.Combine(root, project, "bin", bin.Parent.Name, bin.Name);
+            string dir = Bin(project);
             var start = new ProcessStartInfo("dotnet")
             {
                 WorkingDirectory = dir,
@@ -39,8 +35,8 @@ namespace AppLogic.Tests
                 UseShellExecute = false,
             };
             start.ArgumentList.Add(Path.Combine(dir, dll));
-            if (args != null)
-                start.ArgumentList.Add(args);
+            foreach (string arg in args)
+                start.ArgumentList.Add(arg);
             m_DataDir = dataDir;
             m_Process = Process.Start(start);
             m_Process.OutputDataReceived += (sender, e) => OnLine(e.Data, m_Out);
@@ -49,10 +45,31 @@ namespace AppLogic.Tests
             m_Process.BeginErrorReadLine();
         }
 
-        /// <summary>Starts stubs/BoxServer on its default ports and waits until the app port takes connections.</summary>
-        public static AppRun Server()
+        // Built outputs sit side by side: <root>/tests/AppLogic.Tests/bin/<Configuration>/net10.0/ and
+        // <root>/<project>/bin/<Configuration>/net10.0/.
+        private static string Bin(string project)
         {
-            var server = new AppRun("stubs/BoxServer", "BoxServer.dll", null, null);
+            var bin = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/', '\\'));
+            string root = Path.GetFullPath(Path.Combine(bin.FullName, "../../../../.."));
+            return Path.Combine(root, project, "bin", bin.Parent.Name, bin.Name);
+        }
+
+        /// <summary>
+        /// Starts stubs/BoxServer on its default ports and waits until the app port takes connections. SEED, if given,
+        /// changes the text of its seed.json for this run (e.g. a shorter SMS cooldown).
+        /// </summary>
+        public static AppRun Server(Func<string, string> seed = null)
+        {
+            string dir = null;
+            string[] args = new string[0];
+            if (seed != null)
+            {
+                dir = Path.Combine(Path.GetTempPath(), "seed-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(Path.Combine(dir, "seed.json"), seed(File.ReadAllText(Path.Combine(Bin("stubs/BoxServer"), "seed.json"))));
+                args = new[] { "17301", "17302", "17303", Path.Combine(dir, "seed.json") };
+            }
+            var server = new AppRun("stubs/BoxServer", "BoxServer.dll", dir, args);
             server.Until(() =>
             {
                 try

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace AppLogic.Tests
@@ -47,6 +48,44 @@ namespace AppLogic.Tests
                 app.Send("click " + Dlg + "btnOk");
                 screen = app.Screen("AppMainDlg(Clone)");
                 Assert.DoesNotContain(screen, l => l.Contains("LoginDlg(Clone)"));
+            }
+        }
+
+        // Job 5: an account is logged in on one install at a time; a login on another sends this one back to the login
+        // dialog with the notice. (This run's server lets a phone get a new code at once, for the second install.)
+        [Fact]
+        public void LoginElsewhereKicksThisInstallOff()
+        {
+            using (AppRun server = AppRun.Server(seed => Regex.Replace(seed, @"""cooldownSeconds"":\s*\d+", @"""cooldownSeconds"": 0")))
+            using (AppRun first = AppRun.App())
+            using (AppRun other = AppRun.App())
+            {
+                first.Login(server);
+                other.Login(server);
+                first.Screen("GuiCommonDlg/MsgBox_OK(Clone)/rectBg/txtMsg: 您的账号于");
+                first.Send("click GuiCommonDlg/MsgBox_OK(Clone)/rectBg/rectBtnOk");
+                first.Screen(Dlg + "btnOk");
+            }
+        }
+
+        // Job 4: logging out ends the session on the server too, so the next start asks for a login again; the app's
+        // SMS cooldown still runs on the login dialog.
+        [Fact]
+        public void LogoutReturnsToTheLoginDialog()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun first = AppRun.App())
+            {
+                first.Login(server);
+                first.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainTopPanel(Clone)/btnSettings");
+                first.Send("click AppCommonDlgCanvas/SettingsDlg(Clone)/btnLogout");
+                first.Screen("GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/txtMsg: 确定要退出当前账号吗？");
+                first.Send("click GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/rectBtnOk");
+                string[] screen = first.Screen("秒后重新获取");
+                Assert.Contains(Dlg + "edtPhoneNo: [input] ", screen);
+                Assert.DoesNotContain(screen, l => l.Contains("AppMainDlg(Clone)"));
+                using (AppRun app = first.Restart())
+                    app.Screen(Dlg + "btnOk");
             }
         }
     }
