@@ -5,6 +5,7 @@
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
+//   camera [FILE]     the image file the device's camera films (WebCamTexture); none without FILE
 //   quit              Application.Quit()
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
 using System;
@@ -109,6 +110,9 @@ namespace AppHost
 					InputField input = target.GetComponent<InputField>();
 					input.text = parts.Length > 2 ? parts[2] : "";
 					ExecuteEvents.Execute(target, new PointerEventData(EventSystem.current), ExecuteEvents.submitHandler);
+					return 0;
+				case "camera":
+					Player.WebCamImage = parts.Length > 1 ? Path.GetFullPath(command.Substring("camera".Length).Trim()) : null;
 					return 0;
 				case "wait" when parts.Length == 2 && double.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double seconds):
 					return seconds;

@@ -196,7 +196,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				if (IsRoot) return Vector2.zero;
+				// A root canvas covers the screen, whose points are world points: its pivot sits at that point of the screen.
+				if (IsRoot) return gameObject.GetComponent<Canvas>() != null ? Vector2.Scale(new Vector2(Screen.width, Screen.height), m_Pivot) : Vector2.zero;
 				Rect pr = ParentRect;
 				return new Vector2(pr.x + pr.width * Mathf.Lerp(m_AnchorMin.x, m_AnchorMax.x, m_Pivot.x), pr.y + pr.height * Mathf.Lerp(m_AnchorMin.y, m_AnchorMax.y, m_Pivot.y));
 			}
