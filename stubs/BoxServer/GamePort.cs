@@ -24,6 +24,7 @@ namespace BoxServer
     {
         public const short Tick = 1012;
         static readonly Dictionary<short, MethodInfo> s_Game = new Dictionary<short, MethodInfo>();
+        public static readonly List<GameSession> Sessions = new List<GameSession>();
 
         public static void Start(int port)
         {
@@ -37,9 +38,17 @@ namespace BoxServer
         static void Serve(GameSession s)
         {
             Program.Log("game", "connected {0}", s.RemoteIp);
+            lock (State.Lock)
+            {
+                Sessions.Add(s);
+            }
             Timer tick = new Timer(_ => s.Send(Tick, null), null, 5000, 5000);
             Wire.ReadLoop(s.Stream, "game", (id, body) => Dispatch(s, id, body));
             tick.Dispose();
+            lock (State.Lock)
+            {
+                Sessions.Remove(s);
+            }
             s.Close();
             Program.Log("game", "closed {0}", s.RemoteIp);
         }
