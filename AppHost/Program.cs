@@ -3,6 +3,7 @@
 // on stdin, handled between frames:
 //   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text"
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
+//   down PATH, up PATH  pointer down, or up, alone (a long press is down, wait, up)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
 //   quit              Application.Quit()
@@ -104,6 +105,12 @@ namespace AppHost
 					Send(target, ExecuteEvents.pointerDownHandler);
 					Send(target, ExecuteEvents.pointerUpHandler);
 					Send(target, ExecuteEvents.pointerClickHandler);
+					return 0;
+				case "down" when target != null:
+					Send(target, ExecuteEvents.pointerDownHandler);
+					return 0;
+				case "up" when target != null:
+					Send(target, ExecuteEvents.pointerUpHandler);
 					return 0;
 				case "type" when target != null && target.GetComponent<InputField>() != null:
 					InputField input = target.GetComponent<InputField>();

@@ -50,6 +50,18 @@ namespace UnityEngine.EventSystems
 
 	public interface ISubmitHandler : IEventSystemHandler { void OnSubmit(BaseEventData eventData); }
 
+	// The handlers the editor wires to a press and a release (prefab keys onPointerDown, onPointerUp).
+	public class EventTrigger : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
+	{
+		public Events.UnityEvent onPointerDown = new Events.UnityEvent();
+
+		public Events.UnityEvent onPointerUp = new Events.UnityEvent();
+
+		public void OnPointerDown(PointerEventData eventData) { onPointerDown.Invoke(); }
+
+		public void OnPointerUp(PointerEventData eventData) { onPointerUp.Invoke(); }
+	}
+
 	public static class ExecuteEvents
 	{
 		public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
