@@ -5,17 +5,28 @@ using NetMsg;
 
 namespace BoxServer
 {
+    /// <summary>One login of a passport (seed "logins"); Channel as MsgLoginRecord.LogChannel: 0 game, 1 web.</summary>
+    class LoginLog
+    {
+        public string LoginIp = "";
+        public string ServerName = "";
+        public uint LoginTime;
+        /// <summary>MsgLoginRecord.LoginType: 0 PC, 1 mobile, 2 PC by QR code...</summary>
+        public int LoginDevice;
+        public string DeviceModel = "";
+        public int Channel;
+    }
+
     partial class Passport
     {
-        /// <summary>The passport's logins (seed "logins"), any order.</summary>
-        public List<LoginRecord> Logins = new List<LoginRecord>();
+        public List<LoginLog> Logins = new List<LoginLog>();
     }
 
     static class LoginRecords
     {
         /// <summary>
-        /// MsgQueryLoginRecordC2S → 108: the bound passport's logins after lastLogTime (0: all), newest first;
-        /// none for a passport the account has not bound.
+        /// MsgQueryLoginRecordC2S → 108: the bound passport's logins after lastLogTime (0: all), newest first: the newest
+        /// one of any channel for RecordType_recently, else those of the asked channel. None for a passport not bound.
         /// </summary>
         [Net(107)]
         static void Query(AppSession s, MsgQueryLoginRecordC2S msg)
@@ -29,7 +40,9 @@ namespace BoxServer
             Passport p = s.Account.FindPassport(msg.passportName);
             if (p != null)
             {
-                reply.records.AddRange(p.Logins.Where(r => r.LoginTime > msg.lastLogTime).OrderByDescending(r => r.LoginTime));
+                IEnumerable<LoginLog> logs = p.Logins.Where(r => r.LoginTime > msg.lastLogTime).OrderByDescending(r => r.LoginTime);
+                logs = msg.subType == RecordType.RecordType_recently ? logs.Take(1) : logs.Where(r => r.Channel == msg.logChannel);
+                reply.records.AddRange(logs.Select(r => new LoginRecord { LoginIp = r.LoginIp, ServerName = r.ServerName, LoginTime = r.LoginTime, LoginDevice = r.LoginDevice, DeviceModel = r.DeviceModel }));
             }
             s.Net(108, reply);
         }

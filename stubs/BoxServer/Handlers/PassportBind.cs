@@ -21,11 +21,6 @@ namespace BoxServer
         public string BindChecked;
     }
 
-    partial class Passport
-    {
-        public string Password = "";
-    }
-
     static class PassportBind
     {
         // Failures of a bind's first step, 105 [code, text].
