@@ -13,18 +13,6 @@ namespace AppLogic.Tests
         const string Code = "AppMainUICanvas/AddPassportVeriCodeDlg(Clone)/";
         const string Ok = "GuiCommonDlg/MsgBox_OK(Clone)/rectBg/";
 
-        static AppRun LogIn(AppRun server, string phone)
-        {
-            AppRun app = AppRun.App();
-            app.Screen("LoginDlg(Clone)/btnOk");
-            app.Send("type AppMainUICanvas/LoginDlg(Clone)/edtPhoneNo " + phone);
-            app.Send("click AppMainUICanvas/LoginDlg(Clone)/edtVeriCode/btnGetVeriCode");
-            app.Send("type AppMainUICanvas/LoginDlg(Clone)/edtVeriCode " + server.WaitFor(@"\[sms\] code (\d+) for " + phone).Groups[1].Value);
-            app.Send("click AppMainUICanvas/LoginDlg(Clone)/btnOk");
-            app.Screen("AppMainDlg(Clone)");
-            return app;
-        }
-
         // Passport name and password, then the SMS code sent to the passport's secure phone.
         static void Bind(AppRun server, AppRun app, string passport, string password)
         {
@@ -41,8 +29,9 @@ namespace AppLogic.Tests
         public void HomePageShowsTheCurrentPassportItsLastLoginAndItsSafety()
         {
             using (AppRun server = AppRun.Server())
-            using (AppRun app = LogIn(server, "13800000001"))
+            using (AppRun app = AppRun.App())
             {
+                app.Login(server);
                 string[] screen = app.Screen(Main + "guiPassportInfoPanle/txtCheckResult: 有2项安全隐患");
                 Assert.Contains(Main + "guiPassportInfoPanle/txtPassportName: te****01", screen);
                 Assert.Contains(screen, l => l.StartsWith(Main + "guiPassportInfoPanle/txtLastLoginInfo: 上次登录：2025-01-0"));
@@ -55,8 +44,9 @@ namespace AppLogic.Tests
         public void SwitchingMakesTheOtherPassportCurrent()
         {
             using (AppRun server = AppRun.Server())
-            using (AppRun app = LogIn(server, "13800000001"))
+            using (AppRun app = AppRun.App())
             {
+                app.Login(server);
                 app.Screen(Main + "tfSwitchPanle");
                 app.Send("click " + Main + "tfSwitchPanle");
                 app.Send("click " + Main + "lePassportList/ftListContent/rtListItemTemp");
@@ -68,8 +58,9 @@ namespace AppLogic.Tests
         public void BindingAPassportTakesItsPasswordAndTheCodeSentToItsPhone()
         {
             using (AppRun server = AppRun.Server())
-            using (AppRun app = LogIn(server, "13800000001"))
+            using (AppRun app = AppRun.App())
             {
+                app.Login(server);
                 app.Screen(Main + "guiPassportInfoPanle/btnManage");
                 app.Send("click " + Main + "guiPassportInfoPanle/btnManage");
                 app.Send("click " + List + "tfScrollContent/PassportAddItem(Clone)");
@@ -88,8 +79,9 @@ namespace AppLogic.Tests
         public void UnbindingAfterALongPressTakesTheCodeAndDropsThePassport()
         {
             using (AppRun server = AppRun.Server())
-            using (AppRun app = LogIn(server, "13800000001"))
+            using (AppRun app = AppRun.App())
             {
+                app.Login(server);
                 const string UnBind = "AppMainUICanvas/PassportUnBindtDlg(Clone)/";
                 app.Screen(Main + "guiPassportInfoPanle/btnManage");
                 app.Send("click " + Main + "guiPassportInfoPanle/btnManage");
@@ -115,9 +107,11 @@ namespace AppLogic.Tests
         public void APassportBoundByAnotherPhoneIsOfferedForRebinding()
         {
             using (AppRun server = AppRun.Server())
-            using (AppRun owner = LogIn(server, "13800000001"))
-            using (AppRun other = LogIn(server, "13800000002"))
+            using (AppRun owner = AppRun.App())
+            using (AppRun other = AppRun.App())
             {
+                owner.Login(server);
+                other.Login(server, "13800000002");
                 other.Send("click AppMainUICanvas/AppMainDlg(Clone)/NoPassportPanel(Clone)/btnAddPassport");
                 Bind(server, other, "tester02", "pass0002");
                 owner.Screen("txtMsg: 通行证tester02已被解除绑定：已被其他手机绑定，是否重新绑定？");
