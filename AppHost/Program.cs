@@ -5,6 +5,7 @@
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
+//   network off|wifi|mobile   switches the device's network (Application.internetReachability)
 //   quit              Application.Quit()
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
 using System;
@@ -83,6 +84,13 @@ namespace AppHost
 			}
 		}
 
+		static readonly System.Collections.Generic.Dictionary<string, NetworkReachability> s_Networks = new System.Collections.Generic.Dictionary<string, NetworkReachability>
+		{
+			{ "off", NetworkReachability.NotReachable },
+			{ "wifi", NetworkReachability.ReachableViaLocalAreaNetwork },
+			{ "mobile", NetworkReachability.ReachableViaCarrierDataNetwork },
+		};
+
 		// Returns the seconds to wait before the next line.
 		static double Handle(string command)
 		{
@@ -112,6 +120,9 @@ namespace AppHost
 					return 0;
 				case "wait" when parts.Length == 2 && double.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double seconds):
 					return seconds;
+				case "network" when parts.Length == 2 && s_Networks.ContainsKey(parts[1]):
+					Player.Network = s_Networks[parts[1]];
+					return 0;
 				case "quit":
 					Application.Quit();
 					return 0;

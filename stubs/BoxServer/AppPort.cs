@@ -44,7 +44,7 @@ namespace BoxServer
     /// <summary>
     /// The app port. The app's native relay sends: 6, the handshake (its body, if any, is a
     /// CppMsgKeyValuePairInfos of the pushed infos); 900, [int16 CppMsgId][protobuf], the GUI events
-    /// (2) and pushes (4); and the NetMsg C2S packets. The server answers with 901,
+    /// (2), pushes (4) and PlayerPrefs values (8); and the NetMsg C2S packets. The server answers with 901,
     /// [int16 CppMsgId][protobuf]; 902, the UTF-8 box account; and the NetMsg S2C packets.
     /// </summary>
     static class AppPort
@@ -136,6 +136,10 @@ namespace BoxServer
             {
                 CppMsgKeyValuePair kv = (CppMsgKeyValuePair)Wire.Deserialize(typeof(CppMsgKeyValuePair), body, 2, body.Length - 2);
                 Push(s, kv);
+            }
+            else if (cppMsgId == 8)
+            {
+                Operator.PrefsValue(s, (CppMsgKeyBytesPair)Wire.Deserialize(typeof(CppMsgKeyBytesPair), body, 2, body.Length - 2));
             }
             else
             {

@@ -37,6 +37,12 @@ namespace BoxServer
             HttpPort.Start(HttpPortNo);
             Log("server", "listening on {0}: app {1}, game {2}, http {3}", Host, AppPortNo, GamePortNo, HttpPortNo);
 
+            // The operator's console (Handlers/Operator.cs) until stdin ends.
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                Operator.Run(line);
+            }
             Thread.Sleep(Timeout.Infinite);
         }
 

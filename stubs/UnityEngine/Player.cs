@@ -39,6 +39,9 @@ namespace UnityEngine.Internal
 		/// <summary>The image file whose pixels a playing WebCamTexture delivers.</summary>
 		public static string WebCamImage { get; set; }
 
+		/// <summary>The device's network, as Application.internetReachability reports it.</summary>
+		public static NetworkReachability Network { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+
 		/// <summary>Registers what SceneManager.LoadScene(name) builds.</summary>
 		public static void RegisterScene(string name, Action build) { s_Scenes[name] = build; }
 

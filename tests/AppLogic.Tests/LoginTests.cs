@@ -51,6 +51,25 @@ namespace AppLogic.Tests
             }
         }
 
+        // Job 3: without a login the info dialog opens on the official site; the tabs that need a login ask for it and
+        // lead back to the login dialog.
+        [Fact]
+        public void BrowseWithoutLogin()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.Screen(Dlg + "btnViewOffLine");
+                app.Send("click " + Dlg + "btnViewOffLine");
+                app.Screen("AppMainUICanvas/InfoDlg(Clone)/btnXs");
+                app.Send("click AppMainUICanvas/InfoDlg(Clone)/btnXs");
+                app.Screen("GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/txtMsg: 您还没有登录，请先登录");
+                app.Send("click GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/rectBtnOk");
+                string[] screen = app.Screen(Dlg + "btnOk");
+                Assert.DoesNotContain(screen, l => l.Contains("InfoDlg(Clone)"));
+            }
+        }
+
         // Job 5: an account is logged in on one install at a time; a login on another sends this one back to the login
         // dialog with the notice. (This run's server lets a phone get a new code at once, for the second install.)
         [Fact]

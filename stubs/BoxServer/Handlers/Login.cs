@@ -25,6 +25,12 @@ namespace BoxServer
         public int CountToday;
     }
 
+    partial class Account
+    {
+        /// <summary>The model and OS of the device the account last logged in from (MsgSynDeviceInfo).</summary>
+        public string DeviceModel, DeviceOS;
+    }
+
     static partial class State
     {
         /// <summary>The SMS codes, by the key they were sent for (the phone for a box login).</summary>
@@ -49,11 +55,26 @@ namespace BoxServer
             {
                 s.SendAccount(s.Account.Name);
                 s.Cpp(6, AppSession.Str("success", "AutoLogin"));
+                s.Net(150, new NetMsg.MsgSynDeviceInfo());
             }
             else
             {
                 s.Cpp(6, AppSession.Str("success"));
             }
+        }
+
+        /// <summary>The app's answer to 150: the device the account uses.</summary>
+        [Net(150)]
+        static void SynDeviceInfo(AppSession s, NetMsg.MsgSynDeviceInfo msg)
+        {
+            if (s.Account == null)
+            {
+                Program.Log("app", "device info without a login");
+                return;
+            }
+            s.Account.DeviceModel = msg.deviceModel;
+            s.Account.DeviceOS = msg.deviceOS;
+            Program.Log("app", "{0} uses {1}, {2}", s.Account.Name, msg.deviceModel, msg.deviceOS);
         }
 
         /// <summary>
@@ -125,6 +146,7 @@ namespace BoxServer
             }
             s.SendAccount(a.Name);
             s.Cpp(101, AppSession.Str("success"));
+            s.Net(150, new NetMsg.MsgSynDeviceInfo());
         }
 
         /// <summary>LogoutBtn → 902 "", 103 []: the device's session ends.</summary>
