@@ -8,6 +8,7 @@
 //   wait SECONDS      handles the next lines after that long
 //   camera [FILE]     the image file the device's camera films (WebCamTexture); none without FILE
 //   network off|wifi|mobile   switches the device's network (Application.internetReachability)
+//   pause, resume     sends the app to the background, and back to the foreground
 //   quit              Application.Quit()
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
 using System;
@@ -133,6 +134,10 @@ namespace AppHost
 					return seconds;
 				case "network" when parts.Length == 2 && s_Networks.ContainsKey(parts[1]):
 					Player.Network = s_Networks[parts[1]];
+					return 0;
+				case "pause":
+				case "resume":
+					Player.Pause(parts[0] == "pause");
 					return 0;
 				case "quit":
 					Application.Quit();

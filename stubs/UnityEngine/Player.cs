@@ -56,6 +56,14 @@ namespace UnityEngine.Internal
 		/// <summary>The scene's root objects, in the order they were made.</summary>
 		public static List<GameObject> Roots() { return SceneObjects().FindAll(g => g.transform.parent == null); }
 
+		/// <summary>Sends the app to the background (true) or back (false), as a device does: OnApplicationFocus and OnApplicationPause.</summary>
+		public static void Pause(bool paused)
+		{
+			foreach (string message in paused ? new[] { "OnApplicationFocus", "OnApplicationPause" } : new[] { "OnApplicationPause", "OnApplicationFocus" })
+				foreach (var b in s_Behaviours.ToArray())
+					if (!b.m_Destroyed) Messages.Send(b, message, message == "OnApplicationPause" ? paused : !paused);
+		}
+
 		/// <summary>Set by Application.Quit(); the host stops running frames.</summary>
 		public static bool IsQuitting { get; internal set; }
 
