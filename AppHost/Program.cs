@@ -1,7 +1,8 @@
 // Stand-in for the Unity player: sets the Application paths, builds the scenes from their objects' prefab files,
 // loads AppStart and runs frames at Application.targetFrameRate until Application.Quit. Touch and screen are lines
 // on stdin, handled between frames:
-//   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text"
+//   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text", and
+//                     each shown web view as "path: [web URL] the page's text"
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
@@ -135,6 +136,7 @@ namespace AppHost
 			InputField input = t.GetComponent<InputField>();
 			Button button = t.GetComponent<Button>();
 			Toggle toggle = t.GetComponent<Toggle>();
+			UniWebView web = t.GetComponent<UniWebView>();
 			if (text != null)
 				screen.Append(path).Append(": ").Append(text.text).Append('\n');
 			if (input != null)
@@ -143,6 +145,8 @@ namespace AppHost
 				screen.Append(path).Append(button.interactable ? ": [button]\n" : ": [button disabled]\n");
 			if (toggle != null)
 				screen.Append(path).Append(toggle.isOn ? ": [toggle on]\n" : ": [toggle off]\n");
+			if (web != null && web.shown)
+				screen.Append(path).Append(": [web ").Append(web.currentUrl).Append("] ").Append(web.text).Append('\n');
 			for (int i = 0; i < t.childCount; i++)
 			{
 				Transform child = t.GetChild(i);

@@ -7,9 +7,10 @@ namespace BoxServer
 {
     static class ResourceRoot
     {
-        /// <summary>GET a released file: www/VersionConfig/Android/VersionInfo.txt, www/AssetBundle/... (404 when absent).</summary>
+        /// <summary>GET a released file: www/VersionConfig/Android/VersionInfo.txt, www/AssetBundle/..., a novel cover www/novel/img/... (404 when absent).</summary>
         [Http("/VersionConfig/")]
         [Http("/AssetBundle/")]
+        [Http("/novel/img/")]
         static void File(HttpListenerContext c)
         {
             string root = Path.Combine(AppContext.BaseDirectory, "www") + Path.DirectorySeparatorChar;

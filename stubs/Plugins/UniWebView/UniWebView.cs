@@ -1,11 +1,13 @@
 // Stand-in for the UniWebView Unity plugin (a customised v2, callbacks as public delegate fields): a web view is a
 // renderer, so it is not rebuilt. The stand-in keeps the URL, the history and the cookies, fetches each page it loads
-// with its cookies, and reports the outcome to OnLoadComplete on a later frame. It draws nothing and runs no script,
-// so no page messages, key codes or touches come from it.
+// with its cookies, keeps the page's text (its body without the markup) and reports the outcome to OnLoadComplete on a
+// later frame. A page that redirects to a uniwebview:// URL sends that message to OnReceivedMessage, as a page's link
+// to one does. It runs no script, so no key codes or touches come from it.
 using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using UnityEngine;
 
@@ -35,10 +37,16 @@ public class UniWebView : MonoBehaviour
     private readonly List<string> m_History = new List<string>();
     private int m_Current = -1;
     private readonly CookieContainer m_Cookies = new CookieContainer();
-    private Task<string> m_Loading;
+    private Task<Tuple<string, string, string>> m_Loading;
     private bool m_Shown;
 
     public string currentUrl { get { return m_Current >= 0 ? m_History[m_Current] : ""; } }
+
+    /// <summary>Whether the view is shown (the host's screen prints a shown view's page).</summary>
+    public bool shown { get { return m_Shown; } }
+
+    /// <summary>The text of the page last loaded, or the error it failed with.</summary>
+    public string text { get; private set; }
 
     void Start()
     {
@@ -138,17 +146,25 @@ public class UniWebView : MonoBehaviour
     {
         string page = currentUrl;
         CookieContainer cookies = m_Cookies;
+        // Item1 the error (null: loaded), Item2 the page's text, Item3 a uniwebview:// message the page sent.
         m_Loading = Task.Run(async () =>
         {
             try
             {
-                using (var client = new HttpClient(new HttpClientHandler { CookieContainer = cookies }))
+                using (var client = new HttpClient(new HttpClientHandler { CookieContainer = cookies, AllowAutoRedirect = false }))
                 using (HttpResponseMessage response = await client.GetAsync(page))
-                    return response.IsSuccessStatusCode ? null : (int)response.StatusCode + " " + response.ReasonPhrase;
+                {
+                    Uri to = response.Headers.Location;
+                    if (to != null && to.IsAbsoluteUri && to.Scheme == "uniwebview")
+                        return Tuple.Create<string, string, string>(null, null, to.OriginalString);
+                    string body = Regex.Replace(await response.Content.ReadAsStringAsync(), "<head>.*</head>|<[^>]*>", " ", RegexOptions.Singleline);
+                    body = WebUtility.HtmlDecode(Regex.Replace(body, @"\s+", " ").Trim());
+                    return Tuple.Create(response.IsSuccessStatusCode ? null : (int)response.StatusCode + " " + response.ReasonPhrase, body, (string)null);
+                }
             }
             catch (Exception e)
             {
-                return e.Message;
+                return Tuple.Create(e.Message, e.Message, (string)null);
             }
         });
     }
@@ -157,8 +173,18 @@ public class UniWebView : MonoBehaviour
     {
         if (m_Loading == null || !m_Loading.IsCompleted)
             return;
-        string error = m_Loading.Result;
+        Tuple<string, string, string> result = m_Loading.Result;
+        string error = result.Item1, message = result.Item3;
         m_Loading = null;
+        if (message != null)
+        {
+            // uniwebview://path?args: the app's handlers read the path only.
+            Debug.Log("UniWebView page " + currentUrl + " sends " + message);
+            if (OnReceivedMessage != null)
+                OnReceivedMessage(this, new UniWebViewMessage { path = message.Substring("uniwebview://".Length).Split('?')[0], args = new Dictionary<string, string>() });
+            return;
+        }
+        text = result.Item2;
         Debug.Log("UniWebView " + (m_Shown ? "shows " : "loads ") + currentUrl + (error == null ? "" : ": " + error));
         if (OnLoadComplete != null)
             OnLoadComplete(this, error == null, error);
