@@ -45,9 +45,13 @@ namespace BoxServer
 
     static class Info
     {
+        /// <summary>The OptType of a token reset that a forum token query asks for (GuiPassportLoginDlg).</summary>
+        const int QueryCookie = 2;
+
         /// <summary>
         /// MsgQueryAuthTokenC2S → 152: the passport's forum token (its live one, else a new one); RT_NO_BIND when the
-        /// passport is not bound to the account, RT_INVALID when it is not in the normal state.
+        /// passport is not bound to the account, RT_INVALID when it is not in the normal state. A passport whose auth
+        /// token ran out is asked for its password first (154, OptType 2 "query cookie"); a cancel is RT_USER_CANCEL.
         /// </summary>
         [Net(151)]
         static void QueryAuthToken(AppSession s, MsgQueryAuthTokenC2S msg)
@@ -59,26 +63,27 @@ namespace BoxServer
             }
             Passport p = s.Account.FindPassport(msg.passport);
             MsgQueryAuthTokenS2C reply = new MsgQueryAuthTokenS2C { passport = msg.passport };
-            if (p == null)
+            if (p == null || p.State != 0)
             {
-                reply.rtCode = MsgQueryAuthTokenS2C.ReturnCode.RT_NO_BIND;
+                reply.rtCode = p == null ? MsgQueryAuthTokenS2C.ReturnCode.RT_NO_BIND : MsgQueryAuthTokenS2C.ReturnCode.RT_INVALID;
+                s.Net(152, reply);
+                return;
             }
-            else if (p.State != 0)
+            AuthToken.Require(s, p, QueryCookie, ok =>
             {
-                reply.rtCode = MsgQueryAuthTokenS2C.ReturnCode.RT_INVALID;
-            }
-            else
-            {
-                reply.rtCode = MsgQueryAuthTokenS2C.ReturnCode.RT_OK;
-                reply.token = State.ForumTokens.Where(t => t.Value.Passport == p.Name && t.Value.Expires > State.Now())
-                    .Select(t => t.Key).FirstOrDefault();
-                if (reply.token == null)
+                reply.rtCode = ok ? MsgQueryAuthTokenS2C.ReturnCode.RT_OK : MsgQueryAuthTokenS2C.ReturnCode.RT_USER_CANCEL;
+                if (ok)
                 {
-                    reply.token = Convert.ToHexStringLower(RandomNumberGenerator.GetBytes(16));
-                    State.ForumTokens[reply.token] = new ForumToken { Passport = p.Name, Expires = State.Now() + State.Seed.Info.TokenLifetimeSeconds };
+                    reply.token = State.ForumTokens.Where(t => t.Value.Passport == p.Name && t.Value.Expires > State.Now())
+                        .Select(t => t.Key).FirstOrDefault();
+                    if (reply.token == null)
+                    {
+                        reply.token = Convert.ToHexStringLower(RandomNumberGenerator.GetBytes(16));
+                        State.ForumTokens[reply.token] = new ForumToken { Passport = p.Name, Expires = State.Now() + State.Seed.Info.TokenLifetimeSeconds };
+                    }
                 }
-            }
-            s.Net(152, reply);
+                s.Net(152, reply);
+            });
         }
 
         [Http("/info/gw/")]
