@@ -25,6 +25,9 @@ public class MainPanelCtrler : MonoBehaviour
         }
         else
         {
+            // The recent servers are kept per box account and passport, and the passport may have
+            // changed since the last time.
+            Singleton<GameManager>.Instance.serverListData.LoadRecentListState();
             offlineContent.Init();
         }
         RefreshWorldChatChannel();

@@ -139,6 +139,34 @@ namespace AppLogic.Tests
             return Screen("AppMainDlg(Clone)");
         }
 
+        /// <summary>The game main panel (My Game tab), as screen lines name it.</summary>
+        public const string GameMain = "AppMainUICanvas/GameMain(Clone)/mainPanel/";
+
+        /// <summary>
+        /// From the main dialog after Login: opens My Game and picks the first version, section and server (the
+        /// seed's s1 "一区"), which starts the game login with the current passport.
+        /// </summary>
+        public void ChooseGameServer()
+        {
+            Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnMyGame");
+            Screen(GameMain + "offlineContent/chooseServerButton: [button]");
+            Send("click " + GameMain + "offlineContent/chooseServerButton");
+            Screen("ChooseVersionView(Clone)/btnVersion1/nameText: 官方正式版");
+            Send("click AppMainUICanvas/ChooseVersionView(Clone)/btnVersion1");
+            Screen("ChooseSectionView(Clone)/myScroller/Viewport/Content/ChooseSectionButton(Clone)/nameText: ");
+            Send("click AppMainUICanvas/ChooseSectionView(Clone)/myScroller/Viewport/Content/ChooseSectionButton(Clone)");
+            Screen("ChooseServerButton(Clone)/nameText: 一区");
+            Send("click AppMainUICanvas/ChooseServerView(Clone)/myScroller/Viewport/Content/ChooseServerButton(Clone)");
+        }
+
+        /// <summary>Login with PHONE, then ChooseGameServer; returns the screen once the game main panel shows the role.</summary>
+        public string[] LoginGame(AppRun server, string phone = "13800000001")
+        {
+            Login(server, phone);
+            ChooseGameServer();
+            return Screen(GameMain + "onlineContent/playerPanel/playerName: ");
+        }
+
         /// <summary>Sends `screen` until a screen shows a line containing TEXT; returns that screen's lines.</summary>
         public string[] Screen(string text, int seconds = 30)
         {

@@ -187,10 +187,12 @@ namespace Network
             {
                 if (m_SocketOutputStream != null)
                 {
-                    // Pending output is flushed only over a live connection; otherwise it is left
-                    // in the stream, which SetConnectSuccess cleans on the next connect.
+                    // Pending output, with what native still queues, is flushed only over a live
+                    // connection; otherwise it is left in the stream, which SetConnectSuccess cleans
+                    // on the next connect.
                     if (connectStatus == ConnectStatus.Connected)
                     {
+                        GetAndSendCppNetMsg();
                         m_SocketOutputStream.Flush();
                     }
                     m_SocketOutputStream.SetSocket(null);
