@@ -3,8 +3,11 @@
 // on stdin, handled between frames:
 //   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text"
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
+//   down PATH, up PATH  pointer down, or up, alone (a long press is down, wait, up)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
+//   camera [FILE]     the image file the device's camera films (WebCamTexture); none without FILE
+//   network off|wifi|mobile   switches the device's network (Application.internetReachability)
 //   quit              Application.Quit()
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
 using System;
@@ -83,6 +86,13 @@ namespace AppHost
 			}
 		}
 
+		static readonly System.Collections.Generic.Dictionary<string, NetworkReachability> s_Networks = new System.Collections.Generic.Dictionary<string, NetworkReachability>
+		{
+			{ "off", NetworkReachability.NotReachable },
+			{ "wifi", NetworkReachability.ReachableViaLocalAreaNetwork },
+			{ "mobile", NetworkReachability.ReachableViaCarrierDataNetwork },
+		};
+
 		// Returns the seconds to wait before the next line.
 		static double Handle(string command)
 		{
@@ -105,13 +115,25 @@ namespace AppHost
 					Send(target, ExecuteEvents.pointerUpHandler);
 					Send(target, ExecuteEvents.pointerClickHandler);
 					return 0;
+				case "down" when target != null:
+					Send(target, ExecuteEvents.pointerDownHandler);
+					return 0;
+				case "up" when target != null:
+					Send(target, ExecuteEvents.pointerUpHandler);
+					return 0;
 				case "type" when target != null && target.GetComponent<InputField>() != null:
 					InputField input = target.GetComponent<InputField>();
 					input.text = parts.Length > 2 ? parts[2] : "";
 					ExecuteEvents.Execute(target, new PointerEventData(EventSystem.current), ExecuteEvents.submitHandler);
 					return 0;
+				case "camera":
+					Player.WebCamImage = parts.Length > 1 ? Path.GetFullPath(command.Substring("camera".Length).Trim()) : null;
+					return 0;
 				case "wait" when parts.Length == 2 && double.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double seconds):
 					return seconds;
+				case "network" when parts.Length == 2 && s_Networks.ContainsKey(parts[1]):
+					Player.Network = s_Networks[parts[1]];
+					return 0;
 				case "quit":
 					Application.Quit();
 					return 0;
