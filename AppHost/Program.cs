@@ -1,7 +1,8 @@
 // Stand-in for the Unity player: sets the Application paths, builds the scenes from their objects' prefab files,
 // loads AppStart and runs frames at Application.targetFrameRate until Application.Quit. Touch and screen are lines
 // on stdin, handled between frames:
-//   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text"
+//   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text";
+//                     the N-th of active siblings of one name is "name#N" in a path (N from 2)
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
@@ -9,8 +10,10 @@
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using UnityEngine;
@@ -46,7 +49,7 @@ namespace AppHost
 
 			Player.RegisterScene("AppStart", () => Build("AppStart", "GUIStartPanel"));
 			Player.RegisterScene("AppConnectServer", () => Build("GUIConnectServer", "GameCtrler"));
-			Player.RegisterScene("AppMain", () => Build("EventSystem", "AppMainUICanvas", "AppCommonDlgCanvas", "GuiCommonDlg", "DetectFingers", "ShareSdkManager", "AppMainScene"));
+			Player.RegisterScene("AppMain", () => Build("EventSystem", "AppMainUICanvas", "AppCommonDlgCanvas", "GuiCommonDlg", "DetectFingers", "ShareSdkManager", "OffScreenRender", "AppMainScene"));
 			SceneManager.LoadScene("AppStart");
 
 			var lines = new BlockingCollection<string>();
@@ -89,7 +92,7 @@ namespace AppHost
 			string[] parts = command.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length == 0)
 				return 0;
-			GameObject target = parts.Length > 1 ? GameObject.Find(parts[1]) : null;
+			GameObject target = parts.Length > 1 ? Find(parts[1]) : null;
 			switch (parts[0])
 			{
 				case "screen":
@@ -121,6 +124,34 @@ namespace AppHost
 			return 0;
 		}
 
+		// GameObject.Find, where a "name#N" step is the N-th active child of that name, as screen shows it.
+		static GameObject Find(string path)
+		{
+			if (!path.Contains('#'))
+				return GameObject.Find(path);
+			Transform found = null;
+			foreach (string step in path.Split('/'))
+			{
+				int hash = step.LastIndexOf('#'), n;
+				string name = step;
+				if (hash > 0 && int.TryParse(step.Substring(hash + 1), out n))
+					name = step.Substring(0, hash);
+				else
+					n = 1;
+				var siblings = new List<Transform>();
+				if (found == null)
+					foreach (GameObject root in Player.Roots())
+						siblings.Add(root.transform);
+				else
+					for (int i = 0; i < found.childCount; i++)
+						siblings.Add(found.GetChild(i));
+				found = siblings.FindAll(t => t.gameObject.activeInHierarchy && t.name == name).ElementAtOrDefault(n - 1);
+				if (found == null)
+					return null;
+			}
+			return found.gameObject;
+		}
+
 		// As Unity's event system does: the event goes to the nearest object, up from the one touched, that handles it.
 		static void Send<T>(GameObject target, ExecuteEvents.EventFunction<T> handler) where T : IEventSystemHandler
 		{
@@ -143,11 +174,14 @@ namespace AppHost
 				screen.Append(path).Append(button.interactable ? ": [button]\n" : ": [button disabled]\n");
 			if (toggle != null)
 				screen.Append(path).Append(toggle.isOn ? ": [toggle on]\n" : ": [toggle off]\n");
+			var seen = new Dictionary<string, int>();
 			for (int i = 0; i < t.childCount; i++)
 			{
 				Transform child = t.GetChild(i);
-				if (child.gameObject.activeSelf)
-					Print(child, path + "/" + child.name, screen);
+				if (!child.gameObject.activeSelf)
+					continue;
+				int n = seen[child.name] = seen.GetValueOrDefault(child.name) + 1;
+				Print(child, path + "/" + child.name + (n > 1 ? "#" + n : ""), screen);
 			}
 		}
 	}

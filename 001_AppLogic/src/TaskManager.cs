@@ -244,7 +244,7 @@ public class TaskManager
         MsgTaskInfo msgTaskInfo = GetTaskInfoByID(taskInfo.idtask);
         if (msgTaskInfo != null)
         {
-            if (taskInfo.state != MsgTaskInfo.State.EXPIRED ||
+            if (taskInfo.state != MsgTaskInfo.State.EXPIRED &&
                 taskInfo.state != MsgTaskInfo.State.AWARDED)
             {
                 msgTaskInfo.Copy(taskInfo);
