@@ -4,8 +4,10 @@
 //   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text";
 //                     the N-th of active siblings of one name is "name#N" in a path (N from 2)
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
+//   down PATH, up PATH  pointer down, or up, alone (a long press is down, wait, up)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
+//   network off|wifi|mobile   switches the device's network (Application.internetReachability)
 //   quit              Application.Quit()
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
 using System;
@@ -86,6 +88,13 @@ namespace AppHost
 			}
 		}
 
+		static readonly System.Collections.Generic.Dictionary<string, NetworkReachability> s_Networks = new System.Collections.Generic.Dictionary<string, NetworkReachability>
+		{
+			{ "off", NetworkReachability.NotReachable },
+			{ "wifi", NetworkReachability.ReachableViaLocalAreaNetwork },
+			{ "mobile", NetworkReachability.ReachableViaCarrierDataNetwork },
+		};
+
 		// Returns the seconds to wait before the next line.
 		static double Handle(string command)
 		{
@@ -108,6 +117,12 @@ namespace AppHost
 					Send(target, ExecuteEvents.pointerUpHandler);
 					Send(target, ExecuteEvents.pointerClickHandler);
 					return 0;
+				case "down" when target != null:
+					Send(target, ExecuteEvents.pointerDownHandler);
+					return 0;
+				case "up" when target != null:
+					Send(target, ExecuteEvents.pointerUpHandler);
+					return 0;
 				case "type" when target != null && target.GetComponent<InputField>() != null:
 					InputField input = target.GetComponent<InputField>();
 					input.text = parts.Length > 2 ? parts[2] : "";
@@ -115,6 +130,9 @@ namespace AppHost
 					return 0;
 				case "wait" when parts.Length == 2 && double.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double seconds):
 					return seconds;
+				case "network" when parts.Length == 2 && s_Networks.ContainsKey(parts[1]):
+					Player.Network = s_Networks[parts[1]];
+					return 0;
 				case "quit":
 					Application.Quit();
 					return 0;
