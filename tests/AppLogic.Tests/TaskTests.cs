@@ -11,13 +11,7 @@ namespace AppLogic.Tests
 
         static void LoginToMeTab(AppRun server, AppRun app)
         {
-            app.Screen("LoginDlg(Clone)/btnOk");
-            app.Send("type AppMainUICanvas/LoginDlg(Clone)/edtPhoneNo 13800000001");
-            app.Send("click AppMainUICanvas/LoginDlg(Clone)/edtVeriCode/btnGetVeriCode");
-            string code = server.WaitFor(@"\[sms\] code (\d+)").Groups[1].Value;
-            app.Send("type AppMainUICanvas/LoginDlg(Clone)/edtVeriCode " + code);
-            app.Send("click AppMainUICanvas/LoginDlg(Clone)/btnOk");
-            app.Screen("MainBottomPanel(Clone)/btnMe");
+            app.Login(server);
             app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnMe");
             app.Screen(List + "/2/mTitle: 分享有礼");
         }
