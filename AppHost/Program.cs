@@ -2,9 +2,9 @@
 // loads AppStart and runs frames at Application.targetFrameRate until Application.Quit. Touch and screen are lines
 // on stdin, handled between frames:
 //   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text", and
-//                     each shown web view as "path: [web URL] the page's text"; the N-th of active siblings of one
-//                     name is "name#N" in a path (N from 2)
-//   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
+//                     each shown web view as "path: [web URL] the page's text"
+//   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click); in a PATH,
+//                     "name#N" is the N-th active child of that name (its N-th line of that path on the screen)
 //   down PATH, up PATH  pointer down, or up, alone (a long press is down, wait, up)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
@@ -147,7 +147,7 @@ namespace AppHost
 			return 0;
 		}
 
-		// GameObject.Find, where a "name#N" step is the N-th active child of that name, as screen shows it.
+		// GameObject.Find, where a "name#N" step is the N-th active child of that name.
 		static GameObject Find(string path)
 		{
 			if (!path.Contains('#'))
@@ -200,14 +200,11 @@ namespace AppHost
 				screen.Append(path).Append(toggle.isOn ? ": [toggle on]\n" : ": [toggle off]\n");
 			if (web != null && web.shown)
 				screen.Append(path).Append(": [web ").Append(web.currentUrl).Append("] ").Append(web.text).Append('\n');
-			var seen = new Dictionary<string, int>();
 			for (int i = 0; i < t.childCount; i++)
 			{
 				Transform child = t.GetChild(i);
-				if (!child.gameObject.activeSelf)
-					continue;
-				int n = seen[child.name] = seen.GetValueOrDefault(child.name) + 1;
-				Print(child, path + "/" + child.name + (n > 1 ? "#" + n : ""), screen);
+				if (child.gameObject.activeSelf)
+					Print(child, path + "/" + child.name, screen);
 			}
 		}
 	}

@@ -70,7 +70,7 @@ namespace AppLogic.Tests
                 app.Screen(Ok + "txtMsg: 绑定失败：通行证或密码错误");
                 app.Send("click " + Ok + "rectBtnOk");
                 Bind(server, app, "tester03", "pass0003");
-                string[] screen = app.Screen(List + "tfScrollContent/PassportItem(Clone)#3/txtPassPortName: te****03");
+                string[] screen = app.Screen(List + "tfScrollContent/PassportItem(Clone)/txtPassPortName: te****03");
                 Assert.Equal(3, screen.Count(l => l.Contains("/txtPassPortName: ")));
             }
         }

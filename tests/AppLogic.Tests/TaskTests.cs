@@ -32,7 +32,7 @@ namespace AppLogic.Tests
                 app.Send("click AppMainUICanvas/WndTaskInfo(Clone)/mBtnStartTask");
                 app.Screen(Quiz + "/tfItemTitle/txtTitle: 第1题");
                 app.Send("click " + Option + "#2");
-                string[] screen = app.Screen(Option + "#2/tfErroBg/txt: 回答错误");
+                string[] screen = app.Screen(Option + "/tfErroBg/txt: 回答错误");
                 Assert.Contains(Option + "/tfCorrectBg/txt: 回答正确", screen);
                 app.Screen(Quiz + "/tfItemTitle/txtTitle: 第2题");
                 app.Send("click " + Option + "#2");
@@ -63,7 +63,7 @@ namespace AppLogic.Tests
                 app.Send("click " + List + "/1/mBtnStartTask");
                 app.Screen("GuiCommonDlg/WndTaskNotice(Clone)/mTxtTitle: 问卷调查");
                 app.Send("click GuiCommonDlg/WndTaskNotice(Clone)/btnIntoTask");
-                app.Screen(Option + "#9/txtDesc: 不愿意");
+                app.Screen(Option + "/txtDesc: 不愿意");
                 app.Send("click " + Option + "#2");
                 app.Send("click " + Survey + "/tfPgPanel/btnCommit");
                 app.Screen("GuiCommonDlg/MsgBox_OK(Clone)/rectBg/txtMsg: 请先完成所有题目");
