@@ -69,5 +69,28 @@ namespace AppLogic.Tests
                 Assert.Contains(Reader + "textChapterInfo: 第1卷 第2章 0%", screen);
             }
         }
+
+        // On mobile data with the default "Wi-Fi only" setting the reader asks before it downloads a chapter; cancel
+        // downloads nothing.
+        [Fact]
+        public void MobileDataAsksBeforeDownloading()
+        {
+            const string Ask = "AppCommonDlgCanvas/MsgBox_NovelNetSetting(Clone)/rectBg/";
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnInfo");
+                app.Send("click " + Info + "btnXs");
+                app.Screen(Novel + "/Name1: 山城旧事");
+                app.Send("network mobile");
+                app.Send("click " + Novel);
+                app.Screen(Ask + "txtMsg: 当前使用移动网络");
+                app.Send("click " + Ask + "btnCancel");
+                string[] screen = app.Screen(Reader + "textNovel: ");
+                Assert.DoesNotContain(screen, l => l.StartsWith(Ask));
+                Assert.DoesNotContain(server.Lines, l => l.Contains("novel 1-1-4-"));
+            }
+        }
     }
 }
