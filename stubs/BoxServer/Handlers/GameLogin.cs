@@ -150,6 +150,10 @@ namespace BoxServer
                 usLife = r.Life,
                 usMaxLife = r.MaxLife,
                 usMana = r.Mana,
+                dwVipLevel = r.VipLevel,
+                ucOpenUserPackageSize = r.BagSize,
+                ucEudemonPackSize = r.PetPackSize,
+                ucEudBroodPackSize = r.BroodSize,
             };
             info.szBufss.Add(Wire.Gb.GetBytes(r.Name));
             info.szBufss.Add(Wire.Gb.GetBytes(r.Mate));
