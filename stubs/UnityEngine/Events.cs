@@ -12,7 +12,8 @@ namespace UnityEngine.Events
 
 	public abstract class UnityEventBase
 	{
-		// A call the editor wired: a method of a target object, with an optional fixed argument.
+		// A call the editor wired: a method of a target object, with an optional fixed argument (for a component
+		// parameter: the path of its object below the target's object).
 		internal sealed class PersistentCall
 		{
 			internal Object m_Target;
@@ -51,6 +52,8 @@ namespace UnityEngine.Events
 				}
 				var ps = method.GetParameters();
 				object[] callArgs = ps.Length == 0 ? null
+					: p.m_Argument != null && typeof(Component).IsAssignableFrom(ps[0].ParameterType)
+						? new object[] { ((Component)p.m_Target).transform.Find(p.m_Argument).gameObject.GetComponent(ps[0].ParameterType) }
 					: p.m_Argument != null ? new[] { Internal.Prefabs.Convert(p.m_Argument, ps[0].ParameterType) }
 					: new[] { args.Length > 0 ? args[0] : null };
 				try { method.Invoke(p.m_Target, callArgs); }

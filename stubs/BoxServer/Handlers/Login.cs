@@ -31,6 +31,12 @@ namespace BoxServer
         public static readonly Dictionary<string, SmsCode> SmsCodes = new Dictionary<string, SmsCode>();
     }
 
+    /// <summary>A handler run when a session logs in or resumes its session: static void F(AppSession s).</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    class LoggedInAttribute : Attribute
+    {
+    }
+
     static class Login
     {
         /// <summary>
@@ -49,6 +55,7 @@ namespace BoxServer
             {
                 s.SendAccount(s.Account.Name);
                 s.Cpp(6, AppSession.Str("success", "AutoLogin"));
+                LoggedIn(s);
             }
             else
             {
@@ -78,6 +85,7 @@ namespace BoxServer
                 {
                     s.SendAccount(account);
                     s.Cpp(6, AppSession.Str("success", "AutoLogin"));
+                    LoggedIn(s);
                 }
             }
         }
@@ -125,6 +133,16 @@ namespace BoxServer
             }
             s.SendAccount(a.Name);
             s.Cpp(101, AppSession.Str("success"));
+            LoggedIn(s);
+        }
+
+        /// <summary>Runs the [LoggedIn] handlers: the areas that push their state at login.</summary>
+        static void LoggedIn(AppSession s)
+        {
+            foreach (var h in Program.Handlers<LoggedInAttribute>())
+            {
+                h.Value.Invoke(null, new object[] { s });
+            }
         }
 
         /// <summary>LogoutBtn → 902 "", 103 []: the device's session ends.</summary>

@@ -1,4 +1,5 @@
-// Stand-in for the app's resource server (Resources/ABConfig downloadUrls): the files under www/ beside the program.
+// Stand-in for the app's resource server (Resources/ABConfig downloadUrls) and image server (CommonConfig
+// RemoteImageURL): the files under www/ beside the program.
 using System;
 using System.IO;
 using System.Net;
@@ -7,9 +8,10 @@ namespace BoxServer
 {
     static class ResourceRoot
     {
-        /// <summary>GET a released file: www/VersionConfig/Android/VersionInfo.txt, www/AssetBundle/... (404 when absent).</summary>
+        /// <summary>GET a released file: www/VersionConfig/Android/VersionInfo.txt, www/AssetBundle/..., www/images/... (404 when absent).</summary>
         [Http("/VersionConfig/")]
         [Http("/AssetBundle/")]
+        [Http("/images/")]
         static void File(HttpListenerContext c)
         {
             string root = Path.Combine(AppContext.BaseDirectory, "www") + Path.DirectorySeparatorChar;
