@@ -60,6 +60,7 @@ namespace BoxServer
             s.Net(400, new MsgLoginChestS2C { returnValue = MsgLoginChestS2C.ErrCode.CHEST_SUCCEED, curIntegral = a.Score, curSign = a.CurSign, chestType = chest });
         }
 
+        /// <summary>MsgQueryChestC2S → 402: the days signed in and the unopened chests of every type.</summary>
         [Net(401)]
         static void Query(AppSession s, MsgQueryChestC2S msg)
         {
@@ -76,9 +77,11 @@ namespace BoxServer
                 totalSign = a.TotalSign,
                 curSign = a.CurSign,
             };
-            foreach (KeyValuePair<uint, uint> c in a.Chests.Where(c => c.Value > 0))
+            foreach (uint type in State.Seed.SignIn.BoxIds)
             {
-                reply.chestInfo.Add(new MsgChestInfo { chestType = c.Key, chestnum = c.Value });
+                uint n;
+                a.Chests.TryGetValue(type, out n);
+                reply.chestInfo.Add(new MsgChestInfo { chestType = type, chestnum = n });
             }
             s.Net(402, reply);
         }
