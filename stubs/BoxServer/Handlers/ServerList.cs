@@ -20,8 +20,7 @@ namespace BoxServer
         /// <summary>The server's key in the list, and the key of its section.</summary>
         public int Key;
         public int Section;
-        /// <summary>The players on it and how many it takes (the online status).</summary>
-        public int Online;
+        /// <summary>How many players it takes (the online status).</summary>
         public int Capacity = 1000;
     }
 
@@ -32,7 +31,7 @@ namespace BoxServer
 
     static class ServerList
     {
-        /// <summary>The version whose list is chsjmydomain.xml; the others are in mydomain.xml.</summary>
+        /// <summary>The version whose list is chsjmydomain.xml (Data.MyXmlData reads version 3 from it); the others are in mydomain.xml.</summary>
         const int ChsjVersion = 3;
 
         /// <summary>The server with that key, in a section (that one, if given) of that version; else null.</summary>
@@ -70,16 +69,20 @@ namespace BoxServer
             HttpPort.Reply(c, Encoding.UTF8.GetBytes(xml.Append("</root>").ToString()), "text/xml; charset=utf-8");
         }
 
-        /// <summary>GBK lines "name online capacity 0", one per server.</summary>
+        /// <summary>
+        /// GBK lines "name online capacity 0", one per server; online is the roles logged in on it now (the game
+        /// port's connections that passed the connect).
+        /// </summary>
         [Http("/serverlist/onlinestatus")]
         static void OnlineStatus(HttpListenerContext c)
         {
             StringBuilder text = new StringBuilder();
             foreach (SeedServer sv in State.Seed.Servers)
             {
-                text.AppendFormat("{0} {1} {2} 0\r\n", sv.Name, sv.Online, sv.Capacity);
+                int online = GamePort.Sessions.Count(s => s.Passport != null && s.ServerName == sv.Name);
+                text.AppendFormat("{0} {1} {2} 0\r\n", sv.Name, online, sv.Capacity);
             }
-            HttpPort.Reply(c, Encoding.GetEncoding("GBK").GetBytes(text.ToString()), "text/plain");
+            HttpPort.Reply(c, Wire.Gb.GetBytes(text.ToString()), "text/plain");
         }
     }
 }
