@@ -1,11 +1,13 @@
 // Stand-in for the Unity player: sets the Application paths, builds the scenes from their objects' prefab files,
 // loads AppStart and runs frames at Application.targetFrameRate until Application.Quit. Touch and screen are lines
 // on stdin, handled between frames:
-//   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text"
+//   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text", and
+//                     each shown web view as "path: [web URL] the page's text"
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
 //   down PATH, up PATH  pointer down, or up, alone (a long press is down, wait, up)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
+//   camera [FILE]     the image file the device's camera films (WebCamTexture); none without FILE
 //   network off|wifi|mobile   switches the device's network (Application.internetReachability)
 //   quit              Application.Quit()
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
@@ -125,6 +127,9 @@ namespace AppHost
 					input.text = parts.Length > 2 ? parts[2] : "";
 					ExecuteEvents.Execute(target, new PointerEventData(EventSystem.current), ExecuteEvents.submitHandler);
 					return 0;
+				case "camera":
+					Player.WebCamImage = parts.Length > 1 ? Path.GetFullPath(command.Substring("camera".Length).Trim()) : null;
+					return 0;
 				case "wait" when parts.Length == 2 && double.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double seconds):
 					return seconds;
 				case "network" when parts.Length == 2 && s_Networks.ContainsKey(parts[1]):
@@ -153,6 +158,7 @@ namespace AppHost
 			InputField input = t.GetComponent<InputField>();
 			Button button = t.GetComponent<Button>();
 			Toggle toggle = t.GetComponent<Toggle>();
+			UniWebView web = t.GetComponent<UniWebView>();
 			if (text != null)
 				screen.Append(path).Append(": ").Append(text.text).Append('\n');
 			if (input != null)
@@ -161,6 +167,8 @@ namespace AppHost
 				screen.Append(path).Append(button.interactable ? ": [button]\n" : ": [button disabled]\n");
 			if (toggle != null)
 				screen.Append(path).Append(toggle.isOn ? ": [toggle on]\n" : ": [toggle off]\n");
+			if (web != null && web.shown)
+				screen.Append(path).Append(": [web ").Append(web.currentUrl).Append("] ").Append(web.text).Append('\n');
 			for (int i = 0; i < t.childCount; i++)
 			{
 				Transform child = t.GetChild(i);

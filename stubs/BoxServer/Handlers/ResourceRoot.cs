@@ -8,9 +8,10 @@ namespace BoxServer
 {
     static class ResourceRoot
     {
-        /// <summary>GET a released file: www/VersionConfig/Android/VersionInfo.txt, www/AssetBundle/..., www/images/... (404 when absent).</summary>
+        /// <summary>GET a released file: www/VersionConfig/Android/VersionInfo.txt, www/AssetBundle/..., a novel cover www/novel/img/..., www/images/... (404 when absent).</summary>
         [Http("/VersionConfig/")]
         [Http("/AssetBundle/")]
+        [Http("/novel/img/")]
         [Http("/images/")]
         static void File(HttpListenerContext c)
         {
