@@ -1,0 +1,124 @@
+using System.Linq;
+using Xunit;
+
+namespace AppLogic.Tests
+{
+    public class ScoreTests
+    {
+        const string Me = "AppMainUICanvas/MeDlg(Clone)/";
+        const string Mall = "AppCommonDlgCanvas/ScoreMall(Clone)/";
+        const string Cell = Mall + "listPanel/scoreMallEnhancedScroller/Viewport/Content/ScoreMallList2(Clone)";
+        const string Order = "AppCommonDlgCanvas/PlaceOrder(Clone)/";
+        const string Address = "AppCommonDlgCanvas/EditAdress(Clone)/";
+        const string Success = "AppCommonDlgCanvas/ExchangSuccess(Clone)/";
+        const string OkCancel = "GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/";
+
+        // Returns the shop's screen before the item is clicked.
+        static string[] OpenShopItem(AppRun app, string cell)
+        {
+            app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnMe");
+            app.Screen(Me + "btnScoreMall");
+            app.Send("click " + Me + "btnScoreMall");
+            string[] mall = app.Screen(cell + "/itemNameText");
+            app.Send("click " + cell);
+            app.Screen(cell + "/detailPanel/btnBuy");
+            app.Send("click " + cell + "/detailPanel/btnBuy");
+            return mall;
+        }
+
+        static void ConfirmExchange(AppRun app)
+        {
+            app.Send("click " + Order + "btnBuy");
+            app.Screen(OkCancel + "rectBtnOk");
+            app.Send("click " + OkCancel + "rectBtnOk");
+        }
+
+        // Jobs 21-23: the total pushed at login (110) shows in the shop; a real good needs an address, added with its
+        // phone checked, then changed; the exchange takes the price (111) and sends the good to that address.
+        [Fact]
+        public void RealGoodsGoToTheAddressForScore()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                Assert.Contains(Mall + "scoreNumText: 1000", OpenShopItem(app, Cell));
+                app.Screen(Order + "addRealAddress");
+                app.Send("click " + Order + "btnNotAvaliable");
+                app.Screen("请先选择收货地址");
+
+                app.Send("click " + Order + "addRealAddress");
+                app.Screen(Address + "btnConfirm");
+                app.Send("type " + Address + "ifdName 张三");
+                app.Send("type " + Address + "ifdTel 1380000");
+                app.Send("type " + Address + "ifdAddr 北京市海淀区1号");
+                string[] screen = app.Screen(Address + "tipTel/txtTip: 手机号码格式不正确");
+                Assert.Contains(Address + "btnConfirm: [button disabled]", screen);
+                app.Send("type " + Address + "ifdTel 13800000009");
+                app.Send("click " + Address + "btnConfirm");
+                app.Screen(Order + "changeRealAddress/txtRealTel: 13800000009");
+
+                app.Send("click " + Order + "changeRealAddress");
+                app.Screen(Address + "ifdAddr: [input] 北京市海淀区1号");
+                app.Send("type " + Address + "ifdAddr 上海市浦东新区2号");
+                app.Send("click " + Address + "btnConfirm");
+                app.Screen(Order + "changeRealAddress/txtRealAddress: 上海市浦东新区2号");
+
+                ConfirmExchange(app);
+                screen = app.Screen(Success + "panelReal/txtRealAddress: 上海市浦东新区2号");
+                Assert.Contains(Success + "txtName: 积分抱枕", screen);
+                app.Send("click " + Success + "btnConfirm");
+                app.Screen(Mall + "scoreNumText: 700");
+                server.WaitFor(@"\[score\] 13800000001 exchanges item 2001 for 300, sent to 张三 13800000009 上海市浦东新区2号");
+            }
+        }
+
+        // Job 25: a treasure map costs its price and gives the prize drawn, both through the score.
+        [Fact]
+        public void TreasureMapDrawCostsAndPays()
+        {
+            const string Map = "AppMainUICanvas/LotteryMap(Clone)/";
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnMe");
+                app.Screen(Me + "btnIntegralLottery");
+                app.Send("click " + Me + "btnIntegralLottery");
+                app.Screen(Map + "openLotteryBtn/btnIntegralText: 50积分开宝箱");
+                app.Send("click " + Map + "openLotteryBtn");
+                app.Screen(Map + "lotteryMapPanel/shakeBox2");
+                app.Send("click " + Map + "lotteryMapPanel/shakeBox2");
+                string[] screen = app.Screen(Map + "openBoxPanel/jewelText");
+                string prize = screen.Single(l => l.StartsWith(Map + "openBoxPanel/obtainIntegral/text: ")).Split(' ').Last();
+                Assert.Contains(Map + "openBoxPanel/jewelText: " + prize + "积分", screen);
+                app.Send("click " + Map + "openBoxPanel/btnReturn");
+                app.Screen(Map + "integralText: 我的积分：" + (1000 - 50 + int.Parse(prize)));
+            }
+        }
+
+        // Job 26: the first login of the day signs in (400, the note, which hides itself: no chest on day 1); the
+        // chest the account holds opens once for its points.
+        [Fact]
+        public void DailySignInAndItsChest()
+        {
+            const string SignIn = "AppMainUICanvas/SignIn(Clone)/";
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                app.Screen("AppCommonDlgCanvas/SignInNote(Clone)/dayCount: 已连续签到1天");
+                app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnMe");
+                app.Screen(Me + "btnSignIn");
+                app.Send("click " + Me + "btnSignIn");
+                app.Screen(SignIn + "boxManager/box1/openBtn/btnText: 开启");
+                app.Send("click " + SignIn + "boxManager/box1/openBtn");
+                app.Screen(SignIn + "openBoxPanel/obtainIntegral/text: 20");
+                app.Send("click " + SignIn + "openBoxPanel/btn");
+                string[] screen = app.Screen(SignIn + "boxManager/box1/openBtn/btnText: 还差2天");
+                Assert.Contains(SignIn + "integralText: 我的积分：1020", screen);
+                Assert.Contains(SignIn + "daysText: 累计签到1天", screen);
+            }
+        }
+    }
+}
