@@ -10,18 +10,20 @@ namespace AppLogic.Tests
         const string Cell = Mall + "listPanel/scoreMallEnhancedScroller/Viewport/Content/ScoreMallList2(Clone)";
         const string Order = "AppCommonDlgCanvas/PlaceOrder(Clone)/";
         const string Address = "AppCommonDlgCanvas/EditAdress(Clone)/";
+        const string Actor = "AppCommonDlgCanvas/EditActor(Clone)/";
         const string Success = "AppCommonDlgCanvas/ExchangSuccess(Clone)/";
         const string OkCancel = "GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/";
 
-        // Returns the shop's screen before the item is clicked.
-        static string[] OpenShopItem(AppRun app, string cell)
+        // Opens the shop's N-th item (its cell "#N"); returns the shop's screen before the item is clicked.
+        static string[] OpenShopItem(AppRun app, int n, string name)
         {
+            string cell = Cell + (n > 1 ? "#" + n : "");
             app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnMe");
             app.Screen(Me + "btnScoreMall");
             app.Send("click " + Me + "btnScoreMall");
-            string[] mall = app.Screen(cell + "/itemNameText");
+            string[] mall = app.Screen(Cell + "/itemNameText: " + name);
             app.Send("click " + cell);
-            app.Screen(cell + "/detailPanel/btnBuy");
+            app.Screen(Cell + "/detailPanel/btnBuy");
             app.Send("click " + cell + "/detailPanel/btnBuy");
             return mall;
         }
@@ -42,7 +44,7 @@ namespace AppLogic.Tests
             using (AppRun app = AppRun.App())
             {
                 app.Login(server);
-                Assert.Contains(Mall + "scoreNumText: 1000", OpenShopItem(app, Cell));
+                Assert.Contains(Mall + "scoreNumText: 1000", OpenShopItem(app, 1, "积分抱枕"));
                 app.Screen(Order + "addRealAddress");
                 app.Send("click " + Order + "btnNotAvaliable");
                 app.Screen("请先选择收货地址");
@@ -70,6 +72,46 @@ namespace AppLogic.Tests
                 app.Send("click " + Success + "btnConfirm");
                 app.Screen(Mall + "scoreNumText: 700");
                 server.WaitFor(@"\[score\] 13800000001 exchanges item 2001 for 300, sent to 张三 13800000009 上海市浦东新区2号");
+            }
+        }
+
+        // Job 24: a game item goes to a role: picked through version, section and server from the server list,
+        // checked by the role query, added, then moved to another server.
+        [Fact]
+        public void GameItemsGoToTheChosenRole()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                OpenShopItem(app, 2, "720001");
+                app.Screen(Order + "addVirtualActor");
+                app.Send("click " + Order + "addVirtualActor");
+                foreach (string pick in new[] { "s1", "s2" })
+                {
+                    if (pick == "s2")
+                    {
+                        app.Send("click " + Order + "changeVirtualActor");
+                    }
+                    app.Screen(Actor + "btnChooseActor");
+                    app.Send("click " + Actor + "btnChooseActor");
+                    app.Screen("btnVersion1/nameText: 官方正式版");
+                    app.Send("click AppCommonDlgCanvas/CustomChooseVersionView(Clone)/btnVersion1");
+                    const string sections = "AppCommonDlgCanvas/CustomChooseSectionView(Clone)/myScroller/Viewport/Content/CustomChooseSectionButton(Clone)";
+                    app.Screen(sections + "/nameText: 双线一区");
+                    app.Send("click " + sections);
+                    const string servers = "AppCommonDlgCanvas/CustomChooseServerView(Clone)/myScroller/Viewport/Content/CustomChooseServerButton(Clone)";
+                    app.Screen(servers + "/nameText: s2");
+                    app.Send("click " + servers + (pick == "s2" ? "#2" : ""));
+                    app.Screen(Actor + "btnChooseActor/txtRoleName: 测试者");
+                    app.Send("click " + Actor + "btnConfirm");
+                    app.Screen(Order + "changeVirtualActor/txtVirtualServerName: " + pick);
+                }
+
+                ConfirmExchange(app);
+                string[] screen = app.Screen(Success + "panelVirtual/txtVirtualName: 测试者");
+                Assert.Contains(screen, l => l.StartsWith(Success + "panelVirtual/txtVirtualServerInfo: ") && l.EndsWith("/s2"));
+                server.WaitFor(@"\[score\] 13800000001 exchanges item 720001 for 100, sent to tester01@2");
             }
         }
 

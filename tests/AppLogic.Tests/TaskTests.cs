@@ -45,7 +45,7 @@ namespace AppLogic.Tests
                 app.Send("click AppMainUICanvas/WndTaskInfo(Clone)/mBtnAwardtTask");
                 app.Send("click AppMainUICanvas/WndTaskInfo(Clone)/mBtnAwardtTask");
                 Assert.Contains("GuiCommonDlg/WndTaskReward(Clone)/btnOk: [button]", app.Screen("TipBox2(Clone)/rectBg/txtMsg: 奖励已领取"));
-                Assert.Single(server.Lines, l => l.Contains("13800000001 gets 20 points, now 20"));
+                Assert.Single(server.Lines, l => l.Contains("13800000001 gets 20 points, now 1020"));
             }
         }
 
@@ -80,7 +80,7 @@ namespace AppLogic.Tests
                 app.Screen(List + "/0/mBtnAwardtTask");
                 app.Send("click " + List + "/0/mBtnAwardtTask");
                 app.Screen("GuiCommonDlg/WndTaskReward(Clone)/btnOk");
-                server.WaitFor("13800000001 gets 30 points, now 30");
+                server.WaitFor("13800000001 gets 30 points, now 1030");
             }
         }
     }

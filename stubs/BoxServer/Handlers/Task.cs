@@ -62,8 +62,6 @@ namespace BoxServer
     {
         /// <summary>The account's tasks by id, made from the seed at first use.</summary>
         public Dictionary<uint, AccountTask> Tasks;
-        /// <summary>The account's score (积分), which task awards raise.</summary>
-        public long Integral;
     }
 
     static class TaskList
@@ -139,9 +137,8 @@ namespace BoxServer
         /// <summary>Adds points to the account's score and tells the app (MsgIntegralChange, 111).</summary>
         public static void AddIntegral(AppSession s, int integral)
         {
-            s.Account.Integral += integral;
-            Program.Log("task", "{0} gets {1} points, now {2}", s.Account.Name, integral, s.Account.Integral);
-            s.Net(111, new MsgIntegralChange { actionType = 0, integral = integral, totalIntegral = s.Account.Integral });
+            Program.Log("task", "{0} gets {1} points, now {2}", s.Account.Name, integral, s.Account.Score + integral);
+            Score.Change(s, integral);
         }
 
         public static ErrorMsg Err(int code)
