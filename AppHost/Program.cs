@@ -1,7 +1,7 @@
 // Stand-in for the Unity player: sets the Application paths, builds the scenes from their objects' prefab files,
 // loads AppStart and runs frames at Application.targetFrameRate until Application.Quit. Touch and screen are lines
 // on stdin, handled between frames:
-//   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text"
+//   screen            prints each active (and enabled) Text, InputField, Button and Toggle under the canvases as "path: text"
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
@@ -89,6 +89,9 @@ namespace AppHost
 			string[] parts = command.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length == 0)
 				return 0;
+			// A click's path is the rest of the line: cells get names such as "Cell 3".
+			if (parts[0] == "click" && parts.Length > 2)
+				parts = new[] { parts[0], command.Trim().Substring(6).Trim() };
 			GameObject target = parts.Length > 1 ? GameObject.Find(parts[1]) : null;
 			switch (parts[0])
 			{
@@ -135,7 +138,7 @@ namespace AppHost
 			InputField input = t.GetComponent<InputField>();
 			Button button = t.GetComponent<Button>();
 			Toggle toggle = t.GetComponent<Toggle>();
-			if (text != null)
+			if (text != null && text.enabled)
 				screen.Append(path).Append(": ").Append(text.text).Append('\n');
 			if (input != null)
 				screen.Append(path).Append(": [input] ").Append(input.text).Append('\n');

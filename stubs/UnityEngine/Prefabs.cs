@@ -13,7 +13,7 @@ namespace UnityEngine.Internal
 	/// <summary>
 	/// A prefab file: {"name":..,"active":..,"components":[{"type":"Namespace.Class","fields":{"field":value},"onClick":"child/path:Method"}],"children":[..]}.
 	/// A field value is a path to an object of the prefab ("child/path", "" for the object itself, "/path" from the root,
-	/// ".." for the parent), "@path" for another asset, an array, or a plain value. An event key (onClick, onValueChanged,
+	/// ".." for the parent), "@path" for another asset, an array, {"field":value} for a [Serializable] class, or a plain value. An event key (onClick, onValueChanged,
 	/// onEndEdit) names "path:Method" or "path:Method:argument", or an array of them. A serialized Unity object field of a
 	/// script that the file leaves unset gets the child named after it, made when missing: a component field gets that
 	/// component there, a GameObject field an empty child.
@@ -158,6 +158,12 @@ namespace UnityEngine.Internal
 		static object Value(JsonElement value, Type type, GameObject from, Context ctx)
 		{
 			if (value.ValueKind == JsonValueKind.Null) return null;
+			if (value.ValueKind == JsonValueKind.Object)
+			{
+				object o = Activator.CreateInstance(type);
+				foreach (var f in value.EnumerateObject()) SetMember(o, f.Name, f.Value, from, ctx);
+				return o;
+			}
 			if (type.IsArray || IsList(type))
 			{
 				Type element = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];

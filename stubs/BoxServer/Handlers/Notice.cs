@@ -1,0 +1,84 @@
+// Stand-in for the game's servers: an account's messages — the game's announcements (52, then 53 → 54) and the
+// native core's log lines of what happened to the account (118).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CppMsg;
+using NetMsg;
+
+namespace BoxServer
+{
+    /// <summary>An announcement of the game (seed "notices"), shown from Begin until End.</summary>
+    class SeedNotice
+    {
+        public uint Id;
+        public string Title = "";
+        public string Content = "";
+        public DateTime Begin;
+        public DateTime End;
+    }
+
+    partial class Seed
+    {
+        public List<SeedNotice> Notices = new List<SeedNotice>();
+    }
+
+    static class Notices
+    {
+        static uint Stamp(DateTime t)
+        {
+            return (uint)new DateTimeOffset(t, TimeSpan.Zero).ToUnixTimeSeconds();
+        }
+
+        static IEnumerable<SeedNotice> Current()
+        {
+            uint now = State.Now();
+            return State.Seed.Notices.Where(n => Stamp(n.Begin) <= now && now < Stamp(n.End));
+        }
+
+        /// <summary>
+        /// The app pushes its DeviceToken after each login (SMS or automatic): the login is recorded, and 52 tells the
+        /// app of the current announcements, which it then asks for (53).
+        /// </summary>
+        [Push("DeviceToken")]
+        static void LoggedIn(AppSession s, string token)
+        {
+            if (s.Account == null)
+            {
+                return;
+            }
+            LoginRecords.AppLogin(s);
+            int count = Current().Count();
+            if (count > 0)
+            {
+                s.Net(52, new MsgNewNotifyS2C { count = count });
+            }
+        }
+
+        /// <summary>MsgNotifysInfoC2S → 54: the current announcements after the newest one the app holds.</summary>
+        [Net(53)]
+        static void Query(AppSession s, MsgNotifysInfoC2S msg)
+        {
+            if (s.Account == null)
+            {
+                Program.Log("app", "MsgNotifysInfoC2S without a login: not answered");
+                return;
+            }
+            MsgNotifysInfoS2C reply = new MsgNotifysInfoS2C();
+            foreach (SeedNotice n in Current().Where(n => n.Id > msg.lastExitNotifyId).OrderBy(n => n.Id))
+            {
+                reply.listNotifysInfo.Add(new NotifyInfo { id = n.Id, title = n.Title, content = n.Content, begin_time = (int)Stamp(n.Begin), invalid_time = (int)Stamp(n.End), isNewMsg = true });
+            }
+            s.Net(54, reply);
+        }
+
+        /// <summary>
+        /// The native core logs what happened to the account, 118 [type, passport, time, param]: 0 a forced logout
+        /// (passport: the phone, param: the other device), 1 a bind, 2 an unbind (param: the phone).
+        /// </summary>
+        public static void Log(AppSession s, int type, string passport, string param)
+        {
+            s.Cpp(118, AppSession.Str(type.ToString(), passport, State.Now().ToString(), param));
+        }
+    }
+}
