@@ -28,7 +28,7 @@ namespace BoxServer
         public uint LastUnlock;
         public uint LastLogonUnlock;
 
-        /// <summary>Ends a game lock whose time ran out; gives the seconds left.</summary>
+        /// <summary>Ends a game lock whose time ran out (a safety notice to its account); gives the seconds left.</summary>
         public int LockRemain()
         {
             if (GameLock && LockUntil == 0)
@@ -38,6 +38,7 @@ namespace BoxServer
             if (GameLock && LockUntil <= BoxServer.State.Now())
             {
                 GameLock = false;
+                Notices.Secure(this, Notices.AutoUnlockGame, "");
             }
             return GameLock ? (int)(LockUntil - BoxServer.State.Now()) : 0;
         }

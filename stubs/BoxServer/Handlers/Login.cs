@@ -140,7 +140,7 @@ namespace BoxServer
             s.Cpp(103, AppSession.Str());
         }
 
-        /// <summary>An account is logged in on one device at a time: the others get KickOff (5).</summary>
+        /// <summary>An account is logged in on one device at a time: the others log the forced logout (118) and get KickOff (5).</summary>
         static void KickOthers(AppSession s, Account a)
         {
             string deviceName;
@@ -151,6 +151,7 @@ namespace BoxServer
             }
             foreach (AppSession other in AppPort.Sessions.Where(o => o != s && o.Account == a && o.Device != s.Device))
             {
+                Notices.Log(other, 0, a.Phone, deviceName ?? "");
                 other.Account = null;
                 other.SendAccount("");
                 other.Cpp(5, new CppMsgKickOff { timestamp = DateTimeOffset.Now.ToUnixTimeSeconds(), devicename = deviceName ?? "" });

@@ -1,5 +1,5 @@
-// Stand-in for the game's servers: an account's messages — the game's announcements (52, then 53 → 54) and the
-// native core's log lines of what happened to the account (118).
+// Stand-in for the game's servers: an account's messages — the game's announcements (52, then 53 → 54), the safety
+// notices of its passports (106) and the native core's log lines of what happened to the account (118).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,8 +23,17 @@ namespace BoxServer
         public List<SeedNotice> Notices = new List<SeedNotice>();
     }
 
+    partial class Account
+    {
+        /// <summary>Safety notices (106) not yet delivered to the account's app.</summary>
+        public List<SecureNotifyInfo> PendingNotices = new List<SecureNotifyInfo>();
+    }
+
     static class Notices
     {
+        /// <summary>SafetyNoticeType.NotifyType_AutoUnlockGame: a game lock ended by itself.</summary>
+        public const int AutoUnlockGame = 9;
+
         static uint Stamp(DateTime t)
         {
             return (uint)new DateTimeOffset(t, TimeSpan.Zero).ToUnixTimeSeconds();
@@ -37,8 +46,9 @@ namespace BoxServer
         }
 
         /// <summary>
-        /// The app pushes its DeviceToken after each login (SMS or automatic): the login is recorded, and 52 tells the
-        /// app of the current announcements, which it then asks for (53).
+        /// The app pushes its DeviceToken after each login (SMS or automatic): the login is recorded, the safety
+        /// notices kept for the account go out (106), and 52 tells the app of the current announcements, which it then
+        /// asks for (53).
         /// </summary>
         [Push("DeviceToken")]
         static void LoggedIn(AppSession s, string token)
@@ -48,6 +58,7 @@ namespace BoxServer
                 return;
             }
             LoginRecords.AppLogin(s);
+            Deliver(s);
             int count = Current().Count();
             if (count > 0)
             {
@@ -70,6 +81,35 @@ namespace BoxServer
                 reply.listNotifysInfo.Add(new NotifyInfo { id = n.Id, title = n.Title, content = n.Content, begin_time = (int)Stamp(n.Begin), invalid_time = (int)Stamp(n.End), isNewMsg = true });
             }
             s.Net(54, reply);
+        }
+
+        /// <summary>
+        /// A safety notice of a passport (SafetyNoticeType): pushed (106) to its account's app, now if it is logged in,
+        /// else at its next login.
+        /// </summary>
+        public static void Secure(Passport p, int type, string param)
+        {
+            Account a = State.Accounts.Values.FirstOrDefault(x => x.Passports.Contains(p));
+            if (a == null)
+            {
+                return;
+            }
+            a.PendingNotices.Add(new SecureNotifyInfo { type = type, passport = p.Name, timeStamp = State.Now(), param = param });
+            foreach (AppSession s in AppPort.Sessions.Where(x => x.Account == a))
+            {
+                Deliver(s);
+            }
+        }
+
+        static void Deliver(AppSession s)
+        {
+            if (s.Account.PendingNotices.Count > 0)
+            {
+                MsgSecureNotifyS2C msg = new MsgSecureNotifyS2C();
+                msg.info.AddRange(s.Account.PendingNotices);
+                s.Account.PendingNotices.Clear();
+                s.Net(106, msg);
+            }
         }
 
         /// <summary>

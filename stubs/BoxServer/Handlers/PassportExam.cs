@@ -34,6 +34,7 @@ namespace BoxServer
             MsgPassportExamS2C reply = new MsgPassportExamS2C { returnValue = new ErrorMsg { errcode = p == null ? NotBind : 0 }, passport = msg.passport };
             if (p != null)
             {
+                reply.logonLock = p.LogonLock ? 1 : 0;
                 reply.secKey = p.SecurityKey ? 1 : 0;
                 reply.secQuestion = p.SecQuestion ? 1 : 0;
                 reply.idCardStatus = p.IdCard;

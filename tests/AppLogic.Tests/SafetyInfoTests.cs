@@ -1,0 +1,86 @@
+using Xunit;
+
+namespace AppLogic.Tests
+{
+    public class SafetyInfoTests
+    {
+        // Job 15: the Tools tab's connection log lists the current passport's logins, this app's login among them, with
+        // each place looked up over http; a record opens its details; the picker shows another passport's (none).
+        [Fact]
+        public void ConnectionLogListsThePassportsLogins()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnSecretTool");
+                app.Send("click AppMainUICanvas/SecretToolMainDlg(Clone)/tfCenterPanel/btnConnectionLog");
+                const string Dlg = "AppMainUICanvas/ConnectionLogDlg(Clone)/";
+                const string Item = Dlg + "scrollRect/Viewport/Content/AppConnectionLogItem(Clone)";
+                string[] screen = app.Screen(Item + "/locationText: 局域网");
+                Assert.Contains(Dlg + "guiCurrPassportInfo/txtCurrPassportInfo: te****01", screen);
+                Assert.Contains(Item + "/serverName: 通行证登录", screen);
+                Assert.Contains(Item + "/serverName: 一区", screen);
+
+                app.Send("click " + Item);
+                screen = app.Screen(Dlg + "infoDlg/ipText: 127.0.0.1　本机");
+                Assert.Contains(Dlg + "infoDlg/serverText: 通行证登录", screen);
+
+                app.Send("click " + Dlg + "infoDlg/btnReturn");
+                app.Send("click " + Dlg + "guiCurrPassportInfo");
+                app.Send("click " + Dlg + "guiPassportList/ftListContent/rtListItemTemp");
+                screen = app.Screen(Dlg + "noRecord/txtNoRecord");
+                Assert.Contains(Dlg + "guiCurrPassportInfo/txtCurrPassportInfo: te****02", screen);
+            }
+        }
+
+        // Job 16: the home page's safety check shows the passport's seven protections as the server holds them; the
+        // failed login-lock check leads the list and opens the lock settings.
+        [Fact]
+        public void SafetyCheckShowsThePassportsProtections()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                app.Send("click AppMainUICanvas/AppMainDlg(Clone)/ftHavePassportPanel/guiPassportInfoPanle/btnPassportExamCheck");
+                const string Dlg = "AppMainUICanvas/AppSafetyCheckDlg(Clone)/";
+                const string Item = Dlg + "contentPanel/itemListContentPanel/SafeCheckItem(Clone)";
+                string[] screen = app.Screen(Dlg + "progressPanel/completePanel/levelResultImage1/txtLevel: 安全等级：中");
+                Assert.Contains(Item + "/statusText: 13912340001", screen);
+                Assert.Contains(Item + "/statusText: 未绑定", screen);
+                Assert.Contains(Dlg + "contentPanel/itemListContentPanel/problemsCountText: 您的账号存在安全隐患，请及时处理", screen);
+
+                app.Send("click " + Item);
+                app.Screen("AppMainUICanvas/SecureLockDlg(Clone)/guiCurrPassportInfo/txtCurrPassportInfo: te****01");
+            }
+        }
+
+        // Job 17: after the login the server announces its messages (52, 53 → 54); the top bar's notice button lists
+        // them unread, one opens in full, and it stays read after a restart (the phone's .ini).
+        [Fact]
+        public void NoticesShowTheAccountsMessages()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainTopPanel(Clone)/btnNotice");
+                const string Cells = "AppCommonDlgCanvas/SafetyNoticeDlg(Clone)/loopVerticalScrollRect/Viewport/Content/";
+                app.Screen(Cells + "Cell 1/tfUnReadPanel/mTitle: 服务器维护公告");
+
+                app.Send("click " + Cells + "Cell 1");
+                app.Screen("AppCommonDlgCanvas/NoticeInfoDlg(Clone)/panelInfo/newPanel/TxtNewText: 本周四上午8:00至10:00停机维护");
+                app.Send("click AppCommonDlgCanvas/NoticeInfoDlg(Clone)/btnReturn");
+                app.Screen(Cells + "Cell 1/tfReadPanel/mTitle: 服务器维护公告");
+
+                using (AppRun next = app.Restart())
+                {
+                    next.Screen("AppMainDlg(Clone)");
+                    next.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainTopPanel(Clone)/btnNotice");
+                    next.Screen(Cells + "Cell 1/tfReadPanel/mTitle: 服务器维护公告");
+                }
+            }
+        }
+    }
+}
