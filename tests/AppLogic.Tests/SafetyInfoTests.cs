@@ -4,8 +4,8 @@ namespace AppLogic.Tests
 {
     public class SafetyInfoTests
     {
-        // Job 15: the Tools tab's connection log lists the current passport's logins, this app's login among them, with
-        // each place looked up over http; a record opens its details; the picker shows another passport's (none).
+        // Job 15: the Tools tab's connection log lists the current passport's logins, each place looked up over http; a
+        // record opens its details; the picker shows another passport's (none).
         [Fact]
         public void ConnectionLogListsThePassportsLogins()
         {
@@ -19,12 +19,12 @@ namespace AppLogic.Tests
                 const string Item = Dlg + "scrollRect/Viewport/Content/AppConnectionLogItem(Clone)";
                 string[] screen = app.Screen(Item + "/locationText: 局域网");
                 Assert.Contains(Dlg + "guiCurrPassportInfo/txtCurrPassportInfo: te****01", screen);
-                Assert.Contains(Item + "/serverName: 通行证登录", screen);
+                Assert.Contains(Item + "/locationText: 本机", screen);
                 Assert.Contains(Item + "/serverName: 一区", screen);
 
                 app.Send("click " + Item);
-                screen = app.Screen(Dlg + "infoDlg/ipText: 127.0.0.1　本机");
-                Assert.Contains(Dlg + "infoDlg/serverText: 通行证登录", screen);
+                screen = app.Screen(Dlg + "infoDlg/ipText: 192.168.1.20　局域网");
+                Assert.Contains(Dlg + "infoDlg/panelLoginType/txtLoginType: 手机登录", screen);
 
                 app.Send("click " + Dlg + "infoDlg/btnReturn");
                 app.Send("click " + Dlg + "guiCurrPassportInfo");

@@ -5,51 +5,38 @@ using NetMsg;
 
 namespace BoxServer
 {
-    /// <summary>One login of a passport: the fields of NetMsg.LoginRecord and the channel it came by.</summary>
-    class PassportLogin
+    /// <summary>One login of a passport (seed "logins"); Channel as MsgLoginRecord.LogChannel: 0 game, 1 web.</summary>
+    class LoginLog
     {
         public string LoginIp = "";
         public string ServerName = "";
         public uint LoginTime;
-        /// <summary>MsgLoginRecord.LoginType: 0 PC, 1 mobile, 2 PC by QR code.</summary>
+        /// <summary>MsgLoginRecord.LoginType: 0 PC, 1 mobile, 2 PC by QR code...</summary>
         public int LoginDevice;
         public string DeviceModel = "";
-        /// <summary>MsgLoginRecord.LogChannel: 0 game, 1 web (the passport's own services: this app, the web site).</summary>
         public int Channel;
     }
 
     partial class Passport
     {
-        /// <summary>The passport's logins (seed "logins" for the older ones), any order.</summary>
-        public List<PassportLogin> Logins = new List<PassportLogin>();
+        public List<LoginLog> Logins = new List<LoginLog>();
     }
 
     static class LoginRecords
     {
-        const int Mobile = 1;
-        const int WebChannel = 1;
+        // MsgLoginRecord.LoginType and LogChannel.
+        public const int Mobile = 1, PcQrCode = 2;
+        public const int GameChannel = 0, WebChannel = 1;
 
+        /// <summary>A login of the passport now: the game's (its server) or the web's (the passport's own site).</summary>
         public static void Add(Passport p, int channel, string ip, string server, int device, string model)
         {
-            p.Logins.Add(new PassportLogin { LoginIp = ip, ServerName = server, LoginTime = State.Now(), LoginDevice = device, DeviceModel = model, Channel = channel });
-        }
-
-        /// <summary>The app on this session has logged in: a mobile login of the account's current passport.</summary>
-        public static void AppLogin(AppSession s)
-        {
-            Passport p = s.Account.CurrentPassport();
-            string model;
-            s.Info.TryGetValue("deviceModel", out model);
-            if (p != null)
-            {
-                Add(p, WebChannel, s.RemoteIp, "", Mobile, model ?? "");
-            }
+            p.Logins.Add(new LoginLog { LoginIp = ip, ServerName = server, LoginTime = State.Now(), LoginDevice = device, DeviceModel = model ?? "", Channel = channel });
         }
 
         /// <summary>
-        /// MsgQueryLoginRecordC2S → 108: a bound passport's logins after lastLogTime (0: all), newest first; those of
-        /// the asked channel for RecordType_online (the connection log), of any channel otherwise (the last login).
-        /// None for a passport the account has not bound.
+        /// MsgQueryLoginRecordC2S → 108: the bound passport's logins after lastLogTime (0: all), newest first: the newest
+        /// one of any channel for RecordType_recently, else those of the asked channel. None for a passport not bound.
         /// </summary>
         [Net(107)]
         static void Query(AppSession s, MsgQueryLoginRecordC2S msg)
@@ -63,10 +50,9 @@ namespace BoxServer
             Passport p = s.Account.FindPassport(msg.passportName);
             if (p != null)
             {
-                reply.records.AddRange(p.Logins
-                    .Where(r => r.LoginTime > msg.lastLogTime && (msg.subType != RecordType.RecordType_online || r.Channel == msg.logChannel))
-                    .OrderByDescending(r => r.LoginTime)
-                    .Select(r => new LoginRecord { LoginIp = r.LoginIp, ServerName = r.ServerName, LoginTime = r.LoginTime, LoginDevice = r.LoginDevice, DeviceModel = r.DeviceModel }));
+                IEnumerable<LoginLog> logs = p.Logins.Where(r => r.LoginTime > msg.lastLogTime).OrderByDescending(r => r.LoginTime);
+                logs = msg.subType == RecordType.RecordType_recently ? logs.Take(1) : logs.Where(r => r.Channel == msg.logChannel);
+                reply.records.AddRange(logs.Select(r => new LoginRecord { LoginIp = r.LoginIp, ServerName = r.ServerName, LoginTime = r.LoginTime, LoginDevice = r.LoginDevice, DeviceModel = r.DeviceModel }));
             }
             s.Net(108, reply);
         }

@@ -46,9 +46,8 @@ namespace BoxServer
         }
 
         /// <summary>
-        /// The app pushes its DeviceToken after each login (SMS or automatic): the login is recorded, the safety
-        /// notices kept for the account go out (106), and 52 tells the app of the current announcements, which it then
-        /// asks for (53).
+        /// The app pushes its DeviceToken after each login (SMS or automatic): the safety notices kept for the
+        /// account go out (106), and 52 tells the app of the current announcements, which it then asks for (53).
         /// </summary>
         [Push("DeviceToken")]
         static void LoggedIn(AppSession s, string token)
@@ -57,7 +56,6 @@ namespace BoxServer
             {
                 return;
             }
-            LoginRecords.AppLogin(s);
             Deliver(s);
             int count = Current().Count();
             if (count > 0)
