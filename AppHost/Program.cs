@@ -1,12 +1,8 @@
 // Stand-in for the Unity player: sets the Application paths, builds the scenes from their objects' prefab files,
 // loads AppStart and runs frames at Application.targetFrameRate until Application.Quit. Touch and screen are lines
 // on stdin, handled between frames:
-<<<<<<< HEAD
-//   screen            prints each active (and enabled) Text, InputField, Button and Toggle under the canvases as "path: text"
-=======
-//   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text", and
-//                     each shown web view as "path: [web URL] the page's text"
->>>>>>> main
+//   screen            prints each active (and enabled) Text, InputField, Button and Toggle under the canvases as
+//                     "path: text", and each shown web view as "path: [web URL] the page's text"
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
 //   down PATH, up PATH  pointer down, or up, alone (a long press is down, wait, up)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
@@ -165,12 +161,8 @@ namespace AppHost
 			InputField input = t.GetComponent<InputField>();
 			Button button = t.GetComponent<Button>();
 			Toggle toggle = t.GetComponent<Toggle>();
-<<<<<<< HEAD
-			if (text != null && text.enabled)
-=======
 			UniWebView web = t.GetComponent<UniWebView>();
-			if (text != null)
->>>>>>> main
+			if (text != null && text.enabled)
 				screen.Append(path).Append(": ").Append(text.text).Append('\n');
 			if (input != null)
 				screen.Append(path).Append(": [input] ").Append(input.text).Append('\n');
