@@ -3,7 +3,9 @@
 // on stdin, handled between frames:
 //   screen            prints each active (and enabled) Text, InputField, Button and Toggle under the canvases as
 //                     "path: text", and each shown web view as "path: [web URL] the page's text"
-//   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click)
+//   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click); the PATH is
+//                     the rest of the line; in a PATH, "name#N" is the N-th active child of that name (its N-th line
+//                     of that path on the screen)
 //   down PATH, up PATH  pointer down, or up, alone (a long press is down, wait, up)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
@@ -14,8 +16,10 @@
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using UnityEngine;
@@ -51,7 +55,7 @@ namespace AppHost
 
 			Player.RegisterScene("AppStart", () => Build("AppStart", "GUIStartPanel"));
 			Player.RegisterScene("AppConnectServer", () => Build("GUIConnectServer", "GameCtrler"));
-			Player.RegisterScene("AppMain", () => Build("EventSystem", "AppMainUICanvas", "AppCommonDlgCanvas", "GuiCommonDlg", "DetectFingers", "ShareSdkManager", "AppMainScene"));
+			Player.RegisterScene("AppMain", () => Build("EventSystem", "AppMainUICanvas", "AppCommonDlgCanvas", "GuiCommonDlg", "DetectFingers", "ShareSdkManager", "OffScreenRender", "AppMainScene"));
 			SceneManager.LoadScene("AppStart");
 
 			var lines = new BlockingCollection<string>();
@@ -104,7 +108,7 @@ namespace AppHost
 			// A click's path is the rest of the line: cells get names such as "Cell 3".
 			if (parts[0] == "click" && parts.Length > 2)
 				parts = new[] { parts[0], command.Trim().Substring(6).Trim() };
-			GameObject target = parts.Length > 1 ? GameObject.Find(parts[1]) : null;
+			GameObject target = parts.Length > 1 ? Find(parts[1]) : null;
 			switch (parts[0])
 			{
 				case "screen":
@@ -150,6 +154,34 @@ namespace AppHost
 			Console.Out.WriteLine(target == null && parts.Length > 1 ? "no object " + parts[1] : "unknown command: " + command);
 			Console.Out.Flush();
 			return 0;
+		}
+
+		// GameObject.Find, where a "name#N" step is the N-th active child of that name.
+		static GameObject Find(string path)
+		{
+			if (!path.Contains('#'))
+				return GameObject.Find(path);
+			Transform found = null;
+			foreach (string step in path.Split('/'))
+			{
+				int hash = step.LastIndexOf('#'), n;
+				string name = step;
+				if (hash > 0 && int.TryParse(step.Substring(hash + 1), out n))
+					name = step.Substring(0, hash);
+				else
+					n = 1;
+				var siblings = new List<Transform>();
+				if (found == null)
+					foreach (GameObject root in Player.Roots())
+						siblings.Add(root.transform);
+				else
+					for (int i = 0; i < found.childCount; i++)
+						siblings.Add(found.GetChild(i));
+				found = siblings.FindAll(t => t.gameObject.activeInHierarchy && t.name == name).ElementAtOrDefault(n - 1);
+				if (found == null)
+					return null;
+			}
+			return found.gameObject;
 		}
 
 		// As Unity's event system does: the event goes to the nearest object, up from the one touched, that handles it.
