@@ -1,10 +1,11 @@
 // Stand-in for the Unity player: sets the Application paths, builds the scenes from their objects' prefab files,
 // loads AppStart and runs frames at Application.targetFrameRate until Application.Quit. Touch and screen are lines
 // on stdin, handled between frames:
-//   screen            prints each active Text, InputField, Button and Toggle under the canvases as "path: text", and
-//                     each shown web view as "path: [web URL] the page's text"
-//   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click); in a PATH,
-//                     "name#N" is the N-th active child of that name (its N-th line of that path on the screen)
+//   screen            prints each active (and enabled) Text, InputField, Button and Toggle under the canvases as
+//                     "path: text", and each shown web view as "path: [web URL] the page's text"
+//   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click); the PATH is
+//                     the rest of the line; in a PATH, "name#N" is the N-th active child of that name (its N-th line
+//                     of that path on the screen)
 //   down PATH, up PATH  pointer down, or up, alone (a long press is down, wait, up)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
@@ -104,6 +105,9 @@ namespace AppHost
 			string[] parts = command.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length == 0)
 				return 0;
+			// A click's path is the rest of the line: cells get names such as "Cell 3".
+			if (parts[0] == "click" && parts.Length > 2)
+				parts = new[] { parts[0], command.Trim().Substring(6).Trim() };
 			GameObject target = parts.Length > 1 ? Find(parts[1]) : null;
 			switch (parts[0])
 			{
@@ -195,7 +199,7 @@ namespace AppHost
 			Button button = t.GetComponent<Button>();
 			Toggle toggle = t.GetComponent<Toggle>();
 			UniWebView web = t.GetComponent<UniWebView>();
-			if (text != null)
+			if (text != null && text.enabled)
 				screen.Append(path).Append(": ").Append(text.text).Append('\n');
 			if (input != null)
 				screen.Append(path).Append(": [input] ").Append(input.text).Append('\n');

@@ -102,7 +102,7 @@ namespace BoxServer
 
         /// <summary>
         /// The connect with a granted ticket and the game's version → 1004 "ANSWER_OK", then 1006
-        /// the role. Otherwise 1004 with the failure text.
+        /// the role (a login record of the passport). Otherwise 1004 with the failure text.
         /// </summary>
         [Game(1052)]
         static void Connect(GameSession s, CppMsgConnect msg)
@@ -124,6 +124,7 @@ namespace BoxServer
             s.ServerName = t.ServerName;
             s.Send(1004, Talk(2101, "ANSWER_OK"));
             s.Send(1006, UserInfo(t.Passport.Role));
+            LoginRecords.Add(t.Passport, LoginRecords.GameChannel, s.RemoteIp, State.Seed.Servers.First(x => x.Name == t.ServerName).ShowName, LoginRecords.Mobile, t.Account.DeviceModel);
         }
 
         /// <summary>A system message on a channel (unTxtAttribute): sender, receiver, time, text.</summary>
