@@ -9,6 +9,7 @@
 //   wait SECONDS      handles the next lines after that long
 //   camera [FILE]     the image file the device's camera films (WebCamTexture); none without FILE
 //   network off|wifi|mobile   switches the device's network (Application.internetReachability)
+//   touch N           a tap of N fingers on the screen (Input.touchCount N for a frame, the fingers lifting)
 //   quit              Application.Quit()
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
 using System;
@@ -134,6 +135,9 @@ namespace AppHost
 					return seconds;
 				case "network" when parts.Length == 2 && s_Networks.ContainsKey(parts[1]):
 					Player.Network = s_Networks[parts[1]];
+					return 0;
+				case "touch" when parts.Length == 2 && int.TryParse(parts[1], out int fingers) && fingers > 0:
+					Player.Tap(fingers);
 					return 0;
 				case "quit":
 					Application.Quit();

@@ -69,14 +69,17 @@ namespace UnityEngine
 		public TouchPhase phase { get; set; }
 	}
 
-	// No touch screen, mouse or keyboard: taps reach the app through the event system.
+	// No mouse or keyboard: taps reach the app through the event system. A tap of several fingers (Player.Tap) is
+	// seen for one frame, its fingers lifting.
 	public static class Input
 	{
+		internal static int s_Fingers;
+
 		public static Vector3 mousePosition { get { return Vector3.zero; } }
 
-		public static int touchCount { get { return 0; } }
+		public static int touchCount { get { return s_Fingers; } }
 
-		public static Touch GetTouch(int index) { return new Touch(); }
+		public static Touch GetTouch(int index) { return new Touch { phase = index < s_Fingers ? TouchPhase.Ended : TouchPhase.Began }; }
 
 		public static bool GetMouseButton(int button) { return false; }
 

@@ -42,6 +42,9 @@ namespace UnityEngine.Internal
 		/// <summary>The device's network, as Application.internetReachability reports it.</summary>
 		public static NetworkReachability Network { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 
+		/// <summary>A tap of FINGERS fingers on the screen: Input reports it, the fingers lifting, during the next frame.</summary>
+		public static void Tap(int fingers) { Input.s_Fingers = fingers; }
+
 		/// <summary>Registers what SceneManager.LoadScene(name) builds.</summary>
 		public static void RegisterScene(string name, Action build) { s_Scenes[name] = build; }
 
@@ -77,6 +80,7 @@ namespace UnityEngine.Internal
 			Coroutines.Step(false);
 			Broadcast("LateUpdate");
 			Coroutines.Step(true);
+			Input.s_Fingers = 0;
 			EndFrame();
 		}
 

@@ -85,11 +85,25 @@ namespace AppLogic.Tests
             return server;
         }
 
-        /// <summary>Starts AppHost with a new, empty data folder, deleted again on Dispose.</summary>
-        public static AppRun App()
+        /// <summary>
+        /// Starts AppHost with a new data folder, deleted again on Dispose; PREPARE, if given, first puts files into it
+        /// (e.g. BoxServer.ini, which makes the app a debug build).
+        /// </summary>
+        public static AppRun App(Action<string> prepare = null)
         {
             string data = Path.Combine(Path.GetTempPath(), "apptest-" + Guid.NewGuid().ToString("N"));
+            if (prepare != null)
+            {
+                Directory.CreateDirectory(data);
+                prepare(data);
+            }
             return new AppRun("AppHost", "AppHost.dll", data, data);
+        }
+
+        /// <summary>The app's data folder (Application.persistentDataPath).</summary>
+        public string DataDir
+        {
+            get { return m_DataDir; }
         }
 
         /// <summary>Quits the app as a user does and starts it again on the same data folder, which the new run then owns.</summary>

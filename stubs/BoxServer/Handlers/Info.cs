@@ -98,6 +98,13 @@ namespace BoxServer
             Page(c, "hd", null);
         }
 
+        /// <summary>The help page that the settings dialog opens (CommonConfig URL_HELP).</summary>
+        [Http("/info/help")]
+        static void Help(HttpListenerContext c)
+        {
+            Page(c, "help", null);
+        }
+
         /// <summary>
         /// The forum shows the passport whose live token the cookie holds; without one it asks the app for a login
         /// (a redirect to uniwebview://ShowPassportLogin, the message the app's web view handles).

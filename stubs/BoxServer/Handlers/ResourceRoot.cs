@@ -7,7 +7,7 @@ namespace BoxServer
 {
     static class ResourceRoot
     {
-        /// <summary>GET a released file: www/VersionConfig/Android/VersionInfo.txt, www/AssetBundle/..., a novel cover www/novel/img/... (404 when absent).</summary>
+        /// <summary>GET a released file: www/VersionConfig/..., www/AssetBundle/... (the version file and package info: AppRelease.cs), a novel cover www/novel/img/... (404 when absent).</summary>
         [Http("/VersionConfig/")]
         [Http("/AssetBundle/")]
         [Http("/novel/img/")]
