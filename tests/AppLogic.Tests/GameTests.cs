@@ -39,6 +39,21 @@ namespace AppLogic.Tests
             }
         }
 
+        // Job 36: the game checks the app's version (CommonConfig GameVersionNum) at the connect and refuses another one
+        // with its text, which the app shows as its own.
+        [Fact]
+        public void OtherGameVersionIsRefused()
+        {
+            using (AppRun server = AppRun.Server(seed => seed.Replace(@"""version"": ""1.0.0""", @"""version"": ""1.0.1""")))
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                app.ChooseGameServer();
+                app.Screen("GuiCommonDlg/MsgBox_OK(Clone)/rectBg/txtMsg: 游戏版本不一致，请更新到最新版本");
+                server.WaitFor(@"\[game\] closed");
+            }
+        }
+
         // Job 36: a passport with a second password gets the keypad; a wrong one is refused with the app's message and
         // the keypad comes back; the right one logs in.
         [Fact]

@@ -71,8 +71,9 @@ namespace BoxServer
     {
         /// <summary>
         /// Game_GameLoginScene "LoginGame" [server(, secToken)] → 114 ["success", ip, port, port2,
-        /// dwData, accountId, dwDataForClient], ["needsectoken"], or a code: 10063 wrong second
-        /// password, 12 no passport, 14 no box login, 17 no such server, 20 game lock on.
+        /// dwData, accountId, dwDataForClient], ["needsectoken"], ["pconline", passport, server] while
+        /// its role is in the game, or a code: 10063 wrong second password, 12 no passport, 14 no box
+        /// login, 17 no such server, 20 game lock on.
         /// </summary>
         [Gui(5000, "LoginGame")]
         static void LoginGameReq(AppSession s, CppMsgGuiEvent e)
@@ -94,6 +95,12 @@ namespace BoxServer
                 s.Cpp(114, AppSession.Str(error));
                 return;
             }
+            GameSession online = GamePort.Sessions.FirstOrDefault(g => g.Passport == p);
+            if (online != null)
+            {
+                s.Cpp(114, AppSession.Str("pconline", p.Name, State.Seed.Servers.First(x => x.Name == online.ServerName).ShowName));
+                return;
+            }
             uint dwData = (uint)Random.Shared.Next(1, int.MaxValue);
             State.GameTickets[dwData] = new GameTicket { Account = s.Account, Passport = p, ServerName = server };
             s.Cpp(114, AppSession.Str("success", Program.Host, Program.GamePortNo.ToString(), "0",
@@ -102,18 +109,23 @@ namespace BoxServer
 
         /// <summary>
         /// The connect with a granted ticket and the game's version → 1004 "ANSWER_OK", then 1006
-        /// the role. Otherwise 1004 with the failure text.
+        /// the role. A passport without a role gets "NEW_ROLE"; otherwise 1004 with the failure text.
         /// </summary>
         [Game(1052)]
         static void Connect(GameSession s, CppMsgConnect msg)
         {
             GameTicket t;
-            if (!State.GameTickets.TryGetValue(msg.dwData, out t) || t.Passport.AccountId != msg.idAccount || t.Passport.Role == null)
+            if (!State.GameTickets.TryGetValue(msg.dwData, out t) || t.Passport.AccountId != msg.idAccount)
             {
                 s.Send(1004, Talk(2101, State.Seed.Game.LoginFailTip));
                 return;
             }
             State.GameTickets.Remove(msg.dwData);
+            if (t.Passport.Role == null)
+            {
+                s.Send(1004, Talk(2101, "NEW_ROLE"));
+                return;
+            }
             if (Wire.FromGb(msg.szInfo) != State.Seed.Game.Version)
             {
                 s.Send(1004, Talk(2101, State.Seed.Game.VersionErrTip));
