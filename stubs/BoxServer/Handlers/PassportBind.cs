@@ -76,7 +76,7 @@ namespace BoxServer
             s.Cpp(107, CodeSent(Login.SendCode("bind:" + name, "bind to " + Find(name).SecPhone)));
         }
 
-        /// <summary>AddPassportVericodeDlg OkBtn [passport, code] → 104 and 106 ["success"], or 106 [code, ""].</summary>
+        /// <summary>AddPassportVericodeDlg OkBtn [passport, code] → 104 and 106 ["success"] (and the 118 log line), or 106 [code, ""].</summary>
         [Gui(1076)]
         static void Bind(AppSession s, CppMsgGuiEvent e)
         {
@@ -108,6 +108,7 @@ namespace BoxServer
             }
             s.Cpp(104, Passports.List(a));
             s.Cpp(106, AppSession.Str("success"));
+            Notices.Log(s, 1, name, a.Phone);
         }
 
         /// <summary>PassportListDlg "UnBind" [passport], PassportUnbindDlg GetVeriCodeBtn [passport] → 110 ["success", lifetime] or [code, ""].</summary>
@@ -125,7 +126,7 @@ namespace BoxServer
             s.Cpp(110, CodeSent(Login.SendCode("unbind:" + name, "unbind to " + p.SecPhone)));
         }
 
-        /// <summary>PassportUnbindDlg OkBtn [passport, code] → 109 ["success"], 108 ["success"] and 104; or 109 [code, ""].</summary>
+        /// <summary>PassportUnbindDlg OkBtn [passport, code] → 109 ["success"], 108 ["success"], 104 and the 118 log line; or 109 [code, ""].</summary>
         [Gui(1081)]
         static void Unbind(AppSession s, CppMsgGuiEvent e)
         {
@@ -141,6 +142,7 @@ namespace BoxServer
             Remove(s.Account, p);
             s.Cpp(108, AppSession.Str("success"));
             s.Cpp(104, Passports.List(s.Account));
+            Notices.Log(s, 2, name, s.Account.Phone);
         }
 
         /// <summary>"ChangeDefaultPassport" [passport] → 115 ["success"] and 104; or 115 [""] for a passport not bound or not valid.</summary>
