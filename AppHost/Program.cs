@@ -12,6 +12,7 @@
 //   camera [FILE]     the image file the device's camera films (WebCamTexture); none without FILE
 //   network off|wifi|mobile   switches the device's network (Application.internetReachability)
 //   pause, resume     sends the app to the background, and back to the foreground
+//   touch N           a tap of N fingers on the screen (Input.touchCount N for a frame, the fingers lifting)
 //   quit              Application.Quit()
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)
 using System;
@@ -146,6 +147,9 @@ namespace AppHost
 				case "pause":
 				case "resume":
 					Player.Pause(parts[0] == "pause");
+					return 0;
+				case "touch" when parts.Length == 2 && int.TryParse(parts[1], out int fingers) && fingers > 0:
+					Player.Tap(fingers);
 					return 0;
 				case "quit":
 					Application.Quit();
