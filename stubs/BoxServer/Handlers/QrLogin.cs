@@ -128,6 +128,7 @@ namespace BoxServer
             if (error == null)
             {
                 Program.Log("qrlogin", "code {0}: {1} logged in at {2}", q.Code, q.Passport.Name, q.Ip);
+                LoginRecords.Add(q.Passport, q.Type == "0" ? LoginRecords.GameChannel : LoginRecords.WebChannel, q.Ip, q.Server, LoginRecords.PcQrCode, "");
             }
             s.Cpp(117, AppSession.Str(error ?? "success"));
         }
