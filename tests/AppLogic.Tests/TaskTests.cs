@@ -49,7 +49,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 28 (and 27 from the list, through the task notice): a survey submitted before every question has an
+        // Job 28 (and 27 from the list, through the task notice, told not to show again): a survey submitted before every question has an
         // answer gets the code's own message; answered in full, it finishes and the list offers its award.
         [Fact]
         public void SurveyAnsweredInFullEarnsItsAward()
@@ -62,7 +62,7 @@ namespace AppLogic.Tests
                 LoginToMeTab(server, app);
                 app.Send("click " + List + "/1/mBtnStartTask");
                 app.Screen("GuiCommonDlg/WndTaskNotice(Clone)/mTxtTitle: 问卷调查");
-                app.Send("click GuiCommonDlg/WndTaskNotice(Clone)/btnIntoTask");
+                app.Send("click GuiCommonDlg/WndTaskNotice(Clone)/btnNoShow");
                 app.Screen(Option + "/txtDesc: 不愿意");
                 app.Send("click " + Option + "#2");
                 app.Send("click " + Survey + "/tfPgPanel/btnCommit");
