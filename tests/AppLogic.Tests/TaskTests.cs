@@ -49,8 +49,9 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 28 (and 27 from the list, through the task notice, told not to show again): a survey submitted before every question has an
-        // answer gets the code's own message; answered in full, it finishes and the list offers its award.
+        // Job 28 (and 27 from the list, through the task notice, told not to show again): a survey submitted before
+        // every question has an answer gets the code's own message; answered in full, it finishes and the list offers
+        // its award.
         [Fact]
         public void SurveyAnsweredInFullEarnsItsAward()
         {
@@ -81,6 +82,43 @@ namespace AppLogic.Tests
                 app.Send("click " + List + "/0/mBtnAwardtTask");
                 app.Screen("GuiCommonDlg/WndTaskReward(Clone)/btnOk");
                 server.WaitFor("13800000001 gets 30 points, now 1030");
+            }
+        }
+
+        // Job 30: the share task's share is done where it points (the lottery's opened box): the capture, its preview
+        // and the share pay the share's points once (sharing again gets no more), and the finished task leaves the list.
+        [Fact]
+        public void BoxSharePaysTheShareTask()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                const string Share = "AppMainUICanvas/WndTaskShareMain(Clone)/mShareList/list/content/0/";
+                const string Map = "AppMainUICanvas/LotteryMap(Clone)/";
+                const string Preview = "AppMainUICanvas/WndSharePreview(Clone)/";
+                LoginToMeTab(server, app);
+                app.Send("click " + List + "/2/mBtnStartTask");
+                app.Screen("GuiCommonDlg/WndTaskNotice(Clone)/mTxtTitle: 分享有礼");
+                app.Send("click GuiCommonDlg/WndTaskNotice(Clone)/btnIntoTask");
+                app.Screen(Share + "mTxtTitle: 开宝箱分享 +20");
+                app.Send("click " + Share + "mBtnclick");
+                app.Screen(Map + "openLotteryBtn/btnIntegralText: 50积分开宝箱");
+                app.Send("click " + Map + "openLotteryBtn");
+                app.Screen(Map + "lotteryMapPanel/shakeBox2");
+                app.Send("click " + Map + "lotteryMapPanel/shakeBox2");
+                app.Screen(Map + "openBoxPanel/btnShare");
+                app.Send("click " + Map + "openBoxPanel/btnShare");
+                app.Screen("GuiCommonDlg/TipBox2(Clone)/rectBg/txtMsg: 获得20积分");
+                server.WaitFor("13800000001 task 4: step 1/1, AWARDED");
+                app.Send("click " + Preview + "btnShare");
+                app.Screen("GuiCommonDlg/TipBox2(Clone)/rectBg/txtMsg: 分享成功");
+
+                app.Send("click " + Preview + "btnClose");
+                app.Send("click " + Map + "btnReturn");
+                app.Screen(Share + "mFinish/txt: 已完成");
+                app.Send("click AppMainUICanvas/WndTaskShareMain(Clone)/btnReturn");
+                Assert.DoesNotContain(app.Screen(List + "/1/mTitle: 问卷调查"), l => l.Contains("分享有礼"));
+                Assert.Single(server.Lines, l => l.Contains("13800000001 gets 20 points"));
             }
         }
     }
