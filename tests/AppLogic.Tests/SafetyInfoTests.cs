@@ -34,8 +34,9 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 16: the home page's safety check shows the passport's seven protections as the server holds them; the
-        // failed login-lock check leads the list and opens the lock settings.
+        // Job 16: the home page's safety check (its result kept from the home page's own check) shows the passport's
+        // seven protections as the server holds them; the failed login-lock check leads the list and opens the lock
+        // settings.
         [Fact]
         public void SafetyCheckShowsThePassportsProtections()
         {
@@ -43,6 +44,7 @@ namespace AppLogic.Tests
             using (AppRun app = AppRun.App())
             {
                 app.Login(server);
+                app.Screen("guiPassportInfoPanle/txtCheckResult: 有2项安全隐患");
                 app.Send("click AppMainUICanvas/AppMainDlg(Clone)/ftHavePassportPanel/guiPassportInfoPanle/btnPassportExamCheck");
                 const string Dlg = "AppMainUICanvas/AppSafetyCheckDlg(Clone)/";
                 const string Item = Dlg + "contentPanel/itemListContentPanel/SafeCheckItem(Clone)";
