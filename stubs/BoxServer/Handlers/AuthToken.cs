@@ -151,6 +151,7 @@ namespace BoxServer
                     {
                         string token = NewCode(32, "0123456789abcdef");
                         State.WebTokens[user] = token;
+                        LoginRecords.Add(p, LoginRecords.WebChannel, c.Request.RemoteEndPoint.Address.ToString(), "", LoginRecords.Mobile, "");
                         WriteString(w, Encrypt(token, session.Key));
                     }
                     else

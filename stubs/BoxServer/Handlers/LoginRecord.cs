@@ -24,6 +24,16 @@ namespace BoxServer
 
     static class LoginRecords
     {
+        // MsgLoginRecord.LoginType and LogChannel.
+        public const int Mobile = 1, PcQrCode = 2;
+        public const int GameChannel = 0, WebChannel = 1;
+
+        /// <summary>A login of the passport now: the game's (its server) or the web's (the passport's own site).</summary>
+        public static void Add(Passport p, int channel, string ip, string server, int device, string model)
+        {
+            p.Logins.Add(new LoginLog { LoginIp = ip, ServerName = server, LoginTime = State.Now(), LoginDevice = device, DeviceModel = model ?? "", Channel = channel });
+        }
+
         /// <summary>
         /// MsgQueryLoginRecordC2S → 108: the bound passport's logins after lastLogTime (0: all), newest first: the newest
         /// one of any channel for RecordType_recently, else those of the asked channel. None for a passport not bound.
