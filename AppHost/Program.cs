@@ -5,7 +5,8 @@
 //                     "path: text", and each shown web view as "path: [web URL] the page's text"
 //   click PATH        pointer down, up and click on the object (a Button or Toggle reacts to the click); the PATH is
 //                     the rest of the line; in a PATH, "name#N" is the N-th active child of that name (its N-th line
-//                     of that path on the screen)
+//                     of that path on the screen); "click PATH TEXT" touches the Text at PATH inside TEXT (a link of a
+//                     chat line, or the words beside it)
 //   down PATH, up PATH  pointer down, or up, alone (a long press is down, wait, up)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
@@ -105,10 +106,16 @@ namespace AppHost
 			string[] parts = command.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length == 0)
 				return 0;
-			// A click's path is the rest of the line: cells get names such as "Cell 3".
+			// A click's path is the rest of the line (cells get names such as "Cell 3"), or the longest start of it that
+			// names an object, the rest being a TEXT of that object.
+			string text = null;
 			if (parts[0] == "click" && parts.Length > 2)
 				parts = new[] { parts[0], command.Trim().Substring(6).Trim() };
 			GameObject target = parts.Length > 1 ? Find(parts[1]) : null;
+			if (parts[0] == "click" && parts.Length > 1)
+				for (int i = parts[1].Length; target == null && (i = parts[1].LastIndexOf(' ', i - 1)) > 0; )
+					if ((target = Find(parts[1].Substring(0, i))) != null)
+						text = parts[1].Substring(i + 1);
 			switch (parts[0])
 			{
 				case "screen":
@@ -120,9 +127,10 @@ namespace AppHost
 					Console.Out.Flush();
 					return 0;
 				case "click" when target != null:
-					Send(target, ExecuteEvents.pointerDownHandler);
-					Send(target, ExecuteEvents.pointerUpHandler);
-					Send(target, ExecuteEvents.pointerClickHandler);
+					Vector2 point = text == null ? Vector2.zero : TextPoint(target, text);
+					Send(target, ExecuteEvents.pointerDownHandler, point);
+					Send(target, ExecuteEvents.pointerUpHandler, point);
+					Send(target, ExecuteEvents.pointerClickHandler, point);
 					return 0;
 				case "down" when target != null:
 					Send(target, ExecuteEvents.pointerDownHandler);
@@ -185,11 +193,19 @@ namespace AppHost
 		}
 
 		// As Unity's event system does: the event goes to the nearest object, up from the one touched, that handles it.
-		static void Send<T>(GameObject target, ExecuteEvents.EventFunction<T> handler) where T : IEventSystemHandler
+		static void Send<T>(GameObject target, ExecuteEvents.EventFunction<T> handler, Vector2 point = default) where T : IEventSystemHandler
 		{
 			for (Transform t = target.transform; t != null; t = t.parent)
-				if (ExecuteEvents.Execute(t.gameObject, new PointerEventData(EventSystem.current), handler))
+				if (ExecuteEvents.Execute(t.gameObject, new PointerEventData(EventSystem.current) { position = point }, handler))
 					return;
+		}
+
+		// `click PATH TEXT` touches the Text at PATH inside its first TEXT (a link of a chat line, or the words beside it).
+		static Vector2 TextPoint(GameObject target, string text)
+		{
+			Text t = target.GetComponent<Text>();
+			int i = t == null ? -1 : t.text.IndexOf(text, StringComparison.Ordinal);
+			return i < 0 ? Vector2.zero : (Vector2)t.rectTransform.position + t.cachedTextGenerator.characters[i].cursorPos + new Vector2(0.25f, -0.25f);
 		}
 
 		static void Print(Transform t, string path, StringBuilder screen)

@@ -1,8 +1,8 @@
 // Stand-in for the TextRich Unity plugin, a Text with links (<a href=NAME>text</a>) and position marks
 // (<pos=DATA/>): the base of NdTextRich, with the members NdTextRich, testHref and GUIChatNormalChannelView use.
 // Setting text builds the output text and the link and mark lists (GetOutputText), places each mark at its character,
-// and tells UpdateCustomPos and UpdateCustomPosChange. The stand-in draws no glyphs to hit, so a click goes to the
-// text's first link, or to onNoneHrefClick when it has none.
+// and tells UpdateCustomPos and UpdateCustomPosChange. A click lands on the character at its position (the host's
+// `click PATH TEXT`), else on the text's first link, or on onNoneHrefClick when it has none.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -127,10 +127,24 @@ public class TextRich : Text, IPointerClickHandler
     {
     }
 
+    /// <summary>
+    /// A click at a character (the host's `click PATH TEXT`) goes to the link laid out there, or to onNoneHrefClick
+    /// beside the links; a click with no position goes to the first link.
+    /// </summary>
     public void OnPointerClick(PointerEventData eventData)
     {
-        if (m_HrefInfos.Count > 0)
-            onHrefClick.Invoke(m_HrefInfos[0].name);
+        int at = -1;
+        IList<UICharInfo> characters = cachedTextGenerator.characters;
+        for (int i = 0; eventData.position.magnitude > 0 && i < characters.Count && at < 0; i++)
+            if (((Vector2)rectTransform.position + characters[i].cursorPos - eventData.position).magnitude < 0.5f)
+                at = i;
+        int link = at < 0 ? 0 : -1;
+        MatchCollection links = s_HrefRegex.Matches(text);
+        for (int i = 0; at >= 0 && i < links.Count; i++)
+            if (at >= links[i].Index && at < links[i].Index + links[i].Length)
+                link = i;
+        if (link >= 0 && link < m_HrefInfos.Count)
+            onHrefClick.Invoke(m_HrefInfos[link].name);
         else
             onNoneHrefClick.Invoke(eventData.position);
     }

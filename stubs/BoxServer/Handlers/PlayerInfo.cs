@@ -1,0 +1,102 @@
+// Stand-in for the game's servers: a player's details for the player window: another player looked up by name
+// (1015/30), its card while online (1010/9837 → 1014, or 1010/9837 unDir 1 when offline), and the role's own best
+// battle level (1032/280) and talent bonuses (2036/289).
+using System.Collections.Generic;
+using System.Linq;
+using CppMsg;
+
+namespace BoxServer
+{
+    partial class Role
+    {
+        public uint GodLevel;
+        public string Family = "";
+        /// <summary>Talent bonuses by attribute (6 attack, 11 magic attack, 16 defence, 21 magic defence).</summary>
+        public Dictionary<uint, int> Talents = new Dictionary<uint, int>();
+    }
+
+    static class PlayerInfo
+    {
+        const uint NameTalkerInfo = 30;
+        const uint ActionPlayerInfo = 9837;
+        const uint Action2BestBattle = 280;
+        const uint DataArrayTalents = 289;
+
+        /// <summary>
+        /// [name] → [name, "id 0 battle 0 0 @syndicate @family mate 0 0 0 0 0"]: a "@" leads the syndicate and family
+        /// names; "0" stands for none.
+        /// </summary>
+        [Name(NameTalkerInfo)]
+        static void TalkerInfo(GameSession s, CppMsgName msg)
+        {
+            string name = msg.szBufs.Count > 0 ? Wire.FromGb(msg.szBufs[0]) : "";
+            Role r = Social.Find(name);
+            if (r == null)
+            {
+                s.Send(1004, GameLogin.Talk(2024, string.Format("玩家[{0}]不存在", name)));
+                Program.Log("game", "{0} looked up {1}: no such role", s.Passport.Role.Name, name);
+                return;
+            }
+            Syndicate syn = State.Seed.Syndicates.FirstOrDefault(x => x.Id == r.Syndicate);
+            s.Send(1015, Social.Name(NameTalkerInfo, r.Name, string.Format("{0} 0 {1} 0 0 {2} {3} {4} 0 0 0 0 0",
+                r.Id, r.BattleLev, syn == null ? "0" : "@" + syn.Name, r.Family == "" ? "0" : "@" + r.Family, r.Mate)));
+        }
+
+        /// <summary>The card of a role online on this server; unDir 1 says it is offline.</summary>
+        [Action(ActionPlayerInfo)]
+        static void Card(GameSession s, CppMsgMsgAction msg)
+        {
+            Role r = Social.Find(msg.idTarget);
+            if (s.Passport == null || r == null)
+            {
+                Program.Log("game", "player info of {0} refused", msg.idTarget);
+                return;
+            }
+            if (Social.Session(r.Id, s.ServerName) == null)
+            {
+                s.Send(1010, new CppMsgMsgAction { usAction = ActionPlayerInfo, idUser = s.Passport.Role.Id, idTarget = r.Id, unDir = 1 });
+                return;
+            }
+            CppMsgPlayer card = new CppMsgPlayer
+            {
+                ucType = 1,
+                id = r.Id,
+                dwLookFace = r.LookFace,
+                ucUserLevel = r.Level,
+                ucUserProfession = r.Profession,
+                ucGodLev = r.GodLevel,
+                usBattleLev = r.BattleLev,
+                idSyn = r.Syndicate,
+                usSynRank = r.SynRank,
+                ucMemberTitle = State.Seed.Syndicates.Where(x => x.Id == r.Syndicate).Select(x => x.MemberTitle).FirstOrDefault(),
+            };
+            card.szBuf.Add(Wire.Gb.GetBytes(r.Name));
+            s.Send(1014, card);
+        }
+
+        [Action2(Action2BestBattle)]
+        static void BestBattle(GameSession s, CppMsgAction2 msg)
+        {
+            s.Send(1032, new CppMsgAction2 { usAction = Action2BestBattle, idUser = s.Passport.Role.Id, dwData = s.Passport.Role.BattleLev });
+        }
+
+        /// <summary>The talent bonuses as pairs (attribute, bonus).</summary>
+        [Game(2036)]
+        static void DataArray(GameSession s, CppMsgDataArray msg)
+        {
+            if (s.Passport == null || msg.ucAction != DataArrayTalents)
+            {
+                Program.Log("game", "unhandled data array {0}", msg.ucAction);
+                return;
+            }
+            CppMsgDataArray reply = new CppMsgDataArray { ucAction = DataArrayTalents };
+            foreach (KeyValuePair<uint, int> t in s.Passport.Role.Talents)
+            {
+                reply.dwLong.Add(t.Key);
+                reply.dwLong.Add((ulong)(uint)t.Value);
+            }
+            reply.ucAmout = (uint)reply.dwLong.Count;
+            s.Send(2036, reply);
+        }
+    }
+}
