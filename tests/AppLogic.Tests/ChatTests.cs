@@ -1,0 +1,54 @@
+using System.Threading.Tasks;
+using Xunit;
+
+namespace AppLogic.Tests
+{
+    public class ChatTests
+    {
+        const string Main = AppRun.GameMain;
+        const string Feed = Main + "worldChannel/worldChannelItem/textContent";
+        const string Chat = "AppMainUICanvas/ChatPanel(Clone)/";
+        const string World = Chat + "guiChat/worldChannelView/";
+        const string Send = World + "panelSend/";
+        const string Private = Chat + "guiChatPrivateMain/";
+
+        // Job 37: a pigeon is checked by the app (empty), paid for and posted to everyone on the server; from it the
+        // other player opens a private chat with its sender, whose words reach him through the game server.
+        [Fact]
+        public void PigeonAndPrivateChat()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun a = AppRun.App())
+            using (AppRun b = AppRun.App())
+            {
+                Task.WaitAll(Task.Run(() => a.LoginGame(server)), Task.Run(() => b.LoginGame(server, "13800000005")));
+                a.Screen(Feed + ": <a href=0><color=#3399FF>路人甲</color></a>说:出售极品装备");
+                a.Send("click " + Feed + " 出售");
+                a.Send("click " + Chat + "guiChat/tabs/btnWorld");
+                a.Screen(World + "contentScrollViewList/Viewport/Content/WorldChannelContentItem(Clone)/textIndex: 1");
+                a.Send("click " + World + "btnSend");
+                a.Send("click " + Send + "btnSend");
+                a.Screen("GuiCommonDlg/TipBox3(Clone)/rectBg/txtMsg: 发送内容不能为空");
+                a.Send("type " + Send + "inputField 明晚八点攻城");
+                a.Send("click " + Send + "btnSend");
+                a.Screen("GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/txtMsg: 明晚八点攻城");
+                a.Send("click GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/rectBtnOk");
+                server.WaitFor(@"\[chat\] pigeon of 测试者 queued on s1 \(1 waiting; e-money 295\)");
+
+                b.Screen(Feed + ": <a href=0><color=#3399FF>测试者</color></a>说:明晚八点攻城");
+                b.Send("click " + Feed + " 明晚");
+                b.Send("click " + Chat + "guiChat/tabs/btnWorld");
+                b.Screen(World + "contentScrollViewList/Viewport/Content/WorldChannelContentItem(Clone)/textIndex: 2");
+                b.Send("click " + World + "contentScrollViewList/Viewport/Content/WorldChannelContentItem(Clone)/textContent 测试者");
+                b.Send("click " + Chat + "tipMask/guiPrivateChannelTip/btnEnterPrivate");
+                b.Send("type " + Private + "inputField 收到");
+                b.Send("click " + Private + "btnSend");
+                b.Screen(Private + "contNdScrollViewList/Viewport/Content/PrivateContentItem(Clone)/myContent/myText: 收到");
+
+                a.Send("click " + Chat + "guiChat/tabs/btnPrivate");
+                string[] screen = a.Screen("PrivateChannelPlayerItem(Clone)/textContent: 收到");
+                Assert.Contains(Chat + "guiChat/privateChannelView/contentScrollViewList/Viewport/Content/PrivateChannelPlayerItem(Clone)/textPlayerName: 好友甲", screen);
+            }
+        }
+    }
+}
