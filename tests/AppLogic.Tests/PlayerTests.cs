@@ -7,27 +7,28 @@ namespace AppLogic.Tests
         const string Player = "AppMainUICanvas/WndPlayer(Clone)/";
         const string Chat = "AppMainUICanvas/ChatPanel(Clone)/";
 
-        // Job 39: the role's own details with its best battle level and talent bonuses from the game server; a player
-        // who is offline can't be looked at, with the app's message.
+        // Job 39: a player who is offline can't be looked at, with the app's message; the role's own details come with
+        // its best battle level and talent bonuses from the game server.
         [Fact]
-        public void OwnDetailsAndOfflinePlayer()
+        public void OfflinePlayerAndOwnDetails()
         {
             using (AppRun server = AppRun.Server())
             using (AppRun app = AppRun.App())
             {
                 app.LoginGame(server);
-                app.Send("click " + AppRun.GameMain + "onlineContent/playerPanel");
-                string[] screen = app.Screen(Player + "wndInfo/m_TxtBattleLev: 战力：5200");
-                Assert.Contains(Player + "wndInfo/m_TxtAtk: 攻击：40", screen);
-                Assert.Contains(Player + "wndInfo/m_TxtSysRankName: 军团长", screen);
-
-                app.Send("click " + Player + "btnReturn");
                 app.Send("click " + AppRun.GameMain + "worldChannel/worldChannelItem/textContent 出售");
                 app.Send("click " + Chat + "guiChat/tabs/btnWorld");
                 app.Screen("WorldChannelContentItem(Clone)/textIndex: 1");
                 app.Send("click " + Chat + "guiChat/worldChannelView/contentScrollViewList/Viewport/Content/WorldChannelContentItem(Clone)/textContent 路人甲");
                 app.Send("click " + Chat + "tipMask/guiPrivateChannelTip/btnPlayerInfo");
                 app.Screen("GuiCommonDlg/TipBox2(Clone)/rectBg/txtMsg: 路人甲当前不在线");
+
+                app.Send("click " + Chat + "btnReturn");
+                app.Screen(AppRun.GameMain + "onlineContent/playerPanel/playerName: 测试者");
+                app.Send("click " + AppRun.GameMain + "onlineContent/playerPanel");
+                string[] screen = app.Screen(Player + "wndInfo/m_TxtBattleLev: 战力：5200");
+                Assert.Contains(Player + "wndInfo/m_TxtAtk: 攻击：40", screen);
+                Assert.Contains(Player + "wndInfo/m_TxtSysRankName: 军团长", screen);
             }
         }
     }
