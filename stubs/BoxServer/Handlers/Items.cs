@@ -1,5 +1,5 @@
 // Stand-in for the game's servers: the role's items and pets (seed role "items"), pushed at the enter-map action;
-// the item (1009 by usAction) and name (1015 by usType) messages handed to the handlers of every area.
+// the item message (1009, by usAction) handed to the handlers of every area.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,17 +16,6 @@ namespace BoxServer
         public ItemActAttribute(uint action)
         {
             Action = action;
-        }
-    }
-
-    /// <summary>A handler of one CppMsgName usType (MsgName.enNameAct): static void F(GameSession s, CppMsgName msg).</summary>
-    [AttributeUsage(AttributeTargets.Method)]
-    class NameActAttribute : Attribute
-    {
-        public readonly uint Type;
-        public NameActAttribute(uint type)
-        {
-            Type = type;
         }
     }
 
@@ -94,18 +83,11 @@ namespace BoxServer
         const uint ActionEnterMap = 9541;
 
         static readonly ILookup<uint, MethodInfo> s_ItemActs = Program.Handlers<ItemActAttribute>().ToLookup(h => h.Key.Action, h => h.Value);
-        static readonly ILookup<uint, MethodInfo> s_NameActs = Program.Handlers<NameActAttribute>().ToLookup(h => h.Key.Type, h => h.Value);
 
         [Game(1009)]
         static void Item(GameSession s, CppMsgItem msg)
         {
             Dispatch(s, msg, s_ItemActs[msg.usAction], "item action {0}", msg.usAction);
-        }
-
-        [Game(1015)]
-        static void Name(GameSession s, CppMsgName msg)
-        {
-            Dispatch(s, msg, s_NameActs[msg.usType], "name action {0}", msg.usType);
         }
 
         static void Dispatch(GameSession s, object msg, IEnumerable<MethodInfo> handlers, string what, uint key)
