@@ -168,9 +168,9 @@ namespace AppLogic.Tests
             Screen("ChooseVersionView(Clone)/btnVersion1/nameText: 官方正式版");
             Send("click AppMainUICanvas/ChooseVersionView(Clone)/btnVersion1");
             Screen("ChooseSectionView(Clone)/myScroller/Viewport/Content/ChooseSectionButton(Clone)/nameText: ");
-            Send("click AppMainUICanvas/ChooseSectionView(Clone)/myScroller/Viewport/Content/ChooseSectionButton(Clone)");
+            Send("click AppMainUICanvas/ChooseSectionView(Clone)/myScroller/Viewport/Content/ChooseSectionButton(Clone)#1");
             Screen("ChooseServerButton(Clone)/nameText: 一区");
-            Send("click AppMainUICanvas/ChooseServerView(Clone)/myScroller/Viewport/Content/ChooseServerButton(Clone)");
+            Send("click AppMainUICanvas/ChooseServerView(Clone)/myScroller/Viewport/Content/ChooseServerButton(Clone)#1");
         }
 
         /// <summary>Login with PHONE, then ChooseGameServer; returns the screen once the game main panel shows the role.</summary>
