@@ -39,11 +39,15 @@ public class ChooseServerView : GUIBaseWindow, IEnhancedScrollerDelegate
         {
             for (int i = 0; i < list.Count; i++)
             {
+                // A server of the recent list shows who played there last, and when.
+                RecentLoginServerXmlData recent = Singleton<GameManager>.Instance.serverListData.GetServerByName(list[i].name);
                 _data.Add(new ServerScrollerData()
                 {
                     id = list[i].key,
                     name = list[i].name,
                     showname = list[i].showname,
+                    lastUsername = recent != null ? recent.playername : string.Empty,
+                    lastRecord = recent != null ? Base.TimeStamp.StampToDateTime(recent.timestamp.ToString()).ToString("yyyy-M-d HH:mm:ss") : string.Empty,
                     versionID = versionId,
                     sectionID = sectionId
                 });
