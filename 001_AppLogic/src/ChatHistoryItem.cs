@@ -631,7 +631,7 @@ public class ChatHistoryItem
                                 linkInfo.endIndexPos = value.Length + replaceValue.Length;
                                 linkInfo.longData = Convert.ToInt32(item.Groups[2].Value);
                                 linkInfo.itemtype = itemtype;
-                                linkInfo.lineType = itemtype == 2 ? GameGlobalDefine.LinkType.Pet : GameGlobalDefine.LinkType.Item;
+                                linkInfo.lineType = itemtype == 2 ? GameGlobalDefine.LinkType.Booth : GameGlobalDefine.LinkType.Item;
                                 linkInfo.strOwner = historyItem.SenderName;
                                 linkInfo.unItemId = uint.TryParse(item.Groups[2].ToString(), out tempitemid) ? tempitemid : 0;
                                 linkInfo.strItemName = item.Groups[4].ToString();

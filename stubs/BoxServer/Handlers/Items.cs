@@ -9,7 +9,7 @@ using CppMsg;
 namespace BoxServer
 {
     /// <summary>A handler of one CppMsgItem usAction (MsgItem.eAction): static void F(GameSession s, CppMsgItem msg).</summary>
-    [AttributeUsage(AttributeTargets.Method)]
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
     class ItemActAttribute : Attribute
     {
         public readonly uint Action;

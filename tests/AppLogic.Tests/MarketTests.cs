@@ -1,0 +1,47 @@
+using Xunit;
+
+namespace AppLogic.Tests
+{
+    public class MarketTests
+    {
+        const string Market = "AppMainUICanvas/MarketDlg(Clone)/";
+        const string Booth = Market + "boothPanel/board/nodePanel/MarketBoothPanel1/infoPanel/";
+        const string Offer = Market + "secretShopPanel/grid/MarketSecretShopItem(Clone)";
+
+        // Job 43: the booth a player's pigeon links to opens the market; an item bought there is paid in e-money and
+        // leaves the booth; the secret shop sells an offer once a stock, and a second try gets the code's message.
+        [Fact]
+        public void BuyAtABoothAndInTheSecretShop()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.LoginGame(server);
+                app.Screen("worldChannelItem/textContent: ");
+                app.Send("click " + AppRun.GameMain + "worldChannel/worldChannelItem/textContent 路人甲的摊位");
+                string[] screen = app.Screen(Booth + "boothNameText: 路人甲的摊位");
+                Assert.Contains(Booth + "scroll/grid/MarketDlgWnd(Clone)/itemText: 生命药水", screen);
+
+                app.Send("click " + Booth + "scroll/grid/MarketDlgWnd(Clone)/btnBuy");
+                app.Screen(Market + "boothPanel/confirmBuyPop/txtConfirmBuy: 购买：30点券");
+                app.Send("click " + Market + "boothPanel/confirmBuyPop/btnOk");
+                server.WaitFor(@"测试者 bought 1010011 \(5\) at booth 8 for 30 e-money");
+
+                app.Send("click " + Market + "tabs/toggleSecretShop");
+                app.Screen(Offer + "/itemText: 幸运符");
+                app.Screen(Market + "secretShopPanel/txtEMoney: 270");
+                app.Send("click " + Offer + "/btnBuy");
+                app.Screen("MsgBox_SecretShop_OK_Cancel(Clone)/shopItemCell/itemText: 幸运符");
+                app.Send("click GuiCommonDlg/MsgBox_SecretShop_OK_Cancel(Clone)/btnOk");
+                app.Screen(Market + "secretShopPanel/txtEMoney: 220");
+                app.Send("click " + Offer + "/btnBuy");
+                app.Screen("GuiCommonDlg/MsgBox_OK(Clone)/rectBg/txtMsg: 商品已售罄");
+
+                app.Send("click GuiCommonDlg/MsgBox_OK(Clone)/rectBg/rectBtnOk");
+                app.Send("click " + Market + "tabs/toggleBooth");
+                screen = app.Screen(Booth + "scroll/grid/MarketDlgWnd(Clone)/itemText: 强化石");
+                Assert.DoesNotContain(Booth + "scroll/grid/MarketDlgWnd(Clone)/itemText: 生命药水", screen);
+            }
+        }
+    }
+}
