@@ -10,9 +10,9 @@ namespace AppLogic.Tests
         const string Menu = Social + "socialPopMenu/";
         const string Player = "AppMainUICanvas/WndPlayer(Clone)/";
 
-        // Job 38: the friend list counts and shows who is online; an offline friend's details are refused with the app's
-        // message, an online friend's open the player window; the legion tab lists the members. When the friend leaves
-        // the game, the list shows him offline.
+        // Jobs 38 and 39: the friend list counts and shows who is online; an offline friend's details are refused with
+        // the app's message, an online friend's open the player window with his equipment and pets; the legion tab
+        // lists the members. When the friend leaves the game, the list shows him offline.
         [Fact]
         public void FriendsAndLegion()
         {
@@ -36,6 +36,10 @@ namespace AppLogic.Tests
                 string[] screen = a.Screen(Player + "wndInfo/m_TxtFamily: 青木");
                 Assert.Contains(Player + "playerPanel/playerJob: 血族", screen);
                 Assert.Contains(Player + "wndInfo/m_TxtSysName: 星火军团", screen);
+                a.Send("click " + Player + "wndInfo/m_RightScrollView/m_RightGroup/WndEquipGrid(Clone)");
+                a.Screen("GuiCommonDlg/WndEquipTip(Clone)/m_TxtName: <color=#00ff00ff>良品紫金盔</color>");
+                a.Send("click " + Player + "otherInfo/btnPackage");
+                a.Screen(Player + "wndPackage/wndMonsterTipMini/m_TxtName: 小碧");
 
                 a.Send("click " + Player + "btnReturn");
                 a.Send("click " + Social + "buttonsCtrler/btnLegion");

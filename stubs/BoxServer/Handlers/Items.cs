@@ -144,10 +144,10 @@ namespace BoxServer
             s.Send(1009, new CppMsgItem { usAction = ItemActDrop, id = item.Id });
         }
 
-        /// <summary>A pet's figures as the app's own pets get them (MsgEudemonAttrib, EUDATTRI_QUERY_SELF).</summary>
-        static CppMsgEudemonAttrib Figures(RoleItem pet)
+        /// <summary>A pet's figures as the app's own pets get them (MsgEudemonAttrib, EUDATTRI_QUERY_SELF), or another player's (query 2).</summary>
+        public static CppMsgEudemonAttrib Figures(RoleItem pet, uint query = 1)
         {
-            CppMsgEudemonAttrib attrib = new CppMsgEudemonAttrib { idUser = 1, idEudemon = pet.Id };
+            CppMsgEudemonAttrib attrib = new CppMsgEudemonAttrib { idUser = query, idEudemon = pet.Id };
             // MsgEudemonAttrib.eEUDATTR: LIFE 6, MAXLIFE 7, FIDELITY 8, LEVEL 10, STAR_LEV 24.
             foreach (uint[] a in new[] { new[] { 6u, pet.Life }, new[] { 7u, pet.MaxLife }, new[] { 8u, pet.Fidelity }, new[] { 10u, pet.Level }, new[] { 24u, pet.Star } })
             {

@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: a player's details for the player window: another player looked up by name
-// (1015/30), its card while online (1010/9837 → 1014, or 1010/9837 unDir 1 when offline), and the role's own best
-// battle level (1032/280) and talent bonuses (2036/289).
+// (1015/30), its card while online (1010/9837 → 1014, or 1010/9837 unDir 1 when offline), its equipment (1010/9576)
+// and pets (1010/9743, its blood soul 1010/9889) from its items (1008, 2037), and the role's own best battle level
+// (1032/280) and talent bonuses (2036/289).
 using System.Collections.Generic;
 using System.Linq;
 using CppMsg;
@@ -19,6 +20,10 @@ namespace BoxServer
     {
         const uint NameTalkerInfo = 30;
         const uint ActionPlayerInfo = 9837;
+        const uint ActionEquipment = 9576, ActionPets = 9743, ActionBloodSoul = 9889;
+        // MsgItemInfo.eItemInfoAction; the positions of a role's bag, eggs, pets and blood soul.
+        const uint ItemInfoOtherEquipment = 4, ItemInfoOtherPet = 7;
+        const uint Bag = 50, Eggs = 52, Pets = 53, BloodSoul = 60;
         const uint Action2BestBattle = 280;
         const uint DataArrayTalents = 289;
 
@@ -72,6 +77,43 @@ namespace BoxServer
             };
             card.szBuf.Add(Wire.Gb.GetBytes(r.Name));
             s.Send(1014, card);
+        }
+
+        /// <summary>The equipped items of the role in dwData (every item not in its bag, eggs, pets or blood soul).</summary>
+        [Action(ActionEquipment)]
+        static void Equipment(GameSession s, CppMsgMsgAction msg)
+        {
+            Send(s, msg.dwData, ItemInfoOtherEquipment, i => i.Position != Bag && i.Position != Eggs && i.Position != Pets && i.Position != BloodSoul);
+        }
+
+        /// <summary>The pets of the role in dwData, each with its figures as another player's (2037, query 2).</summary>
+        [Action(ActionPets)]
+        static void OtherPets(GameSession s, CppMsgMsgAction msg)
+        {
+            foreach (RoleItem pet in Send(s, msg.dwData, ItemInfoOtherPet, i => i.Position == Pets))
+            {
+                s.Send(2037, GameItems.Figures(pet, 2));
+            }
+        }
+
+        [Action(ActionBloodSoul)]
+        static void OtherBloodSoul(GameSession s, CppMsgMsgAction msg)
+        {
+            Send(s, msg.idTarget, ItemInfoOtherPet, i => i.Position == BloodSoul);
+        }
+
+        static List<RoleItem> Send(GameSession s, uint roleId, uint action, System.Func<RoleItem, bool> which)
+        {
+            Role r = Social.Find(roleId);
+            List<RoleItem> items = r == null ? new List<RoleItem>() : r.Items.Where(which).ToList();
+            foreach (RoleItem i in items)
+            {
+                CppMsgItemInfo info = new CppMsgItemInfo { ucAction = action, id = i.Id, dwType = i.Type, idOwner = r.Id, ucPosition = i.Position, usAmount = i.Amount };
+                info.szBufs.Add(Wire.Gb.GetBytes(i.Name));
+                s.Send(1008, info);
+            }
+            Program.Log("game", "{0} looked at {1} items of {2}", s.Passport == null ? "?" : s.Passport.Role.Name, items.Count, r == null ? roleId.ToString() : r.Name);
+            return items;
         }
 
         [Action2(Action2BestBattle)]
