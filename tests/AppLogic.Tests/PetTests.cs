@@ -8,23 +8,23 @@ namespace AppLogic.Tests
         const string Brooder = Pets + "backpack/brooder/";
         const string Repository = Pets + "repository/";
 
-        // Job 41: the pet package opens from the pet share of the share task (here the server offers it) while the role
+        // Job 41: the pet package opens from the pet share of the second share task while the role
         // is in the game; a pet goes into storage; an egg broods, and taken out once hatched it is a pet in the package.
         // Taking out before any egg has hatched gets the code's message.
         [Fact]
         public void StoreAPetAndHatchAnEgg()
         {
-            using (AppRun server = AppRun.Server(seed => seed.Replace("{ \"id\": 5, \"integral\": 20 }", "{ \"id\": 5, \"integral\": 20 }, { \"id\": 4, \"integral\": 10 }")))
+            using (AppRun server = AppRun.Server())
             using (AppRun app = AppRun.App())
             {
                 app.LoginGame(server);
                 app.Send("click AppMainUICanvas/GameMain(Clone)/MainBottomPanel(Clone)/btnMe");
-                app.Screen("content/2/mTitle: 分享有礼");
-                app.Send("click AppMainUICanvas/MeDlg(Clone)/tfTaskPanel/WndTaskList(Clone)/list/content/2/mBtnStartTask");
+                app.Screen("content/3/mTitle: 分享有礼");
+                app.Send("click AppMainUICanvas/MeDlg(Clone)/tfTaskPanel/WndTaskList(Clone)/list/content/3/mBtnStartTask");
                 app.Screen("WndTaskNotice(Clone)/btnIntoTask");
                 app.Send("click GuiCommonDlg/WndTaskNotice(Clone)/btnIntoTask");
-                app.Screen("content/1/mTxtTitle: 宠物分享 +10");
-                app.Send("click AppMainUICanvas/WndTaskShareMain(Clone)/mShareList/list/content/1/mBtnclick");
+                app.Screen("content/0/mTxtTitle: 宠物分享 +10");
+                app.Send("click AppMainUICanvas/WndTaskShareMain(Clone)/mShareList/list/content/0/mBtnclick");
                 string[] screen = app.Screen(Pets + "backpack/m_MonsterPackage/backpackSizeText: 2/12");
                 Assert.Contains(Pets + "backpack/m_MonsterPackage/tipMini/m_TxtName: 阿赤", screen);
 

@@ -86,7 +86,8 @@ namespace AppLogic.Tests
         }
 
         // Job 30: the share task's share is done where it points (the lottery's opened box): the capture, its preview
-        // and the share pay the share's points once (sharing again gets no more), and the finished task leaves the list.
+        // and the share pay the share's points once (sharing again gets no more), and the finished task leaves the list
+        // (the seed's other share task, the pet share, stays).
         [Fact]
         public void BoxSharePaysTheShareTask()
         {
@@ -117,7 +118,7 @@ namespace AppLogic.Tests
                 app.Send("click " + Map + "btnReturn");
                 app.Screen(Share + "mFinish/txt: 已完成");
                 app.Send("click AppMainUICanvas/WndTaskShareMain(Clone)/btnReturn");
-                Assert.DoesNotContain(app.Screen(List + "/1/mTitle: 问卷调查"), l => l.Contains("分享有礼"));
+                Assert.DoesNotContain(app.Screen(List + "/2/mTitle: 分享有礼"), l => l.StartsWith(List + "/3/"));
                 Assert.Single(server.Lines, l => l.Contains("13800000001 gets 20 points"));
             }
         }
