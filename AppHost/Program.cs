@@ -12,7 +12,7 @@
 //   wait SECONDS      handles the next lines after that long
 //   camera [FILE]     the image file the device's camera films (WebCamTexture); none without FILE
 //   network off|wifi|mobile   switches the device's network (Application.internetReachability)
-//   pause, resume     sends the app to the background, and back to the foreground
+//   pause, resume     sends the app to the background (no frames run there), and back to the foreground
 //   touch N           a tap of N fingers on the screen (Input.touchCount N for a frame, the fingers lifting)
 //   quit              Application.Quit()
 // Usage: AppHost <data folder>   (the data folder is Application.persistentDataPath)

@@ -18,7 +18,7 @@ namespace UnityEngine.Internal
 		static readonly Dictionary<string, Action> s_Scenes = new Dictionary<string, Action>();
 		static readonly List<KeyValuePair<string, LoadSceneMode>> s_SceneLoads = new List<KeyValuePair<string, LoadSceneMode>>();
 		static readonly List<AsyncOperation> s_AsyncLoads = new List<AsyncOperation>();
-		static bool s_QuitSent;
+		static bool s_QuitSent, s_Paused;
 
 		// Unity's runtime has GB2312 and the other code pages built in.
 		[ModuleInitializer]
@@ -59,9 +59,10 @@ namespace UnityEngine.Internal
 		/// <summary>The scene's root objects, in the order they were made.</summary>
 		public static List<GameObject> Roots() { return SceneObjects().FindAll(g => g.transform.parent == null); }
 
-		/// <summary>Sends the app to the background (true) or back (false), as a device does: OnApplicationFocus and OnApplicationPause.</summary>
+		/// <summary>Sends the app to the background (true) or back (false), as a device does: OnApplicationFocus and OnApplicationPause; no frames run in the background.</summary>
 		public static void Pause(bool paused)
 		{
+			s_Paused = paused;
 			foreach (string message in paused ? new[] { "OnApplicationFocus", "OnApplicationPause" } : new[] { "OnApplicationPause", "OnApplicationFocus" })
 				foreach (var b in s_Behaviours.ToArray())
 					if (!b.m_Destroyed) Messages.Send(b, message, message == "OnApplicationPause" ? paused : !paused);
@@ -75,6 +76,7 @@ namespace UnityEngine.Internal
 		/// <summary>Runs one frame: Start, FixedUpdate, Update, coroutines, LateUpdate, end of frame, destruction, scene loads.</summary>
 		public static void RunFrame()
 		{
+			if (s_Paused && !IsQuitting) return;
 			FrameCount++;
 			Time.BeginFrame();
 			foreach (var b in s_Behaviours.ToArray())

@@ -127,11 +127,11 @@ namespace AppLogic.Tests
             m_Process.StandardInput.Flush();
         }
 
-        /// <summary>Waits for a line the program writes (the server's console, the app's log) that matches PATTERN.</summary>
-        public Match WaitFor(string pattern, int seconds = 30)
+        /// <summary>Waits for a line the program writes (the server's console, the app's log), after its first FROM, that matches PATTERN.</summary>
+        public Match WaitFor(string pattern, int seconds = 30, int from = 0)
         {
             Match found = null;
-            Until(() => (found = Lines.Select(l => Regex.Match(l, pattern)).FirstOrDefault(m => m.Success)) != null, pattern, seconds);
+            Until(() => (found = Lines.Skip(from).Select(l => Regex.Match(l, pattern)).FirstOrDefault(m => m.Success)) != null, pattern, seconds);
             return found;
         }
 

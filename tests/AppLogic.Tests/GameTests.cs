@@ -39,6 +39,28 @@ namespace AppLogic.Tests
             }
         }
 
+        // Job 36: a game connection lost while the app is in the background logs in again on the way back, once; lost
+        // in the foreground, it is only reported.
+        [Fact]
+        public void LostConnectionReconnectsFromTheBackground()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.LoginGame(server);
+                app.Send("pause");
+                server.Send("drop 13800000001");
+                server.WaitFor(@"\[operator\] dropped 1 game connection");
+                int from = server.Lines.Length;
+                app.Send("resume");
+                server.WaitFor(@"\[game\] <- 1052", from: from);
+                app.Screen(Main + "onlineContent/playerPanel/playerName: 测试者");
+
+                server.Send("drop 13800000001");
+                app.Screen("GuiCommonDlg/MsgBox_OK(Clone)/rectBg/txtMsg: 与游戏服务器的连接已断开");
+            }
+        }
+
         // Job 36: the game checks the app's version (CommonConfig GameVersionNum) at the connect and refuses another one
         // with its text, which the app shows as its own.
         [Fact]

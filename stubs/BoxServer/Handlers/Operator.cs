@@ -3,6 +3,8 @@
 //   dialog ACCOUNT CONFIRM|CONFIRM_CANCEL|YES_NO TEXT   a dialog box (NetMsg 109)
 //   prefs ACCOUNT KEY VALUE                             stores VALUE under KEY in the device's PlayerPrefs (CppMsg 119)
 //   prefs ACCOUNT KEY                                   reads KEY back (CppMsg 120; the app answers with CppMsg 8)
+// and one loses the game connection of ACCOUNT's role, as a network or server glitch does:
+//   drop ACCOUNT                                        closes the game port's connection
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -32,6 +34,13 @@ namespace BoxServer
                 else if (parts.Length == 3 && parts[0] == "prefs")
                 {
                     to.ForEach(s => s.Cpp(120, AppSession.Str(parts[2])));
+                }
+                else if (parts.Length == 2 && parts[0] == "drop")
+                {
+                    List<GameSession> game = GamePort.Sessions.Where(g => g.Passport != null && g.Account.Name == parts[1]).ToList();
+                    game.ForEach(g => g.Close());
+                    Program.Log("operator", "dropped {0} game connection(s) of {1}", game.Count, parts[1]);
+                    return;
                 }
                 else
                 {
