@@ -159,6 +159,10 @@ namespace AppHost
 				case "touch" when parts.Length == 2 && int.TryParse(parts[1], out int fingers) && fingers > 0:
 					Player.Tap(fingers);
 					return 0;
+				case "notify" when parts.Length == 3:
+					// The push SDK's UnitySendMessage("AppStart", METHOD, JSON): a tap on a notification.
+					GameObject.Find("AppStart").SendMessage(parts[1], parts[2]);
+					return 0;
 				case "quit":
 					Application.Quit();
 					return 0;

@@ -84,5 +84,27 @@ namespace AppLogic.Tests
                 }
             }
         }
+
+        // Job 17's jump: a game login from another region than the passport's last one is pushed to the device; a tap on
+        // it opens the connection log, at once when logged in, or after the automatic login when the tap starts the app.
+        [Fact]
+        public void PushTapOpensTheConnectionLog()
+        {
+            using (AppRun server = AppRun.Server())
+            using (AppRun app = AppRun.App())
+            {
+                app.LoginGame(server);
+                string push = server.WaitFor(@"\[push\] 13800000001 (\{""Text"":""您的通行证tester01在异地登录.*\})").Groups[1].Value;
+                app.Send("notify JumpNoticeInfoDlg " + push);
+                const string Item = "AppMainUICanvas/ConnectionLogDlg(Clone)/scrollRect/Viewport/Content/AppConnectionLogItem(Clone)";
+                app.Screen(Item + "/locationText: 本机");
+
+                using (AppRun next = app.Restart())
+                {
+                    next.Send("notify JumpNoticeInfoDlg " + push);
+                    next.Screen(Item + "/locationText: 本机");
+                }
+            }
+        }
     }
 }

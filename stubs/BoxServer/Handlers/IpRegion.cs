@@ -20,18 +20,22 @@ namespace BoxServer
     static class IpRegions
     {
         /// <summary>
-        /// GET /iptranslate?ip=A → GBK text, the address on line 1 and its region on line 2 (the longest
-        /// seeded prefix that matches; an empty line when none does).
+        /// GET /iptranslate?ip=A → GBK text, the address on line 1 and its region on line 2 (an empty line when none).
         /// </summary>
         [Http("/iptranslate")]
         static void Translate(HttpListenerContext c)
         {
             string ip = c.Request.QueryString["ip"] ?? "";
+            HttpPort.Reply(c, Wire.Gb.GetBytes(ip + "\n" + Of(ip) + "\n"), "text/html;charset=GBK");
+        }
+
+        /// <summary>The region of IP: the longest seeded prefix that matches, or "".</summary>
+        public static string Of(string ip)
+        {
             IPAddress address;
-            string region = !IPAddress.TryParse(ip, out address) ? ""
+            return !IPAddress.TryParse(ip, out address) ? ""
                 : State.Seed.IpRegions.Where(r => ip.StartsWith(r.Prefix)).OrderByDescending(r => r.Prefix.Length)
                     .Select(r => r.Region).FirstOrDefault() ?? "";
-            HttpPort.Reply(c, Wire.Gb.GetBytes(ip + "\n" + region + "\n"), "text/html;charset=GBK");
         }
     }
 }

@@ -38,7 +38,7 @@ namespace BoxServer
             if (GameLock && LockUntil <= BoxServer.State.Now())
             {
                 GameLock = false;
-                Notices.Secure(this, Notices.AutoUnlockGame, "");
+                Notices.Secure(this, Notices.AutoUnlockGame, "", Notices.PushAutoUnlockGame, string.Format("您的通行证{0}游戏锁已自动解除", Name));
             }
             return GameLock ? (int)(LockUntil - BoxServer.State.Now()) : 0;
         }

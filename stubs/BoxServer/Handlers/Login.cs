@@ -180,7 +180,7 @@ namespace BoxServer
             s.Cpp(103, AppSession.Str());
         }
 
-        /// <summary>An account is logged in on one device at a time: the others log the forced logout (118) and get KickOff (5).</summary>
+        /// <summary>An account is logged in on one device at a time: the others get a push, log the forced logout (118) and get KickOff (5).</summary>
         static void KickOthers(AppSession s, Account a)
         {
             string deviceName;
@@ -188,6 +188,7 @@ namespace BoxServer
             foreach (string device in State.DeviceSessions.Where(kv => kv.Value == a.Name && kv.Key != s.Device).Select(kv => kv.Key).ToList())
             {
                 State.DeviceSessions.Remove(device);
+                Notices.Push(a, Notices.PushKickBox, a.Phone, deviceName ?? "", string.Format("您的账号已在{0}上登录", deviceName ?? ""), State.Now());
             }
             foreach (AppSession other in AppPort.Sessions.Where(o => o != s && o.Account == a && o.Device != s.Device))
             {

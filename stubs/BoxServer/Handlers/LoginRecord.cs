@@ -28,9 +28,17 @@ namespace BoxServer
         public const int Mobile = 1, PcQrCode = 2;
         public const int GameChannel = 0, WebChannel = 1;
 
-        /// <summary>A login of the passport now: the game's (its server) or the web's (the passport's own site).</summary>
+        /// <summary>
+        /// A login of the passport now: the game's (its server) or the web's (the passport's own site). One from another
+        /// region than the last login's is pushed to the passport's account (UmengSecureNotify_ExcetionIpLogin).
+        /// </summary>
         public static void Add(Passport p, int channel, string ip, string server, int device, string model)
         {
+            LoginLog last = p.Logins.OrderBy(r => r.LoginTime).LastOrDefault();
+            if (last != null && IpRegions.Of(last.LoginIp) != IpRegions.Of(ip))
+            {
+                Notices.Push(Notices.Owner(p), Notices.PushExcetionIpLogin, p.Name, ip, string.Format("您的通行证{0}在异地登录（{1} {2}）", p.Name, IpRegions.Of(ip), ip), State.Now());
+            }
             p.Logins.Add(new LoginLog { LoginIp = ip, ServerName = server, LoginTime = State.Now(), LoginDevice = device, DeviceModel = model ?? "", Channel = channel });
         }
 

@@ -1,8 +1,11 @@
 // Stand-in for the game's servers: an account's messages — the game's announcements (52, then 53 → 54), the safety
-// notices of its passports (106) and the native core's log lines of what happened to the account (118).
+// notices of its passports (106), the native core's log lines of what happened to the account (118), and the push
+// service's notifications to the account's device.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Encodings.Web;
+using System.Text.Json;
 using CppMsg;
 using NetMsg;
 
@@ -33,6 +36,10 @@ namespace BoxServer
     {
         /// <summary>SafetyNoticeType.NotifyType_AutoUnlockGame: a game lock ended by itself.</summary>
         public const int AutoUnlockGame = 9;
+        /// <summary>UmengSecureNotify: the types of the push service's notifications.</summary>
+        public const int PushKickBox = 1, PushAutoUnlockGame = 10, PushExcetionIpLogin = 12;
+
+        static readonly JsonSerializerOptions PushJson = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
         static uint Stamp(DateTime t)
         {
@@ -82,20 +89,39 @@ namespace BoxServer
         }
 
         /// <summary>
-        /// A safety notice of a passport (SafetyNoticeType): pushed (106) to its account's app, now if it is logged in,
-        /// else at its next login.
+        /// A safety notice of a passport (SafetyNoticeType): sent (106) to its account's app, now if it is logged in,
+        /// else at its next login, and pushed to its device (UmengSecureNotify PUSH, TEXT) with the same time stamp.
         /// </summary>
-        public static void Secure(Passport p, int type, string param)
+        public static void Secure(Passport p, int type, string param, int push, string text)
         {
-            Account a = State.Accounts.Values.FirstOrDefault(x => x.Passports.Contains(p));
+            Account a = Owner(p);
             if (a == null)
             {
                 return;
             }
-            a.PendingNotices.Add(new SecureNotifyInfo { type = type, passport = p.Name, timeStamp = State.Now(), param = param });
+            uint now = State.Now();
+            a.PendingNotices.Add(new SecureNotifyInfo { type = type, passport = p.Name, timeStamp = now, param = param });
+            Push(a, push, p.Name, param, text, now);
             foreach (AppSession s in AppPort.Sessions.Where(x => x.Account == a))
             {
                 Deliver(s);
+            }
+        }
+
+        public static Account Owner(Passport p)
+        {
+            return State.Accounts.Values.FirstOrDefault(x => x.Passports.Contains(p));
+        }
+
+        /// <summary>
+        /// The push service's notification to the account's device (UMNoticeData), "sent" by printing it on the console:
+        /// `[push] PHONE JSON`. AppHost's `notify JumpNoticeInfoDlg JSON` is the user's tap on it.
+        /// </summary>
+        public static void Push(Account a, int type, string passport, string param, string text, uint time)
+        {
+            if (a != null)
+            {
+                Program.Log("push", "{0} {1}", a.Phone, JsonSerializer.Serialize(new { Text = text, SecureNotifyType = type.ToString(), timeStamp = time.ToString(), passport, param }, PushJson));
             }
         }
 
