@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
@@ -16,8 +15,6 @@ namespace AppLogic.Tests
     /// </summary>
     public sealed class AppRun : IDisposable
     {
-        public const int AppPort = 17301;
-
         private readonly Process m_Process;
         private readonly List<string> m_Lines = new List<string>();
         private readonly List<string> m_Out = new List<string>();
@@ -55,7 +52,7 @@ namespace AppLogic.Tests
         }
 
         /// <summary>
-        /// Starts stubs/BoxServer on its default ports and waits until the app port takes connections. SEED, if given,
+        /// Starts stubs/BoxServer on its default ports and waits until all three ports take connections. SEED, if given,
         /// changes the text of its seed.json for this run (e.g. a shorter SMS cooldown).
         /// </summary>
         public static AppRun Server(Func<string, string> seed = null)
@@ -70,18 +67,7 @@ namespace AppLogic.Tests
                 args = new[] { "17301", "17302", "17303", Path.Combine(dir, "seed.json") };
             }
             var server = new AppRun("stubs/BoxServer", "BoxServer.dll", dir, args);
-            server.Until(() =>
-            {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", AppPort))
-                        return true;
-                }
-                catch (SocketException)
-                {
-                    return false;
-                }
-            }, "BoxServer listening on " + AppPort);
+            server.WaitFor(@"^\[server\] listening on");
             return server;
         }
 
