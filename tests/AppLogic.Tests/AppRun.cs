@@ -170,6 +170,12 @@ namespace AppLogic.Tests
         /// <summary>Sends `screen` until a screen shows a line containing TEXT; returns that screen's lines.</summary>
         public string[] Screen(string text, int seconds = 30)
         {
+            return Screen(lines => lines.Any(l => l.Contains(text)), text, seconds);
+        }
+
+        /// <summary>Sends `screen` until a screen's lines are as SHOWS wants them (WHAT says how); returns those lines.</summary>
+        public string[] Screen(Func<string[], bool> shows, string what, int seconds = 30)
+        {
             string[] screen = null;
             Until(() =>
             {
@@ -185,12 +191,12 @@ namespace AppLogic.Tests
                     if (end > begin)
                     {
                         screen = lines.Skip(begin + 1).Take(end - begin - 1).ToArray();
-                        return screen.Any(l => l.Contains(text));
+                        return shows(screen);
                     }
                     Thread.Sleep(20);
                 }
                 return false;
-            }, "screen showing " + text, seconds);
+            }, "screen showing " + what, seconds);
             return screen;
         }
 

@@ -24,10 +24,13 @@ namespace AppLogic.Tests
                 app.Send("click " + Lock + "tfSecretCodePanel/btnSecretCodeOk");
                 app.Screen(Dlg + "rtfCheckCodePanel/edtCheckCode");
                 Assert.Contains(app.Screen(Dlg + "rtfTopPanel/txtMsg"), l => l.EndsWith("请输入通行证te****02的密码以完成验证"));
+                int from = 0;
                 foreach (string password in new[] { "pass0001", "pass0002" })
                 {
-                    // The captcha's code is printed with each new captcha; a refused login brings a new one.
-                    string captcha = System.Array.FindLast(server.Lines, l => l.StartsWith("[captcha] code ")).Split(' ')[2];
+                    // The captcha's code is printed with each new captcha; a refused login brings a new one. The server's
+                    // lines may reach the test after the app's screen: wait for the next one.
+                    string captcha = server.WaitFor(@"^\[captcha\] code (\d+)", from: from).Groups[1].Value;
+                    from = System.Array.FindIndex(server.Lines, from, l => l.StartsWith("[captcha] code " + captcha)) + 1;
                     app.Send("type " + Dlg + "rtfTopPanel/edtPassWord " + password);
                     app.Send("type " + Dlg + "rtfCheckCodePanel/edtCheckCode " + captcha);
                     app.Send("click " + Dlg + "btnNext");
@@ -35,7 +38,7 @@ namespace AppLogic.Tests
                         app.Screen(Dlg + "rtfTipPanel/txtErrorMsg: 登录失败：账号或密码错误");
                 }
                 app.Screen(Lock + "guiGameLockPanel/txtDesc: 未开启游戏锁");
-                Assert.Contains(server.Lines, l => l.Contains("<- net 153"));
+                server.WaitFor("<- net 153");
             }
         }
     }

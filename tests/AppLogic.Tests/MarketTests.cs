@@ -17,7 +17,7 @@ namespace AppLogic.Tests
             using (AppRun app = AppRun.App())
             {
                 app.LoginGame(server);
-                app.Screen("worldChannelItem/textContent: ");
+                app.Screen("worldChannelItem/textContent: <a href=0><color=#3399FF>路人甲</color></a>说:出售");
                 app.Send("click " + AppRun.GameMain + "worldChannel/worldChannelItem/textContent 路人甲的摊位");
                 string[] screen = app.Screen(Booth + "boothNameText: 路人甲的摊位");
                 Assert.Contains(Booth + "scroll/grid/MarketDlgWnd(Clone)/itemText: 生命药水", screen);

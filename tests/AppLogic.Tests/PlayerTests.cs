@@ -16,6 +16,7 @@ namespace AppLogic.Tests
             using (AppRun app = AppRun.App())
             {
                 app.LoginGame(server);
+                app.Screen(AppRun.GameMain + "worldChannel/worldChannelItem/textContent: <a href=0><color=#3399FF>路人甲</color></a>说:出售");
                 app.Send("click " + AppRun.GameMain + "worldChannel/worldChannelItem/textContent 出售");
                 app.Send("click " + Chat + "guiChat/tabs/btnWorld");
                 app.Screen("WorldChannelContentItem(Clone)/textIndex: 1");

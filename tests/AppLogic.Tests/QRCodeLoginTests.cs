@@ -21,6 +21,7 @@ namespace AppLogic.Tests
                 string code = server.WaitFor(@"\[qrlogin\] code (\w+)").Groups[1].Value;
                 app.Login(server);
                 app.Send("camera " + picture);
+                app.Screen("AppMainUICanvas/AppMainDlg(Clone)/ftHavePassportPanel/btn2DCode: [button]");
                 app.Send("click AppMainUICanvas/AppMainDlg(Clone)/ftHavePassportPanel/btn2DCode");
                 app.Screen("MsgBox_OK_Cancel(Clone)/rectBg/txtMsg: 使用扫码登录前，请确认手机已绑定通行证");
                 app.Send("click GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/rectBtnOk_Cancel");

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -21,6 +22,7 @@ namespace AppLogic.Tests
             using (AppRun b = AppRun.App())
             {
                 Task.WaitAll(Task.Run(() => a.LoginGame(server)), Task.Run(() => b.LoginGame(server, "13800000005")));
+                a.Screen(AppRun.GameMain + "worldChannel/worldChannelItem/textContent: <a href=0><color=#3399FF>路人甲</color></a>说:出售");
                 a.Send("click " + AppRun.GameMain + "worldChannel/worldChannelItem/textContent 出售");
                 a.Send("click AppMainUICanvas/ChatPanel(Clone)/btnSocial");
                 a.Screen(List + "Cell 0/gameTitle/mTextAmount: 1/2");
@@ -36,7 +38,9 @@ namespace AppLogic.Tests
                 string[] screen = a.Screen(Player + "wndInfo/m_TxtFamily: 青木");
                 Assert.Contains(Player + "playerPanel/playerJob: 血族", screen);
                 Assert.Contains(Player + "wndInfo/m_TxtSysName: 星火军团", screen);
-                a.Send("click " + Player + "wndInfo/m_RightScrollView/m_RightGroup/WndEquipGrid(Clone)");
+                const string Helmet = Player + "wndInfo/m_RightScrollView/m_RightGroup/WndEquipGrid(Clone)";
+                a.Screen(lines => lines.First(l => l.StartsWith(Helmet + "/TxtName: ")) == Helmet + "/TxtName: ", "the helmet in its slot");
+                a.Send("click " + Helmet);
                 a.Screen("GuiCommonDlg/WndEquipTip(Clone)/m_TxtName: <color=#00ff00ff>良品紫金盔</color>");
                 a.Send("click " + Player + "otherInfo/btnPackage");
                 a.Screen(Player + "wndPackage/wndMonsterTipMini/m_TxtName: 小碧");

@@ -45,6 +45,7 @@ namespace AppLogic.Tests
                 app.Send("click AppMainUICanvas/WndTaskInfo(Clone)/mBtnAwardtTask");
                 app.Send("click AppMainUICanvas/WndTaskInfo(Clone)/mBtnAwardtTask");
                 Assert.Contains("GuiCommonDlg/WndTaskReward(Clone)/btnOk: [button]", app.Screen("TipBox2(Clone)/rectBg/txtMsg: 奖励已领取"));
+                server.WaitFor("13800000001 gets 20 points, now 1020");
                 Assert.Single(server.Lines, l => l.Contains("13800000001 gets 20 points, now 1020"));
             }
         }
