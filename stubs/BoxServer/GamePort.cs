@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: the game server port, its sessions and its dispatch table.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -17,6 +18,22 @@ namespace BoxServer
     }
 
     /// <summary>
+    /// A handler of one action or type (Key) of game message Id, which that message's [Game] handler hands on with
+    /// GamePort.Dispatch: static void F(GameSession s, CppMsg.TheMsg msg). Several areas may handle the same one; each runs.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
+    abstract class SubAttribute : Attribute
+    {
+        public readonly short Id;
+        public readonly uint Key;
+        protected SubAttribute(short id, uint key)
+        {
+            Id = id;
+            Key = key;
+        }
+    }
+
+    /// <summary>
     /// The game port: packets [size][game id][protobuf of the CppMsg class] both ways, the form the
     /// app's relay passes through. Every connection gets an empty 1012 tick every 5 seconds.
     /// </summary>
@@ -24,6 +41,7 @@ namespace BoxServer
     {
         public const short Tick = 1012;
         static readonly Dictionary<short, MethodInfo> s_Game = new Dictionary<short, MethodInfo>();
+        static readonly ILookup<Tuple<short, uint>, MethodInfo> s_Sub = Program.Handlers<SubAttribute>().ToLookup(h => Tuple.Create(h.Key.Id, h.Key.Key), h => h.Value);
         public static readonly List<GameSession> Sessions = new List<GameSession>();
 
         public static void Start(int port)
@@ -51,6 +69,20 @@ namespace BoxServer
             }
             s.Close();
             Program.Log("game", "closed {0}", s.RemoteIp);
+        }
+
+        /// <summary>Hands message ID of a logged-in session to the [Sub] handlers of its action or type KEY.</summary>
+        public static void Dispatch(GameSession s, short id, uint key, object msg)
+        {
+            if (s.Passport == null || !s_Sub.Contains(Tuple.Create(id, key)))
+            {
+                Program.Log("game", "unhandled {0} action {1}{2}", id, key, s.Passport == null ? " (not logged in)" : "");
+                return;
+            }
+            foreach (MethodInfo m in s_Sub[Tuple.Create(id, key)])
+            {
+                m.Invoke(null, new object[] { s, msg });
+            }
         }
 
         static void Dispatch(GameSession s, short id, byte[] body)

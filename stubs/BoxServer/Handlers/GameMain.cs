@@ -1,9 +1,6 @@
 // Stand-in for the game's servers: the player's actions (game message 1010 MsgAction, handed by usAction to the
 // [Action] handlers of every area), the logout action, and the server time (1123 MsgServerInfo).
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
 using CppMsg;
 
 namespace BoxServer
@@ -12,13 +9,10 @@ namespace BoxServer
     /// A handler of one MsgAction usAction (MsgAction.actionType): static void F(GameSession s, CppMsgMsgAction msg).
     /// Several areas may handle the same action (e.g. enter-map pushes); each handler runs.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
-    class ActionAttribute : Attribute
+    class ActionAttribute : SubAttribute
     {
-        public readonly uint Action;
-        public ActionAttribute(uint action)
+        public ActionAttribute(uint action) : base(1010, action)
         {
-            Action = action;
         }
     }
 
@@ -26,20 +20,10 @@ namespace BoxServer
     {
         const uint ActionRequestLogout = 9629;
 
-        static readonly ILookup<uint, MethodInfo> s_Actions = Program.Handlers<ActionAttribute>().ToLookup(h => h.Key.Action, h => h.Value);
-
         [Game(1010)]
         static void Action(GameSession s, CppMsgMsgAction msg)
         {
-            if (!s_Actions.Contains(msg.usAction))
-            {
-                Program.Log("game", "unhandled action {0} (user {1}, target {2})", msg.usAction, msg.idUser, msg.idTarget);
-                return;
-            }
-            foreach (MethodInfo m in s_Actions[msg.usAction])
-            {
-                m.Invoke(null, new object[] { s, msg });
-            }
+            GamePort.Dispatch(s, 1010, msg.usAction, msg);
         }
 
         /// <summary>The role leaves the game: the connection no longer counts as logged in; the app closes it.</summary>

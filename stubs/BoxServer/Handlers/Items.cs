@@ -3,19 +3,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using CppMsg;
 
 namespace BoxServer
 {
     /// <summary>A handler of one CppMsgItem usAction (MsgItem.eAction): static void F(GameSession s, CppMsgItem msg).</summary>
-    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
-    class ItemActAttribute : Attribute
+    class ItemActAttribute : SubAttribute
     {
-        public readonly uint Action;
-        public ItemActAttribute(uint action)
+        public ItemActAttribute(uint action) : base(1009, action)
         {
-            Action = action;
         }
     }
 
@@ -82,25 +78,10 @@ namespace BoxServer
         const uint ItemActDrop = 3;
         const uint ActionEnterMap = 9541;
 
-        static readonly ILookup<uint, MethodInfo> s_ItemActs = Program.Handlers<ItemActAttribute>().ToLookup(h => h.Key.Action, h => h.Value);
-
         [Game(1009)]
         static void Item(GameSession s, CppMsgItem msg)
         {
-            Dispatch(s, msg, s_ItemActs[msg.usAction], "item action {0}", msg.usAction);
-        }
-
-        static void Dispatch(GameSession s, object msg, IEnumerable<MethodInfo> handlers, string what, uint key)
-        {
-            if (s.Passport == null || !handlers.Any())
-            {
-                Program.Log("game", "unhandled " + what + (s.Passport == null ? " (not logged in)" : ""), key);
-                return;
-            }
-            foreach (MethodInfo m in handlers)
-            {
-                m.Invoke(null, new object[] { s, msg });
-            }
+            GamePort.Dispatch(s, 1009, msg.usAction, msg);
         }
 
         /// <summary>Entering the map: the role's items, each a 1008, a pet's figures after it.</summary>
