@@ -117,6 +117,12 @@ namespace AppLogic.Tests
                 owner.Screen("txtMsg: 通行证tester02已被解除绑定：已被其他手机绑定，是否重新绑定？");
                 owner.Send("click GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/rectBtnOk");
                 owner.Screen(Add + "edtPassport: [input] tester02");
+                // The owner's device got push 11 too: a tap on it offers the same rebinding.
+                owner.Send("click " + Add + "btnReturn");
+                owner.Send("notify PushOpenDialg " + server.WaitFor(@"\[push\] 13800000001 (\{.*""SecureNotifyType"":""11"".*\})").Groups[1].Value);
+                owner.Screen("txtMsg: 您的通行证tester02已被解除绑定（已被其他手机绑定）");
+                owner.Send("click GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/rectBtnOk");
+                owner.Screen(Add + "edtPassport: [input] tester02");
             }
         }
     }

@@ -37,7 +37,7 @@ namespace BoxServer
         /// <summary>SafetyNoticeType.NotifyType_AutoUnlockGame: a game lock ended by itself.</summary>
         public const int AutoUnlockGame = 9;
         /// <summary>UmengSecureNotify: the types of the push service's notifications.</summary>
-        public const int PushKickBox = 1, PushAutoUnlockGame = 10, PushExcetionIpLogin = 12;
+        public const int PushKickBox = 1, PushAutoUnlockGame = 10, PushUnbindFromWeb = 11, PushExcetionIpLogin = 12;
 
         static readonly JsonSerializerOptions PushJson = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 

@@ -188,10 +188,11 @@ namespace BoxServer
             }
         }
 
-        /// <summary>Another account took the passport: its owner's apps get push 7 [passport, reason].</summary>
+        /// <summary>Another account took the passport: its owner's apps get push 7 [passport, reason], its device push notice 11.</summary>
         static void Detach(Account owner, Passport p, string reason)
         {
             Remove(owner, p);
+            Notices.Push(owner, Notices.PushUnbindFromWeb, p.Name, "", string.Format("您的通行证{0}已被解除绑定（{1}）", p.Name, reason), State.Now());
             foreach (AppSession other in AppPort.Sessions.Where(o => o.Account == owner))
             {
                 other.Cpp(7, AppSession.Str(p.Name, reason));
