@@ -129,11 +129,13 @@ namespace AppHost
 					return 0;
 				case "click" when target != null:
 					Vector2 point = text == null ? Vector2.zero : TextPoint(target, text);
+					Player.Press(target);
 					Send(target, ExecuteEvents.pointerDownHandler, point);
 					Send(target, ExecuteEvents.pointerUpHandler, point);
 					Send(target, ExecuteEvents.pointerClickHandler, point);
 					return 0;
 				case "down" when target != null:
+					Player.Press(target);
 					Send(target, ExecuteEvents.pointerDownHandler);
 					return 0;
 				case "up" when target != null:

@@ -45,6 +45,14 @@ namespace UnityEngine.Internal
 		/// <summary>A tap of FINGERS fingers on the screen: Input reports it, the fingers lifting, during the next frame.</summary>
 		public static void Tap(int fingers) { Input.s_Fingers = fingers; }
 
+		/// <summary>A press on TARGET ends the edit of another input field that has the focus.</summary>
+		public static void Press(GameObject target)
+		{
+			UI.InputField field = UI.InputField.s_Focused;
+			if (field != null && field.gameObject != target)
+				field.OnSubmit(null);
+		}
+
 		/// <summary>Registers what SceneManager.LoadScene(name) builds.</summary>
 		public static void RegisterScene(string name, Action build) { s_Scenes[name] = build; }
 

@@ -12,8 +12,9 @@ namespace AppLogic.Tests
         const string Send = World + "panelSend/";
         const string Private = Chat + "guiChatPrivateMain/";
 
-        // Job 37: a pigeon is checked by the app (empty), paid for and posted to everyone on the server; from it the
-        // other player opens a private chat with its sender, whose words reach him through the game server.
+        // Job 37: a pigeon is checked by the app (empty), gets an item of the bag from the picker, is paid for and posted
+        // to everyone on the server; from it the other player opens a private chat with its sender, whose words reach him
+        // through the game server.
         [Fact]
         public void PigeonAndPrivateChat()
         {
@@ -30,12 +31,16 @@ namespace AppLogic.Tests
                 a.Send("click " + Send + "btnSend");
                 a.Screen("GuiCommonDlg/TipBox3(Clone)/rectBg/txtMsg: 发送内容不能为空");
                 a.Send("type " + Send + "inputField 明晚八点攻城");
+                a.Send("click " + Send + "btnTogs");
+                a.Send("click " + Send + "togItem");
+                a.Send("click " + Send + "myItemPackage/m_Group/WndItemGrid(Clone)");
+                a.Screen(Send + "inputField: [input] 明晚八点攻城强化石");
                 a.Send("click " + Send + "btnSend");
-                a.Screen("GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/txtMsg: 明晚八点攻城");
+                a.Screen("GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/txtMsg: 明晚八点攻城<color=#0099FFFF>强化石</color>");
                 a.Send("click GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/rectBtnOk");
                 server.WaitFor(@"\[chat\] pigeon of 测试者 queued on s1 \(1 waiting; e-money 295\)");
 
-                b.Screen(Feed + ": <a href=0><color=#3399FF>测试者</color></a>说:明晚八点攻城");
+                b.Screen(Feed + ": <a href=0><color=#3399FF>测试者</color></a>说:明晚八点攻城<a href=1><color=#0099FF>[强化石]</color></a>");
                 b.Send("click " + Feed + " 明晚");
                 b.Send("click " + Chat + "guiChat/tabs/btnWorld");
                 b.Screen(World + "contentScrollViewList/Viewport/Content/WorldChannelContentItem(Clone)/textIndex: 2");

@@ -148,16 +148,19 @@ namespace UnityEngine.UI
 
 		public Text textComponent { get { return m_TextComponent; } set { m_TextComponent = value; } }
 
-		public bool isFocused { get; private set; }
+		// The field being edited: a press on another object ends its edit (Player.Press), as in Unity.
+		internal static InputField s_Focused;
 
-		public void ActivateInputField() { isFocused = true; }
+		public bool isFocused { get { return s_Focused == this; } }
 
-		public override void Select() { isFocused = true; }
+		public void ActivateInputField() { s_Focused = this; }
+
+		public override void Select() { s_Focused = this; }
 
 		// Ending an edit (the host's typing, or submit) loses the focus and reports the text.
 		public virtual void OnSubmit(BaseEventData eventData)
 		{
-			isFocused = false;
+			if (s_Focused == this) s_Focused = null;
 			m_OnEndEdit.Invoke(m_Text);
 		}
 	}
