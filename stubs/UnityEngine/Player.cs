@@ -214,9 +214,9 @@ namespace UnityEngine.Internal
 
 		static void Walk(GameObject go, List<GameObject> list, bool activeOnly)
 		{
-			if (activeOnly && !go.m_ActiveSelf) return;
 			list.Add(go);
-			foreach (var t in go.transform.m_Children.ToArray()) Walk(t.gameObject, list, activeOnly);
+			foreach (var t in go.transform.m_Children.ToArray())
+				if (!activeOnly || t.gameObject.m_ActiveSelf) Walk(t.gameObject, list, activeOnly);
 		}
 
 		internal static void ActiveChanged(GameObject root, bool active)

@@ -8,8 +8,8 @@ namespace AppLogic.Tests
         const string Dlg = "GuiCommonDlg/ChangeServerDlg(Clone)/rectBg/";
 
         // Job 45: in a debug build (BoxServer.ini in the data folder) a three-finger tap opens the box server address
-        // dialog; a malformed address is refused, a good one is written to BoxServer.ini, and the next start connects
-        // there (no server listens on that port).
+        // dialog; a cancelled edit is gone when it opens again, a malformed address is refused, a good one is written
+        // to BoxServer.ini, and the next start connects there (no server listens on that port).
         [Fact]
         public void ChangeBoxServerAddress()
         {
@@ -17,6 +17,10 @@ namespace AppLogic.Tests
             using (AppRun first = AppRun.App(data => File.WriteAllText(Path.Combine(data, "BoxServer.ini"), "127.0.0.1\r\n17301\r\nTrue")))
             {
                 first.Screen("LoginDlg(Clone)/btnOk");
+                first.Send("touch 3");
+                first.Screen(Dlg + "inputPort: [input] 17301");
+                first.Send("type " + Dlg + "inputPort 17999");
+                first.Send("click " + Dlg + "rectBtnOk_Cancel");
                 first.Send("touch 3");
                 first.Screen(Dlg + "inputPort: [input] 17301");
                 first.Send("type " + Dlg + "inputIp 127.0.0");
