@@ -9,7 +9,8 @@ namespace AppLogic.Tests
         const string Offer = Market + "secretShopPanel/grid/MarketSecretShopItem(Clone)";
 
         // Job 43: the booth a player's pigeon links to opens the market; an item bought there is paid in e-money and
-        // leaves the booth; the secret shop sells an offer once a stock, and a second try gets the code's message.
+        // leaves the booth; the secret shop sells an offer once a stock, and a second try gets the code's message; a typed
+        // booth number opens that booth, and Return leaves the market.
         [Fact]
         public void BuyAtABoothAndInTheSecretShop()
         {
@@ -41,6 +42,16 @@ namespace AppLogic.Tests
                 app.Send("click " + Market + "tabs/toggleBooth");
                 screen = app.Screen(Booth + "scroll/grid/MarketDlgWnd(Clone)/itemText: 强化石");
                 Assert.DoesNotContain(Booth + "scroll/grid/MarketDlgWnd(Clone)/itemText: 生命药水", screen);
+
+                app.Send("click " + Booth + "btnChange");
+                app.Send("type " + Market + "boothPanel/changePanel/boothIdTarget 12");
+                app.Send("click " + Market + "boothPanel/changePanel/btnOk");
+                screen = app.Screen("boothNameText: 伙伴乙的小店");
+                Assert.Contains(screen, l => l.EndsWith("/scroll/grid/MarketDlgWnd(Clone)/itemText: 魔法药水"));
+
+                app.Send("click " + Market + "btnReturn");
+                screen = app.Screen(AppRun.GameMain + "worldChannel");
+                Assert.DoesNotContain(screen, l => l.StartsWith(Market));
             }
         }
     }
