@@ -84,7 +84,7 @@ namespace AppLogic.Tests
             using (AppRun app = AppRun.App())
             {
                 app.Login(server);
-                OpenShopItem(app, 2, "720001");
+                OpenShopItem(app, 2, "经验药水");
                 app.Screen(Order + "addVirtualActor");
                 app.Send("click " + Order + "addVirtualActor");
                 foreach (string pick in new[] { "s1", "s2" })
@@ -111,6 +111,7 @@ namespace AppLogic.Tests
                 ConfirmExchange(app);
                 string[] screen = app.Screen(Success + "panelVirtual/txtVirtualName: 测试者");
                 Assert.Contains(screen, l => l.StartsWith(Success + "panelVirtual/txtVirtualServerInfo: ") && l.EndsWith("/s2"));
+                Assert.Contains(Success + "txtName: 经验药水", screen);
                 server.WaitFor(@"\[score\] 13800000001 exchanges item 720001 for 100, sent to tester01@2");
             }
         }

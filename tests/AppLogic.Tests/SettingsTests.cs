@@ -1,5 +1,5 @@
 using System.IO;
-using System.Threading;
+using System.Linq;
 using Xunit;
 
 namespace AppLogic.Tests
@@ -8,6 +8,7 @@ namespace AppLogic.Tests
     {
         const string Settings = "AppCommonDlgCanvas/SettingsDlg(Clone)/";
         const string Update = "GuiCommonDlg/AutoUpdateWnd(Clone)/";
+        const string Process = "GuiCommonDlg/AutoUpdateProcess(Clone)/";
         const string OkCancel = "GuiCommonDlg/MsgBox_OK_Cancel(Clone)/rectBg/";
         const string Web = "AppCommonDlgCanvas/WebViewDlg(Clone)";
 
@@ -24,9 +25,10 @@ namespace AppLogic.Tests
             app.Screen(Settings + "btnClean/fileSizeText");
         }
 
-        // Job 31: the settings dialog offers the new version and downloads its package, clears that package from the
-        // cache, switches the Wi-Fi image option, opens help, the signed feedback page, the instructions and about;
-        // without a network the update check says so.
+        // Job 31: the settings dialog offers the new version and downloads its package, and again when its installer
+        // was cancelled, going on with the package that is there; clears that package from the cache, switches the
+        // Wi-Fi image option, opens help, the signed feedback page, the instructions and about; without a network the
+        // update check says so.
         [Fact]
         public void AppSettings()
         {
@@ -41,9 +43,18 @@ namespace AppLogic.Tests
                 app.Send("click " + Settings + "tfUpdatePanel/btnUpdate");
                 app.Screen(Update + "TxtDocument: 版本1.0.1更新说明");
                 app.Send("click " + Update + "btnUpdate");
+                // The progress window closes once the package has passed its checksum and gone to the installer.
+                app.Screen(lines => !lines.Any(l => l.StartsWith(Process)), "the package downloaded and checked");
                 string package = Path.Combine(app.DataDir, "cache", "com.app.box1.0.1.apk");
-                for (int i = 0; i < 50 && !(File.Exists(package) && new FileInfo(package).Length == 65536); i++)
-                    Thread.Sleep(200);
+                Assert.Equal(65536, new FileInfo(package).Length);
+                int from = server.Lines.Length;
+                app.Send("click " + Settings + "tfUpdatePanel/btnUpdate");
+                app.Screen(Update + "TxtDocument: 版本1.0.1更新说明");
+                app.Send("click " + Update + "btnUpdate");
+                app.Screen(OkCancel + "txtMsg: 发现未下载完的安装包，是否继续下载？");
+                app.Send("click " + OkCancel + "rectBtnOk");
+                server.WaitFor(@"<- GET /AppPackage/app-1\.0\.1\.apk", from: from);
+                app.Screen(lines => !lines.Any(l => l.StartsWith(Process)), "the package downloaded again and checked");
                 app.Send("click " + Settings + "btnReturn");
                 OpenSettings(app);
                 app.Screen(Settings + "btnClean/fileSizeText: 0.06 M");

@@ -30,6 +30,7 @@ namespace MyGUI.CommonDlg
             PackageManager.Instance.InitDown();
             gameObject.SetActive(true);
             m_strFileName = strFileName;
+            mCount = mFileLength = 0;
             m_nProcessText.text = "";
             m_nSlider.value = 0;
             Thread threadDown = new Thread(new ParameterizedThreadStart(DownAsset));
@@ -75,7 +76,7 @@ namespace MyGUI.CommonDlg
                             MD5 md5 = MD5.Create();
                             if (md5 != null)
                             {
-                                Stream fsr = File.OpenRead(m_strFileName);
+                                using Stream fsr = File.OpenRead(m_strFileName);
                                 byte[] shaBytes = md5.ComputeHash(fsr);
                                 string strLocalFileMd5 = null;
                                 StringBuilder sb = new StringBuilder();

@@ -192,8 +192,8 @@ namespace MyGUI.CommonDlg {
                     // An empty or blank ResultMsg is handled the same as 11010.
                     if (Singleton<Base.Elroria.ElroRiaLogin>.Instance.ResultMsg.Trim() == "" || Singleton<Base.Elroria.ElroRiaLogin>.Instance.ResultMsg == "11010") {          //11010表示需要验证码
                         GuiCommonDlg.Instance.dlgOkCancel.Close();
-                        ShowErrorMsg(ND.GET_STR(10322u));
                         this.ReflashCheckCodeImg();
+                        ShowErrorMsg(ND.GET_STR(10322u));
                     } else {
                         ShowErrorMsg(Singleton<Base.Elroria.ElroRiaLogin>.Instance.ResultMsg);
                     }
@@ -354,8 +354,8 @@ namespace MyGUI.CommonDlg {
                     }
 
                     GuiCommonDlg.Instance.dlgOkCancel.Close();
-                    ShowErrorMsg(ND.GET_STR(10322u));
                     this.ReflashCheckCodeImg();
+                    ShowErrorMsg(ND.GET_STR(10322u));
                 } else if (Singleton<Base.Elroria.ElroRiaLogin>.Instance.ResultMsg == "20005") {//如果未登录，信息超时
                     this.DoInitLogin(false);   //静默重新初始化
                 } else {
