@@ -55,14 +55,14 @@ public class MainPanelCtrler : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the newest posted world message while online; hides the feed when there is none.
+    /// Shows the world line while online, with the newest posted world message (empty until one is
+    /// posted); a click on it opens the chat dialog.
     /// </summary>
     public void RefreshWorldChatChannel()
     {
         List<ChatHistoryItem> items = GameDataPool.Instance.chatHistory.GetChatHistoryByChannel(ChatLogic.ChannelType.World);
-        bool bShow = Singleton<GameManager>.Instance.OnLineState && items.Count > 0;
-        worldChannel.SetActive(bShow);
-        if (bShow)
+        worldChannel.SetActive(Singleton<GameManager>.Instance.OnLineState);
+        if (Singleton<GameManager>.Instance.OnLineState && items.Count > 0)
         {
             worldChannelItem.SetChatHistoryItem(items[items.Count - 1], 0);
         }

@@ -180,6 +180,12 @@ public class MainViewChatNormalChannelContentItem : ChatNormalChannelContentItem
     public UnityEngine.UI.Button btnComponent;
     public RollingText rollingText;
 
+    private void Start()
+    {
+        // A row opens the full chat dialog, as the world line does.
+        btnComponent.onClick.AddListener(() => AppLogic.AppMainScene.ShowDlg(AppLogic.AppMainScene.EnumSubDlg.GameChatDlg, null, AppLogic.AppMainScene.EnumSubDlg.GameMainDlg, false));
+    }
+
     /// <summary>
     /// Binds a normal-channel entry; any exception is logged and swallowed, so a bad entry leaves
     /// the item partly filled instead of breaking the list.

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -13,8 +14,8 @@ namespace AppLogic.Tests
         const string Private = Chat + "guiChatPrivateMain/";
 
         // Job 37: a pigeon is checked by the app (empty), gets an item of the bag from the picker, is paid for and posted
-        // to everyone on the server; from it the other player opens a private chat with its sender, whose words reach him
-        // through the game server.
+        // to everyone on the server; the other player opens the item's tip from it, and a private chat with its sender,
+        // whose words reach him through the game server and show on his main panel, whose row opens the chat.
         [Fact]
         public void PigeonAndPrivateChat()
         {
@@ -41,6 +42,8 @@ namespace AppLogic.Tests
                 server.WaitFor(@"\[chat\] pigeon of 测试者 queued on s1 \(1 waiting; e-money 295\)");
 
                 b.Screen(Feed + ": <a href=0><color=#3399FF>测试者</color></a>说:明晚八点攻城<a href=1><color=#0099FF>[强化石]</color></a>");
+                b.Send("click " + Feed + " 强化石");
+                b.Screen("GuiCommonDlg/WndItemTip(Clone)/m_TxtName: 强化石");
                 b.Send("click " + Feed + " 明晚");
                 b.Send("click " + Chat + "guiChat/tabs/btnWorld");
                 b.Screen(World + "contentScrollViewList/Viewport/Content/WorldChannelContentItem(Clone)/textIndex: 2");
@@ -50,9 +53,25 @@ namespace AppLogic.Tests
                 b.Send("click " + Private + "btnSend");
                 b.Screen(Private + "contNdScrollViewList/Viewport/Content/PrivateContentItem(Clone)/myContent/myText: 收到");
 
+                a.Send("click " + Chat + "btnReturn");
+                a.Screen(lines => lines.Count(l => l.EndsWith("MainViewChatItem(Clone)/textContent: <a href=0><color=#4EFF00>好友甲</color></a>说:收到")) == 1, "the row of 好友甲's words");
+                a.Send("click " + Main + "onlineContent/chatScrollViewList/scrollRect/Viewport/Content/MainViewChatItem(Clone)/btnComponent");
                 a.Send("click " + Chat + "guiChat/tabs/btnPrivate");
                 string[] screen = a.Screen("PrivateChannelPlayerItem(Clone)/textContent: 收到");
                 Assert.Contains(Chat + "guiChat/privateChannelView/contentScrollViewList/Viewport/Content/PrivateChannelPlayerItem(Clone)/textPlayerName: 好友甲", screen);
+            }
+        }
+
+        // Job 37 on a server where no pigeon was posted: the world line shows, empty, and opens the chat all the same.
+        [Fact]
+        public void ChatWithoutPigeon()
+        {
+            using (AppRun server = AppRun.Server(seed => seed.Replace(@"""server"": ""s1"", ""senderId""", @"""server"": ""s2"", ""senderId""")))
+            using (AppRun app = AppRun.App())
+            {
+                Assert.Contains(Feed + ": ", app.LoginGame(server));
+                app.Send("click " + Feed);
+                app.Screen(Chat + "guiChat/tabs/btnWorld: [button]");
             }
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: the game login — the ticket the box server issues (5000 → 114), the game port's connect (1052 → 1004, 1006).
+// Stand-in for the game's servers: the game login — the ticket the box server issues (5000 → 114), the game port's connect (1052 → 1004, 1006, 1017).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,6 +42,7 @@ namespace BoxServer
         public uint Life = 100;
         public uint MaxLife = 100;
         public uint Mana;
+        public uint MaxMana;
     }
 
     partial class Passport
@@ -69,6 +70,9 @@ namespace BoxServer
 
     static class GameLogin
     {
+        // MsgUserAttrib.eUSERATTRIB.
+        const uint MaxManaAttr = 3;
+
         /// <summary>
         /// Game_GameLoginScene "LoginGame" [server(, secToken)] → 114 ["success", ip, port, port2,
         /// dwData, accountId, dwDataForClient], ["needsectoken"], ["pconline", passport, server] while
@@ -109,8 +113,8 @@ namespace BoxServer
 
         /// <summary>
         /// The connect with a granted ticket and the game's version → 1004 "ANSWER_OK", then 1006
-        /// the role (a login record of the passport). A passport without a role gets "NEW_ROLE"; otherwise
-        /// 1004 with the failure text.
+        /// the role (a login record of the passport), then 1017 its max mana, which 1006 does not carry. A passport
+        /// without a role gets "NEW_ROLE"; otherwise 1004 with the failure text.
         /// </summary>
         [Game(1052)]
         static void Connect(GameSession s, CppMsgConnect msg)
@@ -137,6 +141,9 @@ namespace BoxServer
             s.ServerName = t.ServerName;
             s.Send(1004, Talk(2101, "ANSWER_OK"));
             s.Send(1006, UserInfo(t.Passport.Role));
+            CppMsgUserAttrib attrib = new CppMsgUserAttrib { idUser = t.Passport.Role.Id, dwAttributeNum = 1 };
+            attrib.aUserAttrib.Add(new CppMsgST_UserAttribStruct { dwType = MaxManaAttr, dwData = t.Passport.Role.MaxMana });
+            s.Send(1017, attrib);
             LoginRecords.Add(t.Passport, LoginRecords.GameChannel, s.RemoteIp, State.Seed.Servers.First(x => x.Name == t.ServerName).ShowName, LoginRecords.Mobile, t.Account.DeviceModel);
         }
 
@@ -164,6 +171,7 @@ namespace BoxServer
                 usLife = r.Life,
                 usMaxLife = r.MaxLife,
                 usMana = r.Mana,
+                ucGodLevel = r.GodLevel,
                 dwVipLevel = r.VipLevel,
                 ucOpenUserPackageSize = r.BagSize,
                 ucEudemonPackSize = r.PetPackSize,

@@ -1,5 +1,6 @@
-// Stand-in for the game's servers: the name messages (1015 MsgName, by usType) and the second action message (1032
-// MsgAction2, by usAction), each handed to the handlers of every area (GamePort.Dispatch), as GameMain.cs does for 1010.
+// Stand-in for the game's servers: the name messages (1015 MsgName, by usType), the second action message (1032
+// MsgAction2, by usAction) and the info query (1041 MsgQueryInfo, by ucAction), each handed to the handlers of every area
+// (GamePort.Dispatch), as GameMain.cs does for 1010.
 using CppMsg;
 
 namespace BoxServer
@@ -20,6 +21,14 @@ namespace BoxServer
         }
     }
 
+    /// <summary>A handler of one MsgQueryInfo ucAction (MsgQueryInfo.eAction): static void F(GameSession s, CppMsgQueryInfo msg).</summary>
+    class QueryAttribute : SubAttribute
+    {
+        public QueryAttribute(uint action) : base(1041, action)
+        {
+        }
+    }
+
     static class GameName
     {
         [Game(1015)]
@@ -32,6 +41,12 @@ namespace BoxServer
         static void Action2(GameSession s, CppMsgAction2 msg)
         {
             GamePort.Dispatch(s, 1032, msg.usAction, msg);
+        }
+
+        [Game(1041)]
+        static void QueryInfo(GameSession s, CppMsgQueryInfo msg)
+        {
+            GamePort.Dispatch(s, 1041, msg.ucAction, msg);
         }
     }
 }

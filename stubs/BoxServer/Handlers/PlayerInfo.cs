@@ -1,7 +1,7 @@
 // Stand-in for the game's servers: a player's details for the player window: another player looked up by name
 // (1015/30), its card while online (1010/9837 → 1014, or 1010/9837 unDir 1 when offline), its equipment (1010/9576)
-// and pets (1010/9743, its blood soul 1010/9889) from its items (1008, 2037), and the role's own best battle level
-// (1032/280) and talent bonuses (2036/289).
+// and pets (1010/9743, its blood soul 1010/9889) from its items (1008, 2037), an item or pet that a pigeon links
+// (1041/2 → 1008, 1041/1 → 1117), and the role's own best battle level (1032/280) and talent bonuses (2036/289).
 using System.Collections.Generic;
 using System.Linq;
 using CppMsg;
@@ -24,6 +24,9 @@ namespace BoxServer
         // MsgItemInfo.eItemInfoAction; the positions of a role's bag, eggs, pets and blood soul.
         const uint ItemInfoOtherEquipment = 4, ItemInfoOtherPet = 7;
         const uint Bag = 50, Eggs = 52, Pets = 53, BloodSoul = 60;
+        // MsgQueryInfo.eAction; the answers' MsgItemInfo ITEMINFO_PIGEON and MsgEudPackage MSGPACHAGE_PIGEON_MONSTER_INFO.
+        const uint QueryPetByName = 1, QueryItemByName = 2;
+        const uint ItemInfoPigeon = 13, EudPackagePigeon = 13;
         const uint Action2BestBattle = 280;
         const uint DataArrayTalents = 289;
 
@@ -114,6 +117,36 @@ namespace BoxServer
             }
             Program.Log("game", "{0} looked at {1} items of {2}", s.Passport == null ? "?" : s.Passport.Role.Name, items.Count, r == null ? roleId.ToString() : r.Name);
             return items;
+        }
+
+        /// <summary>The item in dwData of the role a pigeon's link names, as the pigeon's item (1008).</summary>
+        [Query(QueryItemByName)]
+        static void PigeonItem(GameSession s, CppMsgQueryInfo msg)
+        {
+            Role r = LinkOwner(msg);
+            Send(s, r == null ? 0 : r.Id, ItemInfoPigeon, i => i.Id == msg.dwData);
+        }
+
+        /// <summary>The pet in dwData of the role a pigeon's link names, as the pet package carries it (1117).</summary>
+        [Query(QueryPetByName)]
+        static void PigeonPet(GameSession s, CppMsgQueryInfo msg)
+        {
+            Role r = LinkOwner(msg);
+            RoleItem pet = r == null ? null : r.At(Pets).FirstOrDefault(i => i.Id == msg.dwData);
+            if (pet == null)
+            {
+                Program.Log("game", "pigeon pet {0}: no such pet of {1}", msg.dwData, r == null ? "the link's owner" : r.Name);
+                return;
+            }
+            CppMsgEudPackage reply = new CppMsgEudPackage { ucAction = EudPackagePigeon, idOwnerPlayer = r.Id, usSize = 1 };
+            reply.setEudInfo.Add(GameItems.EudInfo(pet));
+            s.Send(1117, reply);
+        }
+
+        /// <summary>szBuf is [owner, name], or [name] alone when the link names no owner.</summary>
+        static Role LinkOwner(CppMsgQueryInfo msg)
+        {
+            return msg.szBuf.Count > 1 ? Social.Find(Wire.FromGb(msg.szBuf[0])) : null;
         }
 
         [Action2(Action2BestBattle)]
