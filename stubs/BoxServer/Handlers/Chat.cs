@@ -207,9 +207,7 @@ namespace BoxServer
                 return;
             }
             me.Emoney -= rule.Cost;
-            CppMsgUserAttrib attrib = new CppMsgUserAttrib { idUser = me.Id, dwAttributeNum = 1 };
-            attrib.aUserAttrib.Add(new CppMsgST_UserAttribStruct { dwType = EmoneyAttr, dwData = me.Emoney });
-            s.Send(1017, attrib);
+            s.Send(1017, GameLogin.Attrib(me, (EmoneyAttr, me.Emoney)));
             List<Pigeon> waiting;
             if (!s_Waiting.TryGetValue(s.ServerName, out waiting))
             {

@@ -141,9 +141,7 @@ namespace BoxServer
             s.ServerName = t.ServerName;
             s.Send(1004, Talk(2101, "ANSWER_OK"));
             s.Send(1006, UserInfo(t.Passport.Role));
-            CppMsgUserAttrib attrib = new CppMsgUserAttrib { idUser = t.Passport.Role.Id, dwAttributeNum = 1 };
-            attrib.aUserAttrib.Add(new CppMsgST_UserAttribStruct { dwType = MaxManaAttr, dwData = t.Passport.Role.MaxMana });
-            s.Send(1017, attrib);
+            s.Send(1017, Attrib(t.Passport.Role, (MaxManaAttr, t.Passport.Role.MaxMana)));
             LoginRecords.Add(t.Passport, LoginRecords.GameChannel, s.RemoteIp, State.Seed.Servers.First(x => x.Name == t.ServerName).ShowName, LoginRecords.Mobile, t.Account.DeviceModel);
         }
 
@@ -156,6 +154,17 @@ namespace BoxServer
                 talk.szBufs.Add(Wire.Gb.GetBytes(part));
             }
             return talk;
+        }
+
+        /// <summary>Attributes of the role (MsgUserAttrib.eUSERATTRIB type, value), as 1017 tells the app of them.</summary>
+        public static CppMsgUserAttrib Attrib(Role role, params (uint Type, uint Value)[] attribs)
+        {
+            CppMsgUserAttrib msg = new CppMsgUserAttrib { idUser = role.Id, dwAttributeNum = (uint)attribs.Length };
+            foreach ((uint Type, uint Value) a in attribs)
+            {
+                msg.aUserAttrib.Add(new CppMsgST_UserAttribStruct { dwType = a.Type, dwData = a.Value });
+            }
+            return msg;
         }
 
         public static CppMsgUserInfo UserInfo(Role r)

@@ -35,9 +35,10 @@ namespace BoxServer
         public static void Add(Passport p, int channel, string ip, string server, int device, string model)
         {
             LoginLog last = p.Logins.OrderBy(r => r.LoginTime).LastOrDefault();
-            if (last != null && IpRegions.Of(last.LoginIp) != IpRegions.Of(ip))
+            string region = IpRegions.Of(ip);
+            if (last != null && IpRegions.Of(last.LoginIp) != region)
             {
-                Notices.Push(Notices.Owner(p), Notices.PushExcetionIpLogin, p.Name, ip, string.Format("您的通行证{0}在异地登录（{1} {2}）", p.Name, IpRegions.Of(ip), ip), State.Now());
+                Notices.Push(Notices.Owner(p), Notices.PushExcetionIpLogin, p.Name, ip, string.Format("您的通行证{0}在异地登录（{1} {2}）", p.Name, region, ip), State.Now());
             }
             p.Logins.Add(new LoginLog { LoginIp = ip, ServerName = server, LoginTime = State.Now(), LoginDevice = device, DeviceModel = model ?? "", Channel = channel });
         }

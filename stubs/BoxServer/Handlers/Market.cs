@@ -221,10 +221,7 @@ namespace BoxServer
         {
             role.Money -= money;
             role.Emoney -= emoney;
-            CppMsgUserAttrib attrib = new CppMsgUserAttrib { idUser = role.Id, dwAttributeNum = 2 };
-            attrib.aUserAttrib.Add(new CppMsgST_UserAttribStruct { dwType = MoneyAttr, dwData = role.Money });
-            attrib.aUserAttrib.Add(new CppMsgST_UserAttribStruct { dwType = EmoneyAttr, dwData = role.Emoney });
-            s.Send(1017, attrib);
+            s.Send(1017, GameLogin.Attrib(role, (MoneyAttr, role.Money), (EmoneyAttr, role.Emoney)));
         }
 
         static void Give(GameSession s, Role role, uint type, uint amount, uint amountLimit, string name)
