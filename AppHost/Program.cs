@@ -8,6 +8,9 @@
 //                     of that path on the screen); "click PATH TEXT" touches the Text at PATH inside TEXT (a link of a
 //                     chat line, or the words beside it)
 //   down PATH, up PATH  pointer down, or up, alone (a long press is down, wait, up)
+//   drag PATH DX DY   a finger pressed at the object's centre moves by DX, DY over two frames and lifts in the next
+//                     (Input's mouse); the object's drag handler gets begin-drag, drag and end-drag
+//   key NAME          a key pressed and let go (KeyCode: Escape, the phone's back key, or Return)
 //   type PATH TEXT    sets an InputField's text, then ends the edit
 //   wait SECONDS      handles the next lines after that long
 //   camera [FILE]     the image file the device's camera films (WebCamTexture); none without FILE
@@ -68,12 +71,14 @@ namespace AppHost
 			{
 				double frameStart = clock.Elapsed.TotalSeconds;
 				string command;
-				while (!Player.IsQuitting && frameStart >= waitUntil && lines.TryTake(out command))
+				while (!Player.IsQuitting && s_Frames.Count == 0 && frameStart >= waitUntil && lines.TryTake(out command))
 				{
 					double seconds = Handle(command.Trim());
 					if (seconds > 0)
 						waitUntil = frameStart + seconds;
 				}
+				if (s_Frames.Count > 0)
+					s_Frames.Dequeue()();
 				// After a quit, this frame is the last: it sends OnApplicationQuit.
 				Player.RunFrame();
 				int rate = Application.targetFrameRate > 0 ? Application.targetFrameRate : 60;
@@ -101,12 +106,23 @@ namespace AppHost
 			{ "mobile", NetworkReachability.ReachableViaCarrierDataNetwork },
 		};
 
+		// What the host does before each of the next frames (a drag); no line is handled meanwhile.
+		static readonly Queue<Action> s_Frames = new Queue<Action>();
+
 		// Returns the seconds to wait before the next line.
 		static double Handle(string command)
 		{
 			string[] parts = command.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length == 0)
 				return 0;
+			// A drag's path is what comes before its last two words.
+			string[] move = command.Trim().Split(' ');
+			float dx = 0, dy = 0;
+			if (parts[0] == "drag" && (move.Length < 4 || !float.TryParse(move[move.Length - 2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dx)
+				|| !float.TryParse(move[move.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dy)))
+				parts = new[] { "drag" };
+			else if (parts[0] == "drag")
+				parts = new[] { "drag", string.Join(" ", move, 1, move.Length - 3) };
 			// A click's path is the rest of the line (cells get names such as "Cell 3"), or the longest start of it that
 			// names an object, the rest being a TEXT of that object.
 			string text = null;
@@ -140,6 +156,12 @@ namespace AppHost
 					return 0;
 				case "up" when target != null:
 					Send(target, ExecuteEvents.pointerUpHandler);
+					return 0;
+				case "drag" when target != null:
+					Drag(target, new Vector2(dx, dy));
+					return 0;
+				case "key" when parts.Length == 2 && Enum.TryParse(parts[1], out KeyCode key):
+					Player.Key(key);
 					return 0;
 				case "type" when target != null && target.GetComponent<InputField>() != null:
 					InputField input = target.GetComponent<InputField>();
@@ -208,6 +230,43 @@ namespace AppHost
 			for (Transform t = target.transform; t != null; t = t.parent)
 				if (ExecuteEvents.Execute(t.gameObject, new PointerEventData(EventSystem.current) { position = point }, handler))
 					return;
+		}
+
+		// As Unity's event system does: the drag events go to the nearest object, up from the one touched, that handles
+		// a drag; Input follows the finger.
+		static void Drag(GameObject target, Vector2 move)
+		{
+			var corners = new Vector3[4];
+			((RectTransform)target.transform).GetWorldCorners(corners);
+			Vector2 start = (Vector2)(corners[0] + corners[2]) * 0.5f, step = move * 0.5f;
+			GameObject dragged = null;
+			for (Transform t = target.transform; dragged == null && t != null; t = t.parent)
+				if (t.GetComponent<IDragHandler>() != null)
+					dragged = t.gameObject;
+			s_Frames.Enqueue(() =>
+			{
+				Player.Pointer(start, true, false);
+				Player.Press(target);
+				Send(target, ExecuteEvents.pointerDownHandler, start);
+			});
+			for (int i = 1; i <= 2; i++)
+			{
+				Vector2 point = start + step * i;
+				bool first = i == 1;
+				s_Frames.Enqueue(() =>
+				{
+					Player.Pointer(point, false, false);
+					if (first)
+						ExecuteEvents.Execute(dragged, new PointerEventData(EventSystem.current) { position = point, delta = step }, ExecuteEvents.beginDragHandler);
+					ExecuteEvents.Execute(dragged, new PointerEventData(EventSystem.current) { position = point, delta = step }, ExecuteEvents.dragHandler);
+				});
+			}
+			s_Frames.Enqueue(() =>
+			{
+				Player.Pointer(start + move, false, true);
+				Send(target, ExecuteEvents.pointerUpHandler, start + move);
+				ExecuteEvents.Execute(dragged, new PointerEventData(EventSystem.current) { position = start + move }, ExecuteEvents.endDragHandler);
+			});
 		}
 
 		// `click PATH TEXT` touches the Text at PATH inside its first TEXT (a link of a chat line, or the words beside it).

@@ -69,27 +69,38 @@ namespace UnityEngine
 		public TouchPhase phase { get; set; }
 	}
 
-	// No mouse or keyboard: taps reach the app through the event system. A tap of several fingers (Player.Tap) is
-	// seen for one frame, its fingers lifting.
+	// Taps reach the app through the event system. A tap of several fingers (Player.Tap) is seen for one frame, its
+	// fingers lifting. A key (Player.Key) is down and up for one frame. The mouse (Player.Pointer) is one finger: its
+	// press and its release are each seen in their frame, and it is held in between.
 	public static class Input
 	{
 		internal static int s_Fingers;
+		internal static readonly HashSet<KeyCode> s_Keys = new HashSet<KeyCode>();
+		internal static Vector3 s_MousePosition;
+		internal static bool s_ButtonDown, s_Button, s_ButtonUp;
 
-		public static Vector3 mousePosition { get { return Vector3.zero; } }
+		public static Vector3 mousePosition { get { return s_MousePosition; } }
 
 		public static int touchCount { get { return s_Fingers; } }
 
 		public static Touch GetTouch(int index) { return new Touch { phase = index < s_Fingers ? TouchPhase.Ended : TouchPhase.Began }; }
 
-		public static bool GetMouseButton(int button) { return false; }
+		public static bool GetMouseButton(int button) { return button == 0 && s_Button; }
 
-		public static bool GetMouseButtonDown(int button) { return false; }
+		public static bool GetMouseButtonDown(int button) { return button == 0 && s_ButtonDown; }
 
-		public static bool GetMouseButtonUp(int button) { return false; }
+		public static bool GetMouseButtonUp(int button) { return button == 0 && s_ButtonUp; }
 
-		public static bool GetKeyDown(KeyCode key) { return false; }
+		public static bool GetKeyDown(KeyCode key) { return s_Keys.Contains(key); }
 
-		public static bool GetKeyUp(KeyCode key) { return false; }
+		public static bool GetKeyUp(KeyCode key) { return s_Keys.Contains(key); }
+
+		internal static void EndFrame()
+		{
+			s_Fingers = 0;
+			s_Keys.Clear();
+			s_ButtonDown = s_ButtonUp = false;
+		}
 	}
 
 	public static class PlayerPrefs

@@ -45,6 +45,18 @@ namespace UnityEngine.Internal
 		/// <summary>A tap of FINGERS fingers on the screen: Input reports it, the fingers lifting, during the next frame.</summary>
 		public static void Tap(int fingers) { Input.s_Fingers = fingers; }
 
+		/// <summary>A key pressed and let go: Input.GetKeyDown and GetKeyUp report it during the next frame.</summary>
+		public static void Key(KeyCode key) { Input.s_Keys.Add(key); }
+
+		/// <summary>The mouse (one finger) at POSITION during the next frame: pressed there (DOWN), held, or let go (UP).</summary>
+		public static void Pointer(Vector2 position, bool down, bool up)
+		{
+			Input.s_MousePosition = position;
+			Input.s_ButtonDown = down;
+			Input.s_Button = !up;
+			Input.s_ButtonUp = up;
+		}
+
 		/// <summary>A press on TARGET ends the edit of another input field that has the focus.</summary>
 		public static void Press(GameObject target)
 		{
@@ -98,7 +110,7 @@ namespace UnityEngine.Internal
 			Coroutines.Step(false);
 			Broadcast("LateUpdate");
 			Coroutines.Step(true);
-			Input.s_Fingers = 0;
+			Input.EndFrame();
 			EndFrame();
 		}
 
