@@ -59,6 +59,16 @@ namespace AppLogic.Tests
                 a.Send("click " + Chat + "guiChat/tabs/btnPrivate");
                 string[] screen = a.Screen("PrivateChannelPlayerItem(Clone)/textContent: 收到");
                 Assert.Contains(Chat + "guiChat/privateChannelView/contentScrollViewList/Viewport/Content/PrivateChannelPlayerItem(Clone)/textPlayerName: 好友甲", screen);
+
+                // Return sends too; of three rows two fit, and a pull past the top shows the oldest.
+                string row = Private + "contNdScrollViewList/Viewport/Content/PrivateContentItem(Clone)/myContent/myText: ";
+                b.Send("type " + Private + "inputField 几点");
+                b.Send("click " + Private + "btnSend");
+                b.Send("type " + Private + "inputField 八点");
+                b.Send("key Return");
+                Assert.DoesNotContain(row + "收到", b.Screen(row + "八点"));
+                b.Send("drag " + Private + "contNdScrollViewList 0 -600");
+                b.Screen(row + "收到");
             }
         }
 
