@@ -60,7 +60,7 @@ namespace AppHost
 
 			Player.RegisterScene("AppStart", () => Build("AppStart", "GUIStartPanel"));
 			Player.RegisterScene("AppConnectServer", () => Build("GUIConnectServer", "GameCtrler"));
-			Player.RegisterScene("AppMain", () => Build("EventSystem", "AppMainUICanvas", "AppCommonDlgCanvas", "GuiCommonDlg", "DetectFingers", "ShareSdkManager", "OffScreenRender", "AppMainScene"));
+			Player.RegisterScene("AppMain", () => Build("EventSystem", "AppMainUICanvas", "AppCommonDlgCanvas", "GuiCommonDlg", "DetectFingers", "ShareSdkManager", "OffScreenRender", "Main Camera", "AppMainScene"));
 			SceneManager.LoadScene("AppStart");
 
 			var lines = new BlockingCollection<string>();

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace AppLogic.Tests
@@ -10,7 +11,8 @@ namespace AppLogic.Tests
 
         // Job 43: the booth a player's pigeon links to opens the market; an item bought there is paid in e-money and
         // leaves the booth; the secret shop sells an offer once a stock, and a second try gets the code's message; a typed
-        // booth number opens that booth, and Return leaves the market.
+        // booth number (on the number keypad, which the back key closes) opens that booth, a swipe pages to the next booth,
+        // and Return leaves the market.
         [Fact]
         public void BuyAtABoothAndInTheSecretShop()
         {
@@ -44,10 +46,21 @@ namespace AppLogic.Tests
                 Assert.DoesNotContain(Booth + "scroll/grid/MarketDlgWnd(Clone)/itemText: 生命药水", screen);
 
                 app.Send("click " + Booth + "btnChange");
-                app.Send("type " + Market + "boothPanel/changePanel/boothIdTarget 12");
+                app.Send("click " + Market + "boothPanel/changePanel/btnKeyboard");
+                app.Send("wait 0.2");
+                app.Send("click GuiCommonDlg/NumberKeyBoard(Clone)/btn1");
+                app.Send("click GuiCommonDlg/NumberKeyBoard(Clone)/btn2");
+                app.Send("key Escape");
                 app.Send("click " + Market + "boothPanel/changePanel/btnOk");
                 screen = app.Screen("boothNameText: 伙伴乙的小店");
                 Assert.Contains(screen, l => l.EndsWith("/scroll/grid/MarketDlgWnd(Clone)/itemText: 魔法药水"));
+                Assert.DoesNotContain(screen, l => l.StartsWith("GuiCommonDlg/NumberKeyBoard"));
+
+                // A swipe to the left (once the booth queries' interval is over) pages to the next booth, round the
+                // market to booth 8; the booth shown is the view on top, the last one.
+                app.Send("wait 1");
+                app.Send("drag " + Market + "boothPanel/board -400 0");
+                app.Screen(s => s.Last(l => l.Contains("/infoPanel/boothNameText: ")).EndsWith("路人甲的摊位"), "the next booth on top");
 
                 app.Send("click " + Market + "btnReturn");
                 screen = app.Screen(AppRun.GameMain + "worldChannel");
