@@ -4,7 +4,8 @@ using Xunit;
 namespace AppLogic.Tests
 {
     // The passport jobs: the home page, switching, binding, unbinding and the rebind offer after a detach.
-    // 13800000001 starts with tester01 (current) and tester02; tester03 (password pass0003) is bound to no one.
+    // 13800000001 starts with tester01 (current) and tester02; tester03 (password pass0003) is bound to no one;
+    // 13800000007's current tester07 is invalid.
     public class PassportTests
     {
         const string Main = "AppMainUICanvas/AppMainDlg(Clone)/ftHavePassportPanel/";
@@ -32,11 +33,18 @@ namespace AppLogic.Tests
             using (AppRun app = AppRun.App())
             {
                 app.Login(server);
-                string[] screen = app.Screen(Main + "guiPassportInfoPanle/txtCheckResult: 有2项安全隐患");
+                string[] screen = app.Screen(Main + "guiPassportInfoPanle/tfSecretCheckResultPanel/txtCheckResult: 有2项安全隐患");
                 Assert.Contains(Main + "guiPassportInfoPanle/txtPassportName: te****01", screen);
                 Assert.Contains(screen, l => l.StartsWith(Main + "guiPassportInfoPanle/txtLastLoginInfo: 上次登录：2025-01-0"));
                 app.Send("click " + Main + "guiPassportInfoPanle/btnManage");
                 app.Screen(List + "tfScrollContent/PassportAddItem(Clone)");
+                using (AppRun other = AppRun.App())
+                {
+                    other.Login(server, "13800000007");
+                    screen = other.Screen(Main + "guiPassportInfoPanle/txtPassportName: te****07");
+                    Assert.Contains(Main + "guiPassportInfoPanle/txtUnValidTip: 已封禁", screen);
+                    Assert.DoesNotContain(screen, l => l.Contains("txtCheckResult"));
+                }
             }
         }
 

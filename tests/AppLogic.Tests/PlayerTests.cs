@@ -8,7 +8,7 @@ namespace AppLogic.Tests
         const string Chat = "AppMainUICanvas/ChatPanel(Clone)/";
 
         // Job 39: a player who is offline can't be looked at, with the app's message; the role's own details come with
-        // its best battle level and talent bonuses from the game server, and its equipment.
+        // its best battle level and talent bonuses from the game server, its equipment and its family.
         [Fact]
         public void OfflinePlayerAndOwnDetails()
         {
@@ -32,6 +32,12 @@ namespace AppLogic.Tests
                 Assert.Contains(Player + "wndInfo/m_TxtSysRankName: 军团长", screen);
                 app.Send("click " + Player + "wndInfo/m_RightScrollView/m_RightGroup/WndEquipGrid(Clone)#4");
                 app.Screen("GuiCommonDlg/WndEquipTip(Clone)/m_TxtName: <color=#00ff00ff>良品青锋剑</color>");
+                using (AppRun other = AppRun.App())
+                {
+                    other.LoginGame(server, "13800000005");
+                    other.Send("click " + AppRun.GameMain + "onlineContent/playerPanel");
+                    other.Screen(Player + "wndInfo/m_TxtFamily: 青木");
+                }
             }
         }
     }

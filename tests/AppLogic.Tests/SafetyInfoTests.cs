@@ -44,7 +44,7 @@ namespace AppLogic.Tests
             using (AppRun app = AppRun.App())
             {
                 app.Login(server);
-                app.Screen("guiPassportInfoPanle/txtCheckResult: 有2项安全隐患");
+                app.Screen("guiPassportInfoPanle/tfSecretCheckResultPanel/txtCheckResult: 有2项安全隐患");
                 app.Send("click AppMainUICanvas/AppMainDlg(Clone)/ftHavePassportPanel/guiPassportInfoPanle/btnPassportExamCheck");
                 const string Dlg = "AppMainUICanvas/AppSafetyCheckDlg(Clone)/";
                 const string Item = Dlg + "contentPanel/itemListContentPanel/SafeCheckItem(Clone)";

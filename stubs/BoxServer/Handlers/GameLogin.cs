@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: the game login — the ticket the box server issues (5000 → 114), the game port's connect (1052 → 1004, 1006, 1017).
+// Stand-in for the game's servers: the game login — the ticket the box server issues (5000 → 114), the game port's connect (1052 → 1004, 1006, 1017, 2053).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -43,6 +43,8 @@ namespace BoxServer
         public uint MaxLife = 100;
         public uint Mana;
         public uint MaxMana;
+        /// <summary>The id of the family (Role.Family names it); 0 for none.</summary>
+        public uint FamilyId;
     }
 
     partial class Passport
@@ -70,8 +72,9 @@ namespace BoxServer
 
     static class GameLogin
     {
-        // MsgUserAttrib.eUSERATTRIB.
+        // MsgUserAttrib.eUSERATTRIB; MsgFamilyAttrInfo actionSetFamilyInfo.
         const uint MaxManaAttr = 3;
+        const uint SetFamilyInfo = 1;
 
         /// <summary>
         /// Game_GameLoginScene "LoginGame" [server(, secToken)] → 114 ["success", ip, port, port2,
@@ -113,7 +116,8 @@ namespace BoxServer
 
         /// <summary>
         /// The connect with a granted ticket and the game's version → 1004 "ANSWER_OK", then 1006
-        /// the role (a login record of the passport), then 1017 its max mana, which 1006 does not carry. A passport
+        /// the role (a login record of the passport), then 1017 its max mana, which 1006 does not carry, and 2053 its
+        /// family, if it has one. A passport
         /// without a role gets "NEW_ROLE"; otherwise 1004 with the failure text.
         /// </summary>
         [Game(1052)]
@@ -142,6 +146,12 @@ namespace BoxServer
             s.Send(1004, Talk(2101, "ANSWER_OK"));
             s.Send(1006, UserInfo(t.Passport.Role));
             s.Send(1017, Attrib(t.Passport.Role, (MaxManaAttr, t.Passport.Role.MaxMana)));
+            if (t.Passport.Role.Family != "")
+            {
+                CppMsgFamilyAttrInfo family = new CppMsgFamilyAttrInfo { usAction = SetFamilyInfo, idFamily = t.Passport.Role.FamilyId };
+                family.szName.Add(Wire.Gb.GetBytes(t.Passport.Role.Family));
+                s.Send(2053, family);
+            }
             LoginRecords.Add(t.Passport, LoginRecords.GameChannel, s.RemoteIp, State.Seed.Servers.First(x => x.Name == t.ServerName).ShowName, LoginRecords.Mobile, t.Account.DeviceModel);
         }
 
