@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace AppLogic.Tests
@@ -98,6 +99,18 @@ namespace AppLogic.Tests
                 app.Send("notify JumpNoticeInfoDlg " + push);
                 const string Item = "AppMainUICanvas/ConnectionLogDlg(Clone)/scrollRect/Viewport/Content/AppConnectionLogItem(Clone)";
                 app.Screen(Item + "/locationText: 本机");
+
+                // Job 15's pull: a game login made after the list opened (the reconnect on the way back from the
+                // background) shows once the list is pulled down past its top and let go.
+                int from = server.Lines.Length;
+                app.Send("pause");
+                server.Send("drop 13800000001");
+                server.WaitFor(@"\[operator\] dropped 1 game connection");
+                app.Send("resume");
+                server.WaitFor(@"\[game\] <- 1052", from: from);
+                Assert.Equal(3, app.Screen(Item + "/locationText: 本机").Count(l => l.StartsWith(Item + "/locationText: ")));
+                app.Send("drag AppMainUICanvas/ConnectionLogDlg(Clone)/scrollRect 0 -700");
+                app.Screen(lines => lines.Count(l => l.StartsWith(Item + "/locationText: ")) == 4, "the new login");
 
                 using (AppRun next = app.Restart())
                 {
