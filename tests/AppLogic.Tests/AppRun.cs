@@ -102,6 +102,12 @@ namespace AppLogic.Tests
             return new AppRun("AppHost", "AppHost.dll", data, data);
         }
 
+        /// <summary>Waits until the program ends by itself (the app quits).</summary>
+        public void WaitForExit(int seconds = 30)
+        {
+            Assert.True(m_Process.WaitForExit(seconds * 1000), "the program did not end");
+        }
+
         public string[] Lines
         {
             get { lock (m_Lines) return m_Lines.ToArray(); }

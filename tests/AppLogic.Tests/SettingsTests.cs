@@ -28,7 +28,7 @@ namespace AppLogic.Tests
         // Job 31: the settings dialog offers the new version and downloads its package, and again when its installer
         // was cancelled, going on with the package that is there; clears that package from the cache, switches the
         // Wi-Fi image option, opens help, the signed feedback page, the instructions and about; without a network the
-        // update check says so.
+        // update check says so. The back key closes them, and twice on the home page quits.
         [Fact]
         public void AppSettings()
         {
@@ -59,6 +59,8 @@ namespace AppLogic.Tests
                 OpenSettings(app);
                 app.Screen(Settings + "btnClean/fileSizeText: 0.06 M");
                 app.Send("click " + Settings + "btnClean");
+                // The back key does nothing under an OK/Cancel dialog: the settings stay open behind it.
+                app.Send("key Escape");
                 app.Send("click " + OkCancel + "rectBtnOk");
                 app.Screen("GuiCommonDlg/TipBox2(Clone)/rectBg/txtMsg: 清除缓存成功");
                 app.Screen(Settings + "btnClean/fileSizeText: 0 M");
@@ -87,6 +89,15 @@ namespace AppLogic.Tests
                 app.Send("network off");
                 app.Send("click " + Settings + "tfUpdatePanel/btnUpdate");
                 app.Screen("GuiCommonDlg/TipBox2(Clone)/rectBg/txtMsg: 网络连接不可用");
+
+                // The back key closes the settings as their return button does; on the home page a first press shows
+                // a tip and a second quits the app.
+                app.Send("key Escape");
+                app.Screen(lines => !lines.Any(l => l.StartsWith(Settings)), "the settings closed");
+                app.Send("key Escape");
+                app.Screen("TipBox(Clone)/rectBg/txtMsg: 再按一次退出");
+                app.Send("key Escape");
+                app.WaitForExit();
             }
         }
 
