@@ -114,10 +114,11 @@ namespace UnityEngine.Internal
 			EndFrame();
 		}
 
+		// As Unity does, a behaviour enabled during the pass gets the message from the next pass on.
 		static void Broadcast(string message)
 		{
-			foreach (var b in s_Behaviours.ToArray())
-				if (b.m_Started && b.isActiveAndEnabled) Messages.Send(b, message);
+			foreach (var b in s_Behaviours.FindAll(x => x.m_Started && x.isActiveAndEnabled))
+				if (b.isActiveAndEnabled) Messages.Send(b, message);
 		}
 
 		static void EndFrame()

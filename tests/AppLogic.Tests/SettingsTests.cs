@@ -73,7 +73,8 @@ namespace AppLogic.Tests
 
                 app.Send("click " + Settings + "btnHelp");
                 app.Screen(Web + ": [web http://127.0.0.1:17303/info/help] 帮助");
-                app.Send("click " + Web + "/btnReturn");
+                // One back press goes back one screen: the settings that it shows again stay.
+                app.Send("key Escape");
                 app.Screen(Settings + "btnSendReview");
                 app.Send("click " + Settings + "btnSendReview");
                 app.Screen("请描述您遇到的问题或建议");
