@@ -115,14 +115,16 @@ namespace AppHost
 			string[] parts = command.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length == 0)
 				return 0;
-			// A drag's path is what comes before its last two words.
-			string[] move = command.Trim().Split(' ');
 			float dx = 0, dy = 0;
-			if (parts[0] == "drag" && (move.Length < 4 || !float.TryParse(move[move.Length - 2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dx)
-				|| !float.TryParse(move[move.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dy)))
-				parts = new[] { "drag" };
-			else if (parts[0] == "drag")
-				parts = new[] { "drag", string.Join(" ", move, 1, move.Length - 3) };
+			if (parts[0] == "drag")
+			{
+				// A drag's path is what comes before its last two words, DX and DY.
+				string[] words = command.Split(' ');
+				bool moves = words.Length >= 4
+					&& float.TryParse(words[words.Length - 2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dx)
+					&& float.TryParse(words[words.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dy);
+				parts = moves ? new[] { "drag", string.Join(" ", words, 1, words.Length - 3) } : new[] { "drag" };
+			}
 			// A click's path is the rest of the line (cells get names such as "Cell 3"), or the longest start of it that
 			// names an object, the rest being a TEXT of that object.
 			string text = null;
@@ -256,9 +258,10 @@ namespace AppHost
 				s_Frames.Enqueue(() =>
 				{
 					Player.Pointer(point, false, false);
+					var data = new PointerEventData(EventSystem.current) { position = point, delta = step };
 					if (first)
-						ExecuteEvents.Execute(dragged, new PointerEventData(EventSystem.current) { position = point, delta = step }, ExecuteEvents.beginDragHandler);
-					ExecuteEvents.Execute(dragged, new PointerEventData(EventSystem.current) { position = point, delta = step }, ExecuteEvents.dragHandler);
+						ExecuteEvents.Execute(dragged, data, ExecuteEvents.beginDragHandler);
+					ExecuteEvents.Execute(dragged, data, ExecuteEvents.dragHandler);
 				});
 			}
 			s_Frames.Enqueue(() =>
