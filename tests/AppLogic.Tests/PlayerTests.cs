@@ -8,7 +8,7 @@ namespace AppLogic.Tests
         const string Chat = "AppMainUICanvas/ChatPanel(Clone)/";
 
         // Job 39: a player who is offline can't be looked at, with the app's message; the role's own details come with
-        // its best battle level and talent bonuses from the game server, its equipment and its family.
+        // its best battle level and talent bonuses from the game server, its VIP number, its equipment and its family.
         [Fact]
         public void OfflinePlayerAndOwnDetails()
         {
@@ -30,6 +30,7 @@ namespace AppLogic.Tests
                 string[] screen = app.Screen(Player + "wndInfo/m_TxtBattleLev: 战力：5200");
                 Assert.Contains(Player + "wndInfo/m_TxtAtk: 攻击：40", screen);
                 Assert.Contains(Player + "wndInfo/m_TxtSysRankName: 军团长", screen);
+                Assert.Contains(Player + "playerPanel/vipNode/vipLevelText: 1", screen);
                 app.Send("click " + Player + "wndInfo/m_RightScrollView/m_RightGroup/WndEquipGrid(Clone)#4");
                 app.Screen("GuiCommonDlg/WndEquipTip(Clone)/m_TxtName: <color=#00ff00ff>良品青锋剑</color>");
                 using (AppRun other = AppRun.App())

@@ -12,8 +12,9 @@ namespace AppLogic.Tests
         const string Player = "AppMainUICanvas/WndPlayer(Clone)/";
 
         // Jobs 38 and 39: the friend list counts and shows who is online; an offline friend's details are refused with
-        // the app's message, an online friend's open the player window with his equipment and pets; the legion tab
-        // lists the members. When the friend leaves the game, the list shows him offline.
+        // the app's message, an online friend's open the player window with his equipment and pets, and
+        // without the viewer's VIP number; the legion tab lists the members. When the friend leaves
+        // the game, the list shows him offline.
         [Fact]
         public void FriendsAndLegion()
         {
@@ -38,6 +39,7 @@ namespace AppLogic.Tests
                 string[] screen = a.Screen(Player + "wndInfo/m_TxtFamily: 青木");
                 Assert.Contains(Player + "playerPanel/playerJob: 血族", screen);
                 Assert.Contains(Player + "wndInfo/m_TxtSysName: 星火军团", screen);
+                Assert.DoesNotContain(screen, l => l.StartsWith(Player + "playerPanel/") && l.Contains("vipLevelText"));
                 const string Helmet = Player + "wndInfo/m_RightScrollView/m_RightGroup/WndEquipGrid(Clone)";
                 a.Screen(lines => lines.First(l => l.StartsWith(Helmet + "/TxtName: ")) == Helmet + "/TxtName: ", "the helmet in its slot");
                 a.Send("click " + Helmet);
