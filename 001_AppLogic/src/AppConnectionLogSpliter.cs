@@ -30,11 +30,10 @@ public class AppConnectionLogSpliter : MonoBehaviour
     {
         // Day-of-month difference only, valid because the check below also requires the same month
         // and year.
-        var value = DateTime.UtcNow.Date.Day - dt.Day;
+        var value = DateTime.Now.Date.Day - dt.Day;
 
-        // Compares against UTC while the list groups records by local date, so near midnight these
-        // labels can disagree with the grouping.
-        if (DateTime.UtcNow.Date.Month == dt.Month && DateTime.UtcNow.Date.Year == dt.Year && value < 3)
+        // Compares against the local date, matching how the list groups records by local date.
+        if (DateTime.Now.Date.Month == dt.Month && DateTime.Now.Date.Year == dt.Year && value < 3)
         {
             notlongago.SetActive(true);
             if (value == 0)

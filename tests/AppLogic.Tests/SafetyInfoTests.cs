@@ -35,6 +35,33 @@ namespace AppLogic.Tests
             }
         }
 
+        // Job 15's day headers go by the phone's own date: a login made just now heads the list as today, also in a zone
+        // whose date is not UTC's (a day behind before noon UTC, a day ahead after it).
+        [Fact]
+        public void ConnectionLogHeadsTodaysLoginAsToday()
+        {
+            string zone = System.Environment.GetEnvironmentVariable("TZ");
+            System.Environment.SetEnvironmentVariable("TZ", System.DateTime.UtcNow.Hour < 12 ? "Etc/GMT+12" : "Etc/GMT-14");
+            long now = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            try
+            {
+                using (AppRun server = AppRun.Server(seed => seed.Replace(@"""logins"": [ ", @"""logins"": [ { ""loginIp"": ""127.0.0.1"", ""serverName"": ""一区"", ""loginTime"": " + now + @", ""loginDevice"": 1 }, ")))
+                using (AppRun app = AppRun.App())
+                {
+                    app.Login(server);
+                    app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnSecretTool");
+                    app.Send("click AppMainUICanvas/SecretToolMainDlg(Clone)/tfCenterPanel/btnConnectionLog");
+                    const string Content = "AppMainUICanvas/ConnectionLogDlg(Clone)/scrollRect/Viewport/Content/";
+                    string[] screen = app.Screen(Content + "AppConnectionLogItem(Clone)/locationText: 本机");
+                    Assert.Contains(Content + "SpliterText(Clone)/notlongago/recentText: 今天", screen);
+                }
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("TZ", zone);
+            }
+        }
+
         // Job 16: the home page's safety check (its result kept from the home page's own check) shows the passport's
         // seven protections as the server holds them; the failed login-lock check leads the list and opens the lock
         // settings.
