@@ -62,6 +62,10 @@ namespace AppLogic
 				MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RegisterDelegate<CppMsgStrInfo>((int)(CppMsgId.PassportKickBind), OnPassportKickBind);
 				PlayerPreferenceData.Register();
 			}
+			else if (mInstance != this)
+			{
+				Destroy(this.gameObject);
+			}
 			//每次推出游戏都重新获取devicetoken
 			Singleton<AppManager>.Instance.DeviceToken = PlatFormFunc.GetDeviceToken();
 		}
