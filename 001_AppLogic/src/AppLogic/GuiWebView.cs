@@ -195,16 +195,20 @@ namespace AppLogic
 
         void OnReceivedMessage(UniWebView webView, UniWebViewMessage message)
         {
+            if (guiInfoDlg == null)
+                guiInfoDlg = FindObjectOfType(typeof(GuiInfoDlg)) as GuiInfoDlg;
             if(message.path == "SendMessageSuccess")
             {
                 m_WebView.Reload();
-                guiInfoDlg.WebViewCallReload();
+                if (guiInfoDlg != null)
+                    guiInfoDlg.WebViewCallReload();
                 BtnReturnClick();
             }
             else if(message.path == "DelMessageSuccess")
             {
                 m_WebView.Reload();
-                guiInfoDlg.WebViewCallReload();
+                if (guiInfoDlg != null)
+                    guiInfoDlg.WebViewCallReload();
                 BtnReturnClick();
             }
             else if(message.path == "ShowSendBtn")
