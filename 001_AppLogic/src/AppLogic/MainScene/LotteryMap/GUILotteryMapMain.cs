@@ -63,8 +63,9 @@ namespace AppLogic.MainScene.LotteryMap
 		{
 			base.Init(initInfo, bIsReturn);
 
-            // This handler is added on every Init but removed only on final return, so repeated
-            // rounds stack extra subscriptions.
+            // This handler is removed before being added on every Init, so repeated rounds keep
+            // a single subscription.
+            TextureManager.Instance.onlyWifiCallBack -= OnlyWifiState;
             TextureManager.Instance.onlyWifiCallBack += OnlyWifiState;
             isReceve = false;
 
