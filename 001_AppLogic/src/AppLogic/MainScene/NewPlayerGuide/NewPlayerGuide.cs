@@ -45,7 +45,7 @@ namespace AppLogic.MainScene.NewPlayerGuide
 		public TaskGuideInfo GetCurGuideInfo()
 		{
 			// Guard also covers the -1 state right after LoadGuideInfo, which returns null.
-			if (mGuideTaskStep >= 0 && mGuideTaskStep < mCurTaskGuideInfo.Count)
+			if (mCurTaskGuideInfo != null && mGuideTaskStep >= 0 && mGuideTaskStep < mCurTaskGuideInfo.Count)
 			{
 				return mCurTaskGuideInfo[mGuideTaskStep];
 			}
@@ -189,10 +189,14 @@ namespace AppLogic.MainScene.NewPlayerGuide
 					if (dlg == null)
 					{
 						AppMainScene.ShowAppCommonDlg((AppMainScene.EnumSubDlgAppCommon)curTaskGuideInfo.pageID, null, AppMainScene.CurrShowDlgAppCommon);
+						dlg = AppMainScene.GetAppCommonDlg((AppMainScene.EnumSubDlgAppCommon)curTaskGuideInfo.pageID);
 					}
 
-					root = dlg.gameObject;
-					guideGameObject = GetCtrlByName(dlg.gameObject.transform, curTaskGuideInfo.ctrName);
+					if (dlg != null)
+					{
+						root = dlg.gameObject;
+						guideGameObject = GetCtrlByName(dlg.gameObject.transform, curTaskGuideInfo.ctrName);
+					}
 				}
 
 					break;
