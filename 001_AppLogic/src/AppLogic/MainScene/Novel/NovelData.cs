@@ -211,14 +211,12 @@ namespace AppLogic.MainScene.Novel
 		float progress = 0;
 		bool bSuccess = false;
 		// Watches for a stall. time counts seconds during which progress has not moved by 0.001 or
-		// more. The loop only gives up once an error is reported and 10 such seconds have passed.
-		// With no error it keeps waiting.
+		// more. The loop gives up once an error is reported or 10 such seconds have passed.
 		while (!www.isDone)
 		{
 			yield return new WaitForEndOfFrame();
-			// While there is no error, or the stall is under 10 seconds, progress is only tracked,
-			// never abandoned.
-			if (string.IsNullOrEmpty(www.error)||time < 10)
+			// While there is no error and the stall is under 10 seconds, progress is only tracked.
+			if (string.IsNullOrEmpty(www.error) && time < 10)
 			{
                 LogModule.LogDebug((NovelPostType)(int)uid + " msg received : " + (www.progress * 100f) + "%");
 				if (progress < www.progress)
@@ -231,6 +229,7 @@ namespace AppLogic.MainScene.Novel
 			{
                 LogModule.Warn(www.error);
 				www.Dispose();
+				www = null;
 				break;
 			}
 			// Any real progress resets the stall counter to zero.
@@ -247,7 +246,7 @@ namespace AppLogic.MainScene.Novel
 		}
 		// Only a finished request counts as success. An abandoned one still reaches PostReceived
 		// with bSuccess false.
-		if (www.isDone)
+		if (www != null && www.isDone && string.IsNullOrEmpty(www.error))
 		{
 			bSuccess = true;
 			dicReceivedContent[uid] = www.text;
@@ -265,10 +264,10 @@ namespace AppLogic.MainScene.Novel
         try
         {
             string strReceivedContent = null;
-            // With no stored reply for this uid, nothing is broadcast at all.
-            if (!dicReceivedContent.TryGetValue(uid, out strReceivedContent))
+            // With no stored reply for this uid the request failed; the catch below broadcasts it.
+            if (!dicReceivedContent.TryGetValue(uid, out strReceivedContent) || strReceivedContent == null)
             {
-                return;
+                throw new InvalidOperationException("no reply for " + (NovelPostType)(int)uid);
             }
             JsonData jd = JsonMapper.ToObject(strReceivedContent);
             
@@ -354,6 +353,27 @@ namespace AppLogic.MainScene.Novel
         catch (Exception ex)
         {
             LogModule.Error("NovelData PostReceived Exception:{0}, Stack:{1}", ex.Message, ex.StackTrace);
+            uint nid = 0;
+            ushort type = 0;
+            NovelTitle ntinfo = hst != null ? hst["noveltitle"] as NovelTitle : null;
+            if (ntinfo != null)
+            {
+                nid = ntinfo.uNID;
+                type = ntinfo.usType;
+            }
+            switch (uid)
+            {
+                case 0:
+                    MessageHelper.Broadcast(MessageName.NovelTitleReceived, false);
+                    break;
+                case 1:
+                case 2:
+                    MessageHelper.Broadcast(MessageName.NovelContentReceived, false, nid, type);
+                    break;
+                case 3:
+                    MessageHelper.Broadcast(MessageName.NovelTextRecive, false, nid, type);
+                    break;
+            }
         }
 
     }
@@ -1340,7 +1360,7 @@ namespace AppLogic.MainScene.Novel
         if (listContent != null)
         {
             NovelContent nlist = listContent.Find(item => item.uFile.Equals(uEpisode));
-            if (nlist != null)
+            if (nlist != null && nlist.lists != null)
             {
                 NovelContentChapterListUnit ncunit = nlist.lists.Find(citem => citem.uChapter.Equals(uChapter));
                 if (ncunit != null)
