@@ -227,6 +227,7 @@ namespace AppLogic.MainScene.Novel
             float time = 0.0f;
             //进度检查
             float progress = 0.0f;
+            bool failed = false;
             // The loop yields once per frame. The time variable counts only frames in which
             // progress has not moved by at least 0.001.
             while (!www.isDone)
@@ -235,7 +236,7 @@ namespace AppLogic.MainScene.Novel
                 yield return new UnityEngine.WaitForEndOfFrame();
 
                 //检查超时或者资源请求失败并反馈错误
-                if (string.IsNullOrEmpty(www.error) || time < 10.0f)
+                if (string.IsNullOrEmpty(www.error) && time < 10.0f)
                 {
                     LogModule.LogDebug("Cover image data received : " + www.progress * 100 + "%");
                     //记录进度
@@ -247,6 +248,7 @@ namespace AppLogic.MainScene.Novel
                 else
                 {
                     LogModule.Warn(www.error);
+                    failed = true;
                     www.Dispose();
                     break;
                 }
@@ -263,8 +265,8 @@ namespace AppLogic.MainScene.Novel
                 }
             }
             // After a break the www object is already disposed. This branch runs only when the
-            // download finished; the texture is then cached, written to disk as PNG and broadcast.
-            if (www.isDone)
+            // download finished without error; the texture is then cached, written to disk as PNG and broadcast.
+            if (!failed && string.IsNullOrEmpty(www.error))
             {
                 //下载结束, 保存并自动刷新
                 Texture2D novelcoverimg = www.texture;
