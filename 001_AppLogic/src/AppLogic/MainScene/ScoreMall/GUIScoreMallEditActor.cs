@@ -95,6 +95,8 @@ namespace AppLogic.MainScene.ScoreMall
                             // Cleared so ReflashPassportInfo picks the passport from the role or
                             // the stored consignee instead of the last one used.
                             m_CurrOperPassportInfo = null;
+                            m_ServerData = null;
+                            m_roleInfo = null;
 
                             // The stored consignee is filled in only when its passport is still
                             // bound and valid and is the current one.
