@@ -214,7 +214,7 @@ namespace AppLogic.MainScene.SignIn{
         {
             uint boxId;
             string boxName;
-            if (dicDay_Id.TryGetValue(signInDays, out boxId) && dicId_Number[boxId] != 0)
+            if (dicDay_Id.TryGetValue(signInDays, out boxId) && dicId_Number.ContainsKey(boxId) && dicId_Number[boxId] != 0)
             {
                 dicId_Name.TryGetValue(boxId, out boxName);
                 noteText.text = string.Format(ND.GET_STR(40005), boxName);
