@@ -41,9 +41,13 @@ namespace AppLogic.Novel
 
 		void Awake()
 		{
-			// Listens for download-finish messages. It is added in Awake, and no matching removal
-			// appears in this class.
+			// Listens for download-finish messages. It is added in Awake and removed in OnDestroy.
 			MessageHelper.AddListener<uint, ushort>(MessageName.NovelDownloadFinish, NovelDownFinish);
+		}
+
+		void OnDestroy()
+		{
+			MessageHelper.RemoveListener<uint, ushort>(MessageName.NovelDownloadFinish, NovelDownFinish);
 		}
 
 		public void SetData(NovelTitle info, bool bSmallerView)
@@ -213,7 +217,8 @@ namespace AppLogic.Novel
 				else
 				{
 					Texture2D textureImg = w.texture;
-					img.sprite = Sprite.Create(textureImg, new Rect(0, 0, textureImg.width, textureImg.height), new Vector2(0.5f, 0.5f));
+					if (strPath.Equals(strLastImgUrl))
+						img.sprite = Sprite.Create(textureImg, new Rect(0, 0, textureImg.width, textureImg.height), new Vector2(0.5f, 0.5f));
 				}
 			}
 			else
@@ -232,12 +237,12 @@ namespace AppLogic.Novel
 
 			float time = 0;
 			float progress = 0;
-			// The download is dropped when WWW reports an error and its progress has stalled for
-			// at least 10 seconds. A stall alone does not stop it.
+			// The download is dropped when WWW reports an error or its progress has stalled for
+			// at least 10 seconds.
 			while (!www.isDone)
 			{
 				yield return new WaitForEndOfFrame();
-				if (string.IsNullOrEmpty(www.error) || time < 10)
+				if (string.IsNullOrEmpty(www.error) && time < 10)
 				{
 					LogModule.LogDebug("Cover image data received : " + www.progress * 100 + "%");
 					if (progress < www.progress)
@@ -249,7 +254,7 @@ namespace AppLogic.Novel
 				{
 					LogModule.Warn(www.error);
 					www.Dispose();
-					break;
+					yield break;
 				}
 
 				if (Mathf.Abs(progress - www.progress) < 0.001f)
@@ -265,7 +270,8 @@ namespace AppLogic.Novel
 			if (www.isDone && string.IsNullOrEmpty(www.error))
 			{
 				Texture2D textureImg = www.texture;
-				img.sprite = Sprite.Create(textureImg, new Rect(0, 0, textureImg.width, textureImg.height), new Vector2(0.5f, 0.5f));
+				if (savepath.Equals(strLastImgUrl))
+					img.sprite = Sprite.Create(textureImg, new Rect(0, 0, textureImg.width, textureImg.height), new Vector2(0.5f, 0.5f));
 
 				FileUtils.CheckTargetPath(savepath);
 				// Re-encodes the cover as PNG under savepath, so later binds read the cached file.
