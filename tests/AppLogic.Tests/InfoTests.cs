@@ -70,6 +70,34 @@ namespace AppLogic.Tests
             }
         }
 
+        // Offline, paging on past the last page of a long chapter into one not downloaded keeps the reader on that last
+        // page: a further tap asks for the next chapter again instead of jumping back into the chapter.
+        [Fact]
+        public void OfflineNextChapterStaysOnLastPage()
+        {
+            string longText = string.Concat(Enumerable.Repeat("山城的雾，总在清晨最浓。", 40));
+            using (AppRun server = AppRun.Server(seed => seed.Replace("\"山城的雾，总在清晨最浓。\"", "\"" + longText + "\"")))
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnInfo");
+                app.Send("click " + Info + "btnXs");
+                app.Screen(Novel + "/Name1: 山城旧事");
+                app.Send("click " + Novel);
+                app.Screen(Reader + "textChapterInfo: 第1卷 第1章 0%");
+                app.Send("click " + Reader + "tfTeachPanel");
+                app.Send("network off");
+                app.Send("click " + Reader + "btnNextPage");
+                app.Send("click " + Reader + "btnNextPage");
+                app.Screen(Reader + "textChapterInfo: 第1卷 第1章 96%");
+                app.Send("click " + Reader + "btnNextPage");
+                app.Screen("GuiCommonDlg/TipBox(Clone)/rectBg/txtMsg: 网络不可用，本章尚未下载");
+                app.Send("click " + Reader + "btnNextPage");
+                string[] screen = app.Screen(Reader + "textChapterInfo: ");
+                Assert.Contains(Reader + "textChapterInfo: 第1卷 第1章 96%", screen);
+            }
+        }
+
         // On mobile data with the default "Wi-Fi only" setting the reader asks before it downloads a chapter; cancel
         // downloads nothing.
         [Fact]

@@ -356,6 +356,8 @@ namespace AppLogic.Novel
                             m_PgData.uEpisode = m_PgData_BackUp.uEpisode;
                             m_PgData.uChapter = m_PgData_BackUp.uChapter;
                             m_PgData.uProgress = m_PgData_BackUp.uProgress;
+                            GenCurrPageInfo();
+                            ShowCurrProgressText();
                         }
                     }
                     else if (Application.internetReachability == NetworkReachability.ReachableViaCarrierDataNetwork
