@@ -74,6 +74,7 @@ public class AppSafetyCheckItem : MonoBehaviour
                 statusText.text = Singleton<GameContents>.Get().safetyCheckItemDefConfig.GetStrById((uint)(id * Prefix + secKeyValue));
                 flag = examData.issecKeyPass;
                 this.isSecKeyItemPassed = flag;
+                this.isLoginLockItemPassed = examData.isloginLockPass;
                 if (!flag)
                 {
                     statusText.color = new Color(1, 0.612f, 0, statusText.color.a);
@@ -249,8 +250,7 @@ public class AppSafetyCheckItem : MonoBehaviour
     public void Show(float loadingSeconds, bool isLoading, float height = 90)
     {
         // The security password row is hidden unless its own check passed and the login lock check
-        // did not; both flags come from SetData, so SetData must run for the lock item and this
-        // item before Show.
+        // did not; both flags come from this item's SetData, so SetData must run before Show.
         if (itemId == AppSafetyCheckDlg.SECURITY_PASSWORD_SETTING && (isLoginLockItemPassed || !isSecKeyItemPassed))
         {
             this.gameObject.SetActive(false);

@@ -86,6 +86,24 @@ namespace AppLogic.Tests
             }
         }
 
+        // Job 16: the security password row shows only while the login lock is off; a passport with both set has no such
+        // row.
+        [Fact]
+        public void SafetyCheckHidesTheSecurityPasswordUnderTheLoginLock()
+        {
+            using (AppRun server = AppRun.Server(seed => seed.Replace(@"""name"": ""tester01"", ""state"": 0, ""securityKey"": false,", @"""name"": ""tester01"", ""state"": 0, ""securityKey"": true, ""logonLock"": true,")))
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                app.Screen("guiPassportInfoPanle/tfSecretCheckResultPanel/txtCheckResult: ");
+                app.Send("click AppMainUICanvas/AppMainDlg(Clone)/ftHavePassportPanel/guiPassportInfoPanle/btnPassportExamCheck");
+                const string Item = "AppMainUICanvas/AppSafetyCheckDlg(Clone)/contentPanel/itemListContentPanel/SafeCheckItem(Clone)";
+                string[] screen = app.Screen("AppSafetyCheckDlg(Clone)/progressPanel/completePanel/levelResultImage1/txtLevel: 安全等级");
+                Assert.Contains(Item + "/nameText: 登录锁", screen);
+                Assert.DoesNotContain(Item + "/nameText: 安全密码", screen);
+            }
+        }
+
         // Job 17: after the login the server announces its messages (52, 53 → 54); the top bar's notice button lists
         // them unread, one opens in full, and it stays read after a restart (the phone's .ini).
         [Fact]
