@@ -7,8 +7,12 @@ public class AutoSetNoActive : MonoBehaviour
     public float CurTime;
     void Start()
     {
-        // Start runs once per component, so reactivating the object does not reset CurTime. The
-        // object is hidden again on its next Update.
+        // Start runs once per component, so reactivating the object does not reset CurTime here;
+        // OnEnable resets it each time the object becomes active.
+        CurTime = 0;
+    }
+    void OnEnable()
+    {
         CurTime = 0;
     }
     void Update()
