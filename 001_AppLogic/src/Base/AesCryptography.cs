@@ -86,14 +86,15 @@ namespace Base
             keyBytes = System.Text.Encoding.UTF8.GetBytes(AesInitVector.ToCharArray());
             ICryptoTransform transform = rijndaelCipher.CreateDecryptor(pwdBytes, keyBytes);
             byte[] encrypted = binData;
-            // Sized to the ciphertext, which is at least as long as the plaintext; the unused tail
-            // stays zero, so callers get trailing zero bytes after the padding is removed.
+            // Sized to the ciphertext, which is at least as long as the plaintext; trimmed to the
+            // bytes actually read once the padding is removed.
             byte[] decryptedBytes = new byte[encrypted.Length];
             MemoryStream ms = new MemoryStream(encrypted);
             CryptoStream cs = new CryptoStream(ms, transform, CryptoStreamMode.Read);
-            // A single Read may return fewer bytes than requested; the count returned is not
-            // checked.
-            cs.Read(decryptedBytes, 0, decryptedBytes.Length);
+            // A single Read may return fewer bytes than requested, so read until the stream ends.
+            int total = 0, read;
+            while ((read = cs.Read(decryptedBytes, total, decryptedBytes.Length - total)) > 0) total += read;
+            Array.Resize(ref decryptedBytes, total);
             return decryptedBytes;
         }
     }
