@@ -28,9 +28,9 @@ namespace Base
                 {
                     try
                     {
-                        // OpenWrite does not truncate, so a shorter new list leaves old bytes
-                        // after the new records.
-                        writer = new BinaryWriter(File.OpenWrite(strFileName));
+                        // Create truncates any existing file, so no old bytes remain after the
+                        // new records.
+                        writer = new BinaryWriter(File.Create(strFileName));
                         if (writer != null)
                         {
                             foreach (T data in infosList)
