@@ -38,10 +38,29 @@ namespace Base.Elroria
             {
                 using (Stream responseStream = httpResponse.GetResponseStream())
                 {
-                    responseBuffer = new byte[httpResponse.ContentLength];
-                    int startIndex = 0;
-                    while (startIndex < responseBuffer.Length)
-                        startIndex += responseStream.Read(responseBuffer, startIndex, responseBuffer.Length - startIndex);
+                    if (httpResponse.ContentLength < 0)
+                    {
+                        using (MemoryStream ms = new MemoryStream())
+                        {
+                            byte[] buf = new byte[8192];
+                            int n;
+                            while ((n = responseStream.Read(buf, 0, buf.Length)) > 0)
+                                ms.Write(buf, 0, n);
+                            responseBuffer = ms.ToArray();
+                        }
+                    }
+                    else
+                    {
+                        responseBuffer = new byte[httpResponse.ContentLength];
+                        int startIndex = 0;
+                        while (startIndex < responseBuffer.Length)
+                        {
+                            int read = responseStream.Read(responseBuffer, startIndex, responseBuffer.Length - startIndex);
+                            if (read <= 0)
+                                throw new EndOfStreamException();
+                            startIndex += read;
+                        }
+                    }
                     responseStream.Close();
                 }
             }
