@@ -33,12 +33,15 @@ namespace Base
             // or get the cached result at once.
             if (!m_IpInfos.ContainsKey(strIp))
             {
-                // The entry is added after the thread starts and the dictionary is not locked
-                // here, so the thread can run TryGetValue before the entry exists.
-                new Thread(GetIpRegionThread).Start(strIp);
+                // The entry is added under the lock before the thread starts, so the thread
+                // always finds it.
                 IpInfo info = new IpInfo();
                 info.listDeles.Add(del);
-                m_IpInfos.Add(strIp, info);
+                lock (m_IpInfos)
+                {
+                    m_IpInfos.Add(strIp, info);
+                }
+                new Thread(GetIpRegionThread).Start(strIp);
             }
             else
             {
@@ -61,11 +64,11 @@ namespace Base
             // result.
             string strTranslateInfo = GetIpRegion(strIp);
             IpInfo ipInfo;
-            if (m_IpInfos.TryGetValue(strIp, out ipInfo))
+            lock (m_IpInfos)
             {
-                ipInfo.strTranslate = strTranslateInfo;
-                lock (m_IpInfos)
+                if (m_IpInfos.TryGetValue(strIp, out ipInfo))
                 {
+                    ipInfo.strTranslate = strTranslateInfo;
                     m_BNeedCheck = true;
                 }
             }
