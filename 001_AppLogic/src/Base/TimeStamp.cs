@@ -69,8 +69,8 @@ namespace Base
 
         public static int GetNowDays()
         {
-            // TimeOfDay is under 24 hours, so this is always 0.
-            return DateTime.Now.TimeOfDay.Days;
+            // Whole days from the epoch to the current local time.
+            return (DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0)).Days;
         }
 
         public static int GetDate()
