@@ -92,8 +92,14 @@ public class CaptureBgCanvas : MonoBehaviour
         GameObject.Destroy(rt);
         // 最后将这些纹理数据成一个png图片文件  
         byte[] bytes = screenShot.EncodeToPNG();
-        // Each first capture also writes a PNG under Application.dataPath.
-        File.WriteAllBytes(Application.dataPath + "/Screenshotasd.png", bytes);
+        // Each first capture also tries to write a PNG under Application.dataPath; a failed write is ignored.
+        try
+        {
+            File.WriteAllBytes(Application.dataPath + "/Screenshotasd.png", bytes);
+        }
+        catch (System.Exception)
+        {
+        }
 
         return screenShot;
     }
@@ -167,6 +173,7 @@ public class CaptureBgCanvas : MonoBehaviour
         byte[] bytes = bgTexture.EncodeToPNG();
         screenShot.Compress(false);
         File.WriteAllBytes(cachePath, bytes);
+        GameObject.Destroy(screenShot);
 
         wndPanel.SetActive(false);
     }
