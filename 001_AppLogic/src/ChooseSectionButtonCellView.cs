@@ -17,7 +17,7 @@ public class ChooseSectionButtonCellView : EnhancedScrollerCellView
     public void SetData(SectionScrollerData data)
     {
         sdata = data;
-        nameText.text = data.showname;
+        nameText.text = string.IsNullOrEmpty(data.showname) ? data.name : data.showname;
     }
 
     public void OnClicked()
