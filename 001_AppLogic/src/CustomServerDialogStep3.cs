@@ -24,6 +24,9 @@ public class CustomServerDialogStep3 : GUIBaseWindow, IEnhancedScrollerDelegate
     public float cellHeight = 152f;
     private float offset;
     private ServerScrollerData m_cachedData;
+    // Queries that timed out and whose replies have not arrived yet on this app connection; their
+    // replies are dropped.
+    private int m_staleReplyCount;
 
     /// <summary>
     /// Listeners are registered once in Awake, not in Init, so reopening the window does not
@@ -39,6 +42,19 @@ public class CustomServerDialogStep3 : GUIBaseWindow, IEnhancedScrollerDelegate
 
         MessageHelper.AddListener<RoleInfoXml>(MessageName.ScoreMallRoleInfoReceive,
                 new MessageHandler<RoleInfoXml>(ScoreMallRoleInfoReceiveHandler));
+
+        MessageHelper.AddListener<int>(MessageName.NetworkConnectLose, OnConnectLost);
+    }
+
+    /// <summary>
+    /// Replies of a lost app connection never arrive, so no later reply is taken for one of them.
+    /// </summary>
+    private void OnConnectLost(int nNetworkIndex)
+    {
+        if (Singleton<AppManager>.Instance.appNetwork.CppNetWorkLogicIndex == nNetworkIndex)
+        {
+            m_staleReplyCount = 0;
+        }
     }
 
     public override void Init(CppMsgStrInfo initInfo, bool bIsReturn)
@@ -179,12 +195,20 @@ public class CustomServerDialogStep3 : GUIBaseWindow, IEnhancedScrollerDelegate
 
     private void MsgIntegralQueryRoleInfoTimeout(GuiCommonDlg.EnumCommonDlgResult enumresult)
     {
-        // On timeout only the query flag is cleared, so another server can be tried.
+        // On timeout the query flag is cleared, so another server can be tried, and the late
+        // reply of this query is counted so it is not paired with a later selection.
         MsgIntegral.isQueryingRoleInfo = false;
+        m_staleReplyCount++;
     }
 
     private void ScoreMallRoleInfoReceiveHandler(RoleInfoXml roleInfo)
     {
+        if (m_staleReplyCount > 0)
+        {
+            m_staleReplyCount--;
+            return;
+        }
+
         // Role replies are ignored while this window is hidden, since the listener outlives its
         // visibility.
         if (!gameObject.activeInHierarchy)
