@@ -43,10 +43,9 @@ public class GUIChatPrivateChannelPlayerView : GUIBaseWindow
         for (int i = chatPrivateHistories.Count - 1; i >= 0; i--)
         {
             ChatHistory.ChatPrivateHistory historyItem = chatPrivateHistories[i];
-            // A null or empty conversation ends the whole rebuild, not just this entry, so any
-            // older entries after it are not shown.
+            // A null or empty conversation is skipped; the newer ones after it are still shown.
             if (historyItem == null || historyItem.chatPrivateHistory.Count == 0)
-                return;
+                continue;
 
             if (historyItem.userName != Singleton<GameManager>.Instance.heroDataPool.HeroName)
                 continue;
