@@ -272,6 +272,10 @@ namespace GameLogic
                 }
                 this.currentViewRT = null;
                 this.cacheViewRT = null;
+                if (Singleton<GameManager>.Get().heroDataPool == null)
+                {
+                    return;
+                }
                 Singleton<GameManager>.Get().heroDataPool.boothData.currentBooth.Clear();
                 Singleton<GameManager>.Get().heroDataPool.boothData.nextBooth.Clear();
                 Singleton<GameManager>.Get().heroDataPool.boothData.prevBooth.Clear();
@@ -783,6 +787,8 @@ namespace GameLogic
             /// </summary>
             void MarketBoothRemoveWaitHandler()
             {
+                this.m_NQueryState = 1;
+                this.m_unTarget = 0;
                 NextBooth();
             }
 
