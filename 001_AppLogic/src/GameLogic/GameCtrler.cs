@@ -386,7 +386,11 @@ namespace GameLogic
                 return;
             }
 
-            if ( Singleton<GameManager>.Instance.gameNetwork.GetIp() != m_StrGameServerIp)
+            // At stage 1 with port 0 no connection was tried, so the failure is reported without
+            // matching ip or port.
+            bool bNoPortToTry = (m_NConnectStage == 1 && m_GameServerPort == 0);
+
+            if ( !bNoPortToTry && Singleton<GameManager>.Instance.gameNetwork.GetIp() != m_StrGameServerIp)
             {
                 return;
             }
@@ -396,7 +400,7 @@ namespace GameLogic
                 return;
             }
 
-            if ( m_NConnectStage == 1 && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort)
+            if ( !bNoPortToTry && m_NConnectStage == 1 && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort)
             {
                 return;
             }
@@ -539,8 +543,8 @@ namespace GameLogic
                 return;
             }
 
-            // Only a loss on port is handled; a loss while connected on port2 is ignored here.
-            if (Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort)
+            // A loss is handled when connected on either port or port2.
+            if (Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort && Singleton<GameManager>.Instance.gameNetwork.GetPort() != m_GameServerPort2)
             {
                 return;
             }
