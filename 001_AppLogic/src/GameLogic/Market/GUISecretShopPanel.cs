@@ -48,6 +48,13 @@ namespace GameLogic.Market
             MessageHelper.AddListener(MessageName.ActivitySecretShopUpdateItemOnly, ActivitySecretShopUpdateItemHandler);
         }
 
+        void OnDestroy()
+        {
+            MessageHelper.RemoveListener<ActivitySecretShopItemCellView, int>(MessageName.ActivitySecretShopItemClicked, MarketSecretShopItemClickHandler);
+            MessageHelper.RemoveListener<uint>(MessageName.ActivitySecretShopUpdate, ActivitySecretShopUpdateHandler);
+            MessageHelper.RemoveListener(MessageName.ActivitySecretShopUpdateItemOnly, ActivitySecretShopUpdateItemHandler);
+        }
+
         void LateUpdate()
         {
             if (Singleton<GameManager>.Get().activitySecretShopItemInfoData.HasData)
