@@ -99,8 +99,9 @@ public class GameMonsterRepository : MonoBehaviour
         InitInfo();
 
         // InitInfo has just loaded the current tab. This call reloads only if the current tab was
-        // not storage 1, so the screen always opens on storage 1.
-        ToggleStorage1(true);
+        // not storage 1, so a screen with numbered tabs always opens on storage 1.
+        if (toggles != null && toggles.Length > 0)
+            ToggleStorage1(true);
 
         CloseTip();
     }
