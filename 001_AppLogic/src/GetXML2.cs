@@ -333,7 +333,7 @@ public class GetXML2
 		
 		//info格式：[公会名称 自由模式人数 全部人数]
 		string[] statInfoList = info.Split(' ');
-		if (statInfoList.Length > 3)
+		if (statInfoList.Length >= 3)
 		{
 			try
 			{
