@@ -374,7 +374,7 @@ public class HeroData
         GODDESS_MAG_DEF 		= 21,
         GODDESS_LAND_ATK 		= 26,
         GODDESS_WATER_ATK 		= 31,
-        GODDESS_FIRE_ATK 		= 25,
+        GODDESS_FIRE_ATK 		= 36,
         GODDESS_WIND_ATK 		= 41,
         GODDESS_LIFE_LIMIT 		= 46,
         GODDESS_POWER_LIMIT 	= 51,

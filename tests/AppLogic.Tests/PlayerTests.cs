@@ -8,11 +8,12 @@ namespace AppLogic.Tests
         const string Chat = "AppMainUICanvas/ChatPanel(Clone)/";
 
         // Job 39: a player who is offline can't be looked at, with the app's message; the role's own details come with
-        // its best battle level and talent bonuses from the game server, its VIP number, its equipment and its family.
+        // its best battle level and talent bonuses (a fire talent, 36, makes fire its element) from the game server, its
+        // VIP number, its equipment and its family.
         [Fact]
         public void OfflinePlayerAndOwnDetails()
         {
-            using (AppRun server = AppRun.Server())
+            using (AppRun server = AppRun.Server(seed => seed.Replace(@"""talents"": { ""6"": 40, ""16"": 25 }", @"""talents"": { ""6"": 40, ""16"": 25, ""36"": 30 }")))
             using (AppRun app = AppRun.App())
             {
                 app.LoginGame(server);
@@ -29,6 +30,7 @@ namespace AppLogic.Tests
                 app.Send("click " + AppRun.GameMain + "onlineContent/playerPanel");
                 string[] screen = app.Screen(Player + "wndInfo/m_TxtBattleLev: 战力：5200");
                 Assert.Contains(Player + "wndInfo/m_TxtAtk: 攻击：40", screen);
+                Assert.Contains(Player + "wndInfo/m_TxtElement: 木系元素：30", screen);
                 Assert.Contains(Player + "wndInfo/m_TxtSysRankName: 军团长", screen);
                 Assert.Contains(Player + "playerPanel/vipNode/vipLevelText: 1", screen);
                 app.Send("click " + Player + "wndInfo/m_RightScrollView/m_RightGroup/WndEquipGrid(Clone)#4");
