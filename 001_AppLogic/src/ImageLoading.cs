@@ -31,6 +31,15 @@ public class ImageLoading : MonoBehaviour
 		}
 	}
 
+	private void OnDestroy()
+	{
+		if (this.m_bCallBack)
+		{
+			TextureManager.Instance.callBack -= new TextureManager.FlushCallback(this.FlushImage);
+			this.m_bCallBack = false;
+		}
+	}
+
 	private void FlushImage()
 	{
 		if (string.IsNullOrEmpty(this.m_strName))
