@@ -1944,7 +1944,7 @@ public class Item
         // 有[/0xXXXXXX][/0xXXXXXX] 形式存在则去除
         for (int i = strItemInfo.IndexOf("[/0x"), cnt = 0; i != -1 && cnt < 10; ++cnt)
         {
-            int end = strItemInfo.IndexOf("]");
+            int end = strItemInfo.IndexOf("]", i);
             if (end != -1)
             {
                 strItemInfo = strItemInfo.Remove(i, end - i + 1);
