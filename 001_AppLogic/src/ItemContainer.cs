@@ -152,7 +152,7 @@ public class ItemContainer
             if (m_Items.Count <= 1)
                 return;
 
-            // The comparer never returns 0, even for equal items. List.Sort uses an unstable sort,
+            // The comparer returns 0 for pets with equal quality and type. List.Sort uses an unstable sort,
             // so equal pets can come out in any order from one call to the next.
             m_Items.Sort(
                 delegate(Item left, Item right) {
@@ -163,6 +163,10 @@ public class ItemContainer
                     else if(left.QualityLev == right.QualityLev && left.m_idItemType > right.m_idItemType)
                     {
                         return -1;
+                    }
+                    else if(left.QualityLev == right.QualityLev && left.m_idItemType == right.m_idItemType)
+                    {
+                        return 0;
                     }
                     return 1;
                 }
@@ -217,6 +221,10 @@ public class ItemContainer
                 else if (left.QualityLev == right.QualityLev && left.m_idItemType > right.m_idItemType)
                 {
                     return -1;
+                }
+                else if (left.QualityLev == right.QualityLev && left.m_idItemType == right.m_idItemType)
+                {
+                    return 0;
                 }
                 return 1;
             }
