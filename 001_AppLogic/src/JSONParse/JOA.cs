@@ -25,7 +25,7 @@ namespace JSONParse
 				sb.Append ('{');
 
 			if (string.IsNullOrEmpty (name)) {
-				sb.Append ("null");
+				sb.Append ('[');
 			} else {
 				sb.Append ('"');
 				sb.Append (name);
