@@ -118,9 +118,7 @@ namespace JSONParse
                         t.insideTags.Add(o.toXMLTag());
                 } else
                     foreach (JOA o2 in o.inside) {
-                        XMLTag t2 = new XMLTag(o.name);
-                        t2.insideTags.Add(o2.toXMLTag());
-                        t.insideTags.Add(t2);
+                        t.insideTags.Add(o2.toXMLTag());
                     }
             }
             return t;
