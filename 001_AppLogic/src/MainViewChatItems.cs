@@ -204,14 +204,14 @@ public class MainViewChatNormalChannelContentItem : ChatNormalChannelContentItem
             m_ChatHistoryItem = historyItem;
             System.DateTime tDateTime = DateTimeEx.GetTime((ulong)historyItem.TimeTick);
             string time = string.Empty;
-            // Age bands: more than 2 whole days shows month and day, exactly 2 shows "昨天", and 0
-            // or 1 days shows hours and minutes.
+            // Age bands: 2 or more whole days shows month and day, exactly 1 shows "昨天", and 0
+            // days shows hours and minutes.
             int days = (int)(System.DateTime.Now - tDateTime).Days;
-            if (days > 2)
+            if (days > 1)
             {
                 time = string.Format("{0:00}月{1:00}日", tDateTime.Month, tDateTime.Day);
             }
-            else if (days > 1)
+            else if (days > 0)
             {
                 time = "昨天";
             }
