@@ -29,6 +29,13 @@ public class MainViewCtrler : GUIBaseWindow
         MessageHelper.AddListener(MessageName.RefreshSVipMainPanel, RefreshSVipMainPanel);
     }
 
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener(MessageName.RefreshPegionPanelAtMainPanel, RefreshPegionPanel);
+        MessageHelper.RemoveListener(MessageName.RefreshChatPanelAtMainPanel, RefreshChatPanel);
+        MessageHelper.RemoveListener(MessageName.RefreshSVipMainPanel, RefreshSVipMainPanel);
+    }
+
     AppLogic.MainScene.Common.GuiMainTopPanel m_GuiMainTopPanel;
     AppLogic.MainScene.Common.GuiMainBottomPanel m_GuiMainBottomPanel;
     /// <summary>
