@@ -95,7 +95,7 @@ class MyAniFile
                         tmp.name = strLine.Substring(0, nStart);
                         tmp.value = strLine.Substring(nStart+1);
 
-                        tmpArryList = (ArrayList)m_hashTable[strField];
+                        tmpArryList = (ArrayList)m_hashTable[strField] ?? tmpArryList;
                         tmpArryList.Add(tmp);
 
                         // Lines with neither '[' nor '=' fall through and are ignored.
@@ -109,7 +109,7 @@ class MyAniFile
                 //没有section
                 if (!bAddedOneField && tmpArryList.Count > 0)
                 {
-                    m_hashTable.Add("", tmpArryList);
+                    m_hashTable[""] = tmpArryList;
                 }
             }
         }
