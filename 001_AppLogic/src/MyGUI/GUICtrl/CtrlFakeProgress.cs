@@ -44,9 +44,9 @@ namespace MyGUI.GUICtrl
 		}
 
 		void Update () {
-			// Progress stops once fillAmount reaches 1. In the VerySlow state it creeps toward 1
-			// without ever hiding itself; only FinishPg leads to hiding.
-			if(imgPg != null && imgPg.fillAmount < 1)
+			// Progress stops once fillAmount reaches 1, except in the QuickFinish state. In the VerySlow
+			// state it creeps toward 1 without ever hiding itself; only FinishPg leads to hiding.
+			if(imgPg != null && (imgPg.fillAmount < 1 || m_PgState == PgState.QuickFinish))
 			{
 				switch(m_PgState)
 				{
