@@ -109,9 +109,9 @@ namespace MyGUI.GUICtrl
                 Vector2 fingerUpPos = vecScale;
 				float distance = (fingerUpPos - fingerStartPos).magnitude;
 				
-				// A swipe must be shorter than maxSwipeTime and longer than minSwipeDist. Only
-				// horizontal swipes invoke onSwipe, with a sign of ±1.
-				if (isSwipe && duration < maxSwipeTime && distance > minSwipeDist)
+				// A swipe must be shorter than maxSwipeTime and longer than minSwipeDist (pixels,
+				// scaled here to rootRT units). Only horizontal swipes invoke onSwipe, with a sign of ±1.
+				if (isSwipe && duration < maxSwipeTime && distance > minSwipeDist * rootRT.rect.size.x / Screen.width)
 				{
                     Vector2 dist = fingerUpPos - fingerStartPos;
 					Vector2 dir = Vector2.zero;
@@ -150,14 +150,17 @@ namespace MyGUI.GUICtrl
 				//垂直		
 				if (bCanDrag == false)
 				{
+					//屏幕坐标换算为根节点大小下的坐标
+					Vector3 vecNomal = Camera.main.ScreenToViewportPoint (Input.mousePosition);
+					Vector2 vecScale = new Vector2(vecNomal.x * rootRT.rect.size.x, vecNomal.y * rootRT.rect.size.y);
 					//横判断垂直容许snap一定屏幕比例后固定水平移动 限制到大于一定比例时肯定为水平移动
-					if (!bHadJudge)  	if (Mathf.Abs(Input.mousePosition.y - vecStart.y) > Screen.height/70)
+					if (!bHadJudge)  	if (Mathf.Abs(vecScale.y - vecStart.y) > rootRT.rect.size.y/70)
 					{
 						bCanDrag = false;
 						bHadJudge = true;
 
 					}
-					if (Mathf.Abs(Input.mousePosition.x - vecStart.x) > Screen.width/50)
+					if (Mathf.Abs(vecScale.x - vecStart.x) > rootRT.rect.size.x/50)
 					{
 						bCanDrag = true;
 						bHadJudge = false;
