@@ -103,8 +103,8 @@ namespace MyGUI.GUICtrl
 			for(int i = 0; i < exceptAreas.Length; ++i)
 			{
 				// When the mouse is not pressed this frame, an exception area is checked only on a
-				// touch ending. A press or release inside any exception area cancels the pending
-				// swipe.
+				// touch ending. A press or release inside any active exception area cancels the
+				// pending swipe.
 				if (!Input.GetMouseButtonDown(0))
 				{
 					if (Input.touchCount <= 0)
@@ -117,7 +117,7 @@ namespace MyGUI.GUICtrl
 					}
 				}
 				
-				if (RectTransformUtility.RectangleContainsScreenPoint(exceptAreas[i], Input.mousePosition) || RectTransformUtility.RectangleContainsScreenPoint(exceptAreas[i], Input.mousePosition))
+				if (exceptAreas[i].gameObject.activeInHierarchy && RectTransformUtility.RectangleContainsScreenPoint(exceptAreas[i], Input.mousePosition))
 				{
 					isDrag = false;
 					isEventValid = false;
@@ -175,11 +175,9 @@ namespace MyGUI.GUICtrl
 							return;
 						}
 						
-						// Horizontal distance is the total since press, but vertical is added up
-						// each frame from the press point, so it grows quickly while the finger is
-						// held off-axis.
+						// Horizontal and vertical distances are both the total since press.
 						fDistanceMoved = vecEnd.x - vecStart.x;
-						fVerticalDistMoved += vecEnd.y - vecStart.y;
+						fVerticalDistMoved = vecEnd.y - vecStart.y;
 					}
 				}
 			}		
