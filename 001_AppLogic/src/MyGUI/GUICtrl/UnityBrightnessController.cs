@@ -52,15 +52,14 @@ namespace MyGUI.GUICtrl
             }));
         }
 
-        [System.Obsolete("引发 java.lang.ClassNotFoundException")]
         public float GetNativeBrightness()
         {
             AndroidJavaClass unityClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             AndroidJavaObject activity = unityClass.GetStatic<AndroidJavaObject>("currentActivity");
 
-            AndroidJavaClass systemClass = new AndroidJavaClass("android.provider.Settings.System");
+            AndroidJavaClass systemClass = new AndroidJavaClass("android.provider.Settings$System");
             AndroidJavaObject resolver = activity.Call<AndroidJavaObject>("getContentResolver");
-            int ret = systemClass.CallStatic<int>("getInt", resolver, systemClass.CallStatic<string>("SCREEN_BRIGHTNESS"));
+            int ret = systemClass.CallStatic<int>("getInt", resolver, systemClass.GetStatic<string>("SCREEN_BRIGHTNESS"));
             brightness = ret / 255f;
             return brightness;
         }
@@ -82,10 +81,10 @@ namespace MyGUI.GUICtrl
                 window.Call("setAttributes", attributes);
 
                 int screenBrightness = 1 + (int)(Mathf.Min(1, Mathf.Max(0, value)) * 254);
-                AndroidJavaClass systemClass = new AndroidJavaClass("android.provider.Settings.System");
+                AndroidJavaClass systemClass = new AndroidJavaClass("android.provider.Settings$System");
                 AndroidJavaObject resolver = activity.Call<AndroidJavaObject>("getContentResolver");
-                systemClass.CallStatic("putInt", resolver, systemClass.CallStatic<string>("SCREEN_BRIGHTNESS_MODE"), 0);
-                systemClass.CallStatic("putInt", resolver, systemClass.CallStatic<string>("SCREEN_BRIGHTNESS"), screenBrightness);
+                systemClass.CallStatic<bool>("putInt", resolver, systemClass.GetStatic<string>("SCREEN_BRIGHTNESS_MODE"), 0);
+                systemClass.CallStatic<bool>("putInt", resolver, systemClass.GetStatic<string>("SCREEN_BRIGHTNESS"), screenBrightness);
             }));
             brightness = value;
         }
