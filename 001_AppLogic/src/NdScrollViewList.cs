@@ -24,6 +24,7 @@ public class NdScrollViewList : MonoBehaviour, IEndDragHandler
     private readonly List<RectTransform> m_WaitRectTransforms = new List<RectTransform>();
     private readonly List<CachItemData> m_CachItemDatas = new List<CachItemData>();
     private bool m_CanOpt = true;
+    private int m_WaitOldCount = 0;
     private Vector2? m_scrollContentSize;
     /// <summary>
     /// Lazily records the content size first seen, so AdjustScrollContent can restore it when
@@ -153,8 +154,9 @@ public class NdScrollViewList : MonoBehaviour, IEndDragHandler
         Vector2 sizeTemp = Vector2.zero;
         List<RectTransform> rtfItemList = new List<RectTransform>();
         int i = 0;
+        int oldCount = 0;
         if (m_DisplayPositionType == DisplayPositionType.Last)
-        { i = m_CachItemDatas.Count - 1; }
+        { i = m_CachItemDatas.Count - 1; oldCount = Math.Min(m_WaitOldCount, i); }
         // A null entry or null builder leaves i unchanged, so the loop would never advance past
         // it; the queue must hold only non-null builders here.
         do
@@ -177,7 +179,7 @@ public class NdScrollViewList : MonoBehaviour, IEndDragHandler
                     if (m_DisplayPositionType == DisplayPositionType.Last)
                     {
                         i--;
-                        if (i < 0)
+                        if (i < oldCount)
                         {
                             break;
                         }
@@ -196,7 +198,10 @@ public class NdScrollViewList : MonoBehaviour, IEndDragHandler
 
         // Batch size found here is reused as the count of items pulled in on each later
         // scroll-edge load.
-        m_CurMaxItemAmount = rtfItemList.Count;
+        if (oldCount == 0)
+        {
+            m_CurMaxItemAmount = rtfItemList.Count;
+        }
         if (m_DisplayPositionType == DisplayPositionType.Last)
         {
             // Items were collected newest-first, so walking backwards adds them oldest-first; each
@@ -210,6 +215,7 @@ public class NdScrollViewList : MonoBehaviour, IEndDragHandler
 
                 AddItem(item, m_DisplayPositionType);
             }
+            m_WaitOldCount = m_CachItemDatas.Count;
         }
         else
         {
@@ -322,6 +328,7 @@ public class NdScrollViewList : MonoBehaviour, IEndDragHandler
 
                         //最后项
                         m_CachItemDatas.RemoveAt(m_CachItemDatas.Count - 1);
+                        m_WaitOldCount = Math.Min(m_WaitOldCount, m_CachItemDatas.Count);
 
                         //如果开启动画行数增加效果，会出现移动，所以直接插入到index=0
                         m_RectTransforms.Insert(0, item);
@@ -408,6 +415,7 @@ public class NdScrollViewList : MonoBehaviour, IEndDragHandler
     public void DeleteAll()
     {
         m_CachItemDatas.Clear();
+        m_WaitOldCount = 0;
         for (int i = m_RectTransforms.Count - 1; i >= 0; --i)
         {
             if (m_RectTransforms[i] != null)
@@ -424,6 +432,7 @@ public class NdScrollViewList : MonoBehaviour, IEndDragHandler
     public void Clear()
     {
         m_CachItemDatas.Clear();
+        m_WaitOldCount = 0;
         for (int i = 0; i < m_RectTransforms.Count; ++i)
         {
             if (m_RectTransforms[i] != null)
