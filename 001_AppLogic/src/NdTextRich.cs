@@ -228,7 +228,10 @@ public class NdTextRich : TextRich
                 }
                 // Placeholder characters reserve room for the image; the index stored is their
                 // last character.
-                s_TextBuilder.Append(MyGUI.Chat.TextStandard.Instance == null ? "　　" : MyGUI.Chat.TextStandard.Instance.GetSbcCase());
+                string placeholder = MyGUI.Chat.TextStandard.Instance == null ? "　　" : MyGUI.Chat.TextStandard.Instance.GetSbcCase();
+                int consumed = j - emotion_matches[i].Index;
+                ShiftIndices(s_TextBuilder.Length + consumed, placeholder.Length - consumed);
+                s_TextBuilder.Append(placeholder);
                 TextEmotionIndexInfo2 emotionInfo = new TextEmotionIndexInfo2
                 {
                     placeholdIndex = s_TextBuilder.Length - 1,
@@ -243,6 +246,23 @@ public class NdTextRich : TextRich
         AddEmotionImg();
 
         return s_TextBuilder.ToString();
+    }
+
+    private void ShiftIndices(int fromChar, int delta)
+    {
+        for (int k = 0; k < m_HrefInfos.Count; k++)
+        {
+            HrefInfo info = m_HrefInfos[k];
+            if (info.startIndex / 4 >= fromChar) info.startIndex += delta * 4;
+            if (info.endIndex / 4 >= fromChar) info.endIndex += delta * 4;
+            m_HrefInfos[k] = info;
+        }
+        for (int k = 0; k < m_PosIndexInfos.Count; k++)
+        {
+            PosIndexInfo info = m_PosIndexInfos[k];
+            if (info.startIndex / 4 >= fromChar) info.startIndex += delta * 4;
+            m_PosIndexInfos[k] = info;
+        }
     }
 
     private void Update()
