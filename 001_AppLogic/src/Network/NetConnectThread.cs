@@ -178,8 +178,11 @@ namespace Network
             catch (Exception ex)
             {
                 LogModule.LogDebug("=================Wait socket connect Except:{0}", ex.Message);
-                // Leaving here keeps m_BIsConnecting true, so later ConnectToServer calls return
-                // early.
+                // Clears m_BIsConnecting so later ConnectToServer calls can start a new attempt.
+                lock (objLock)
+                {
+                    m_BIsConnecting = false;
+                }
                 return;
             }
 
@@ -199,6 +202,7 @@ namespace Network
                     {
 						LogModule.LogDebug("=================Close Socket 2");
                         m_Socket.close();
+                        m_BConnectSuccess = false;
                     }
 
                 }
