@@ -92,11 +92,19 @@ public class OffScreenRender : MonoBehaviour
 
         if (bSave)
         {
+            if (saveShot != null)
+            {
+                GameObject.Destroy(saveShot);
+            }
             saveShot = new Texture2D((int)rect.width, (int)rect.height, TextureFormat.RGB24, false);
             screen = saveShot;
         }
         else
         {
+            if (screenShot != null)
+            {
+                GameObject.Destroy(screenShot);
+            }
             screenShot = new Texture2D((int)rect.width, (int)rect.height, TextureFormat.RGB24, false);
             screen = screenShot;
         }
