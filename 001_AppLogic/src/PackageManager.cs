@@ -362,6 +362,13 @@ public class PackageManager : MonoBehaviour
 				httpWebRequest.AddRange((int)this.sPosstion);
 			}
 			System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse();
+			if (this.sPosstion > 0L && httpWebResponse.StatusCode != System.Net.HttpStatusCode.PartialContent)
+			{
+				fileStream.SetLength(0L);
+				fileStream.Seek(0L, System.IO.SeekOrigin.Begin);
+				this.sPosstion = 0L;
+				this.count = 0L;
+			}
 			this.FileLength = httpWebResponse.ContentLength + this.sPosstion;
 			System.IO.Stream responseStream = httpWebResponse.GetResponseStream();
 			byte[] buffer = new byte[1024];
@@ -383,7 +390,7 @@ public class PackageManager : MonoBehaviour
 			httpWebResponse.Close();
 			if (callBack != null)
 			{
-				callBack(this.FileLength, this.FileLength);
+				callBack(this.count, this.FileLength);
 			}
 		}
 		catch (System.Net.WebException ex)
