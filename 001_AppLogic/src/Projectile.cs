@@ -58,9 +58,8 @@ public class Projectile
         }
 
         //得到x轴z轴的速度
-        Vector3 deltaNormalized = delta.normalized;
-        // delta.normalized includes y, so the horizontal speed equals speed only when delta.y is
-        // 0.
+        Vector3 deltaNormalized = new Vector3(delta.x, 0f, delta.z).normalized;
+        // Only the XZ direction is normalized, so the horizontal speed equals speed.
         velocity = new Vector3(deltaNormalized.x * speed, (float)vy, deltaNormalized.z * speed);
         gravity = (float)g;
     }
