@@ -127,6 +127,7 @@ public class ShareSdkManager : MonoBehaviour
                 {
                     GameObject go = new GameObject("ShareSdkManager");
                     DontDestroyOnLoad(go);
+                    go.AddComponent<ShareSDK>();
                     m_instance = go.AddComponent<ShareSdkManager>();
                 }
             }
