@@ -227,9 +227,8 @@ public class TextureManager : MonoBehaviour
             callBack.Invoke();
         }
 
-        // If the Wi-Fi rule blocks the next remote item, the queue stays full. Later GetSprite
-        // calls then add to the list without starting a coroutine, because the count is no longer
-        // 1.
+        // If the Wi-Fi rule blocks the next remote item, the pending remote items are dropped so
+        // later GetSprite calls can queue them again and start a new coroutine.
         if (bRemote == true)
         {
             if (m_SptiteListRemote.Count > 0)
@@ -243,6 +242,14 @@ public class TextureManager : MonoBehaviour
                 if (!bOnlyWifi || (Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork & bOnlyWifi))
                 {
                     StartCoroutine(LoadImgRemote(m_SptiteListRemote[0]));
+                }
+                else
+                {
+                    foreach (string pending in m_SptiteListRemote)
+                    {
+                        m_SptiteRemote.Remove(pending);
+                    }
+                    m_SptiteListRemote.Clear();
                 }
 
             }
