@@ -22,6 +22,7 @@ public class TreeViewMask : MonoBehaviour
     private TreeView tree;
     private Transform lastItem;
     private int maskIndex;
+    private int itemIndex;
     private bool isListItemSet;
     private Transform toggleSave;
     private Text maskText;
@@ -171,6 +172,8 @@ public class TreeViewMask : MonoBehaviour
     /// </summary>
     private void SetItem()
     {
+        // Kept for ResetItem: by the time RestoreItem runs, maskIndex points one root further on.
+        itemIndex = maskIndex - 1;
         //遍历物件中的子元素
         foreach (Transform DefaultItem in lastItem)
         {
@@ -210,8 +213,9 @@ public class TreeViewMask : MonoBehaviour
     /// </summary>
     private void RestoreItem()
     {
-        // Only the name is restored here. The rotation and active state set in SetItem stay until
-        // ResetItem.
+        // The row styled in SetItem gets back its toggle, filler width, icon and text here.
+        lastItem = toggleSave.parent;
+        ResetItem();
         toggleSave.name = "Toggle";
         //设置在掩饰框里的信息
         SetMaskInfo(maskIndex-1);
@@ -224,9 +228,9 @@ public class TreeViewMask : MonoBehaviour
     private void ResetItem()
     {
         //获取子节点个数
-        var treeListCount = tree.Nodes[maskIndex - 1].Nodes.Count;
+        var treeListCount = tree.Nodes[itemIndex].Nodes.Count;
         //获取最后一个子节点
-        var treeLastItem = tree.Nodes[maskIndex - 1].Nodes[treeListCount-1].Item;
+        var treeLastItem = tree.Nodes[itemIndex].Nodes[treeListCount-1].Item;
         //遍历物件的子元素
         foreach (Transform DefaultItem in lastItem)
         {
