@@ -461,7 +461,7 @@ public class WndEquipTip : MonoBehaviour,IPointerClickHandler
             // shown value is 800 minus the speed, divided by 10, so 700 shows 10.
             if (pItem.GetAttackSpeed() > 0 && pItem.GetSort() == eItemSort.ITEMSORT_WEAPON_SINGLE_HAND && pItem.GetAttackSpeed() != 800)
             {
-                uint speed = (800 - pItem.GetAttackSpeed()) / 10;
+                int speed = (800 - (int)pItem.GetAttackSpeed()) / 10;
                 if (speed > 0)
                 {
                     info += string.Format(ND.GET_STR(30240), speed);
