@@ -57,6 +57,11 @@ public class WndSocialList : MonoBehaviour
         btnTotop.gameObject.SetActive(false);
     }
 
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener<int, int>(MessageName.WndSocialListItem, Callback);
+    }
+
     public void onValueChanged(Vector2 v)
     {
         Debug.Log(v);
