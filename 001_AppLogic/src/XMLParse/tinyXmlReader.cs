@@ -84,19 +84,20 @@ namespace XMLParse
 			}
 
 			int idx_close = IndexOf('>', idx);
+			int idx_end = (idx_close > idx && xmlString[idx_close - 1] == '/') ? idx_close - 1 : idx_close;
 			int idx_space = IndexOf(' ', idx);
 
-			// The name ends at the first space or at '>', whichever comes first.
-			if (idx_space == -1 || idx_close < idx_space) {
-				idx_space = idx_close;
+			// The name ends at the first space or at '>' (or "/>"), whichever comes first.
+			if (idx_space == -1 || idx_end < idx_space) {
+				idx_space = idx_end;
 			}
 
 			// process attributes
-			isShortTag = false;
+			isShortTag = (idx_end != idx_close);
 			// A fresh list each time, since parsed tags keep the list they were given.
 			attributes = new List<XMLAttribute>();
-			if (idx_close - idx_space > 1) {
-				isShortTag = processAttributes (xmlString.Substring (idx_space+1, idx_close-idx_space-1));
+			if (idx_end - idx_space > 1) {
+				isShortTag = processAttributes (xmlString.Substring (idx_space+1, idx_end-idx_space-1)) || isShortTag;
 			}
 
 			// process tagname
