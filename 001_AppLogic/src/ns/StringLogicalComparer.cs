@@ -189,8 +189,8 @@ namespace ns
             }
             while (i2 < s2.Length);
 
-            //If i2 is done, and i1 is not, then it is "less"
-            return -1;
+            //If i2 is done, and i1 is not, then it is "greater"
+            return 1;
         }
 
         /// <summary>
