@@ -81,6 +81,11 @@ public class WndPigeonSend : MonoBehaviour, IPointerClickHandler
         MessageHelper.AddListener<int>(MessageName.WndPigeonSend, FlushNetwork);
 	}
 
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener<int>(MessageName.WndPigeonSend, FlushNetwork);
+    }
+
     public void Update()
     {
         // Typing hides the picker tabs and panels, so they cannot cover the input while it has
