@@ -23,6 +23,11 @@ public class MyItemPackage : MonoBehaviour
         MessageHelper.AddListener<int>(MessageName.BGPACKAGEEx, FlushNetwork);
     }
 
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener<int>(MessageName.BGPACKAGEEx, FlushNetwork);
+    }
+
     public ItemContainer GetItemContainer()
     {
         return Singleton<GameManager>.Instance.heroDataPool.GetItemContainer(ItemContainer.Type.PACKAGE_BAG);
