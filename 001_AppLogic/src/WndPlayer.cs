@@ -125,6 +125,11 @@ public class WndPlayer : GUIBaseWindow {
         
         LoadGrid();
     }
+
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener<int>(MessageName.WndPlayer, FlushNetwork);
+    }
         
     private void SelectAction()
     {
