@@ -218,6 +218,7 @@ namespace AppLogic
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>(103, OnAppLogout);
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>(118, OnSafetyNoticeLogCall);
             MySingleton<CppMsgReceiver>.Instance.msgHandlerMgr.RemoveDelegate<CppMsg.CppMsgStrInfo>(161, QueryMyInterflowResult);
+            MessageHelper.RemoveListener(MessageName.HeavnIntegralChange, OnIntegralChange);
         }
 
         // Use this for initialization
