@@ -46,6 +46,13 @@ public class CustomServerDialogStep3 : GUIBaseWindow, IEnhancedScrollerDelegate
         MessageHelper.AddListener<int>(MessageName.NetworkConnectLose, OnConnectLost);
     }
 
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener<ServerScrollerData>(MessageName.CustomServerPanelSelectGameServerFinish, CustomServerPanelSelectGameServerFinishHandler);
+        MessageHelper.RemoveListener<RoleInfoXml>(MessageName.ScoreMallRoleInfoReceive, ScoreMallRoleInfoReceiveHandler);
+        MessageHelper.RemoveListener<int>(MessageName.NetworkConnectLose, OnConnectLost);
+    }
+
     /// <summary>
     /// Replies of a lost app connection never arrive, so no later reply is taken for one of them.
     /// </summary>
