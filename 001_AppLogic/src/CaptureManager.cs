@@ -69,6 +69,10 @@ public class CaptureManager : Singleton<CaptureManager>
         camera.Render();
         RenderTexture.active = r;
 
+        if (CaptureCameraTex != null)
+        {
+            GameObject.Destroy(CaptureCameraTex);
+        }
         CaptureCameraTex = new Texture2D((int)rect.width, (int)rect.height, TextureFormat.RGB24, false);
         CaptureCameraTex.ReadPixels(rect, 0, 0);
         CaptureCameraTex.Apply();
@@ -110,6 +114,11 @@ public class CaptureManager : Singleton<CaptureManager>
         int curWidth = Screen.width;
         int curHeight = Screen.height;
         Rect capturRect = GetScreenSize(captureRect);
+        if (CaptureTex != null)
+        {
+            GameObject.Destroy(CapturSprite);
+            GameObject.Destroy(CaptureTex);
+        }
         CaptureTex = new Texture2D((int)capturRect.width, (int)capturRect.height, TextureFormat.RGB24, false);
 
         CaptureTex.ReadPixels(capturRect, 0, 0, true);
