@@ -206,8 +206,8 @@ public class AppConnectionLogDlg : GUIBaseWindow
                 {
                     lastDate = Base.TimeStamp.StampToDateTime(msg.loginTimestamp.ToString()).Date;
                     // The first group gets a year header only when it is older than the current
-                    // UTC year.
-                    if (lastDate.Year < System.DateTime.UtcNow.Year)
+                    // local year.
+                    if (lastDate.Year < System.DateTime.Now.Year)
                     {
                         AddYearSpliter(lastDate.Year);
                     }
