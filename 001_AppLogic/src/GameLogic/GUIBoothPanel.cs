@@ -106,6 +106,16 @@ namespace GameLogic
                 MessageHelper.AddListener<bool>(MessageName.MarketBoothEudAttrReceived, MarketBoothEudAttrReceivedHandler);
             }
 
+            void OnDestroy()
+            {
+                MessageHelper.RemoveListener<MarketPlayerSellItemCellView, int>(MessageName.MarketBoothItemClicked, MarketBoothItemClickHandler);
+                MessageHelper.RemoveListener<uint>(MessageName.MarketBoothChange, MarketBoothChangeHandler);
+                MessageHelper.RemoveListener<CppMsg.CppMsgName>(MessageName.MarketBoothNameUpdate, MarketBoothNameUpdateHandler);
+                MessageHelper.RemoveListener<CppMsg.CppMsgItemInfoEx>(MessageName.MarketBoothItemUpdate, MarketBoothItemUpdateHandler);
+                MessageHelper.RemoveListener(MessageName.MarketBoothRemoveWait, MarketBoothRemoveWaitHandler);
+                MessageHelper.RemoveListener<bool>(MessageName.MarketBoothEudAttrReceived, MarketBoothEudAttrReceivedHandler);
+            }
+
             void Update()
             {
                 // The timer is reset to 0 by every booth query and counts up to the cooldown.
