@@ -45,6 +45,13 @@ namespace GameLogic.Market
             MessageHelper.AddListener(MessageName.VIPShopBuySuccess, BuySuccessCallback);
         }
 
+        private void OnDestroy()
+        {
+            MessageHelper.RemoveListener(MessageName.VipShopUpdate, VipShopUpdateHandler);
+            MessageHelper.RemoveListener<VipShopItemCell, int>(MessageName.VipShopItemClicked, VipShowItemClickHandler);
+            MessageHelper.RemoveListener(MessageName.VIPShopBuySuccess, BuySuccessCallback);
+        }
+
         public void Init()
         {
             heroData = Singleton<GameManager>.Get().heroDataPool;
