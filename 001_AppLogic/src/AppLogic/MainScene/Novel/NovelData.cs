@@ -153,9 +153,11 @@ namespace AppLogic.MainScene.Novel
 		
 		Stream rStream = wbres.GetResponseStream();
 		StreamReader rStreamReader = new StreamReader(rStream, myencoding);
-		while(nReceivedLen<contentlength){
+		while(contentlength < 0 || nReceivedLen<contentlength){
 			
 			int readLen = rStreamReader.Read(c_buffer, 0, 1024);
+			if (readLen <= 0)
+				break;
 			strContent.Append(c_buffer,0,readLen);
 			nReceivedLen += readLen;
             LogModule.LogDebug((NovelPostType)(int)uid + " msg received : " + ((double)nReceivedLen / (double)contentlength * 100d) + "%");
