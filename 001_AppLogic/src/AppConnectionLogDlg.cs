@@ -91,6 +91,11 @@ public class AppConnectionLogDlg : GUIBaseWindow
         scrollRectValue = scrollRect.GetComponent<RectTransform>().offsetMax.y;
     }
 
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener<string>(MessageName.LoginRecordReceived, LoginRecordReceived);
+    }
+
     public void Init()
     {
         if (infoDlg != null)
