@@ -16,8 +16,13 @@ namespace AppLogic.MainScene
         WndTaskList wndTaskList;
         private void Awake()
         {
-            // The listener is added here but never removed in this class.
+            // The listener is added here and removed in OnDestroy.
             MessageHelper.AddListener(MessageName.RefreshTaskList, this.RefreshTaskList);
+        }
+
+        private void OnDestroy()
+        {
+            MessageHelper.RemoveListener(MessageName.RefreshTaskList, this.RefreshTaskList);
         }
 
         
