@@ -147,10 +147,16 @@ namespace AppLogic.MainScene.Novel
 
         private void Awake()
         {
-            // The listener is added once per instance in Awake, and this file never removes it.
+            // The listener is added once per instance in Awake, and OnDestroy removes it.
             MessageHelper.AddListener<NovelSettingMgr.SettingType>(MessageName.NovelSettingChange,
                                                                  SettingChange);
 
+        }
+
+        private void OnDestroy()
+        {
+            MessageHelper.RemoveListener<NovelSettingMgr.SettingType>(MessageName.NovelSettingChange,
+                                                                    SettingChange);
         }
 
         protected void Start()
