@@ -54,6 +54,13 @@ namespace AppLogic.MainScene.ScoreMall
             MessageHelper.AddListener<MsgModifyIntegralConsigneeVirtualS2C.returnCode>(MessageName.IntegralModifyConsigneeVirtualSuccess, IntegralModifyConsigneeVirtualSuccessHandler);
         }
 
+        void OnDestroy()
+        {
+            MessageHelper.RemoveListener<RoleInfoXml>(MessageName.ScoreMallRoleInfoReceive, ScoreMallRoleInfoReceiveHandler);
+            MessageHelper.RemoveListener<MsgAddIntegralConsigneeVirtualS2C.returnCode>(MessageName.IntegralAddConsigneeVirtualSuccess, IntegralAddConsigneeVirtualSuccessHandler);
+            MessageHelper.RemoveListener<MsgModifyIntegralConsigneeVirtualS2C.returnCode>(MessageName.IntegralModifyConsigneeVirtualSuccess, IntegralModifyConsigneeVirtualSuccessHandler);
+        }
+
         /// <summary>
         /// Init lines are space-separated "key value" strings, e.g. "ConsigneeID 12" or
         /// "CallbackFromServerSelection"; matching uses Contains, so the key may sit anywhere in
