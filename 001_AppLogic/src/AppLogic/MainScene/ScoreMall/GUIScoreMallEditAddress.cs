@@ -47,6 +47,12 @@ namespace AppLogic.MainScene.ScoreMall
             MessageHelper.AddListener<MsgModifyIntegralConsigneeRealS2C.returnCode>(MessageName.IntegralModifyConsigneeRealSuccess, IntegralModifyConsigneeRealSuccessHandler);
         }
 
+        void OnDestroy()
+        {
+            MessageHelper.RemoveListener(MessageName.IntegralAddConsigneeRealSuccess, IntegralAddConsigneeRealSuccessHandler);
+            MessageHelper.RemoveListener<MsgModifyIntegralConsigneeRealS2C.returnCode>(MessageName.IntegralModifyConsigneeRealSuccess, IntegralModifyConsigneeRealSuccessHandler);
+        }
+
         public override void Init(CppMsg.CppMsgStrInfo initInfo, bool bIsReturn)
         {
             base.Init(initInfo, bIsReturn);
