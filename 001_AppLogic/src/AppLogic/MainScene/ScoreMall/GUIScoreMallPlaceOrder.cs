@@ -72,6 +72,12 @@ namespace AppLogic.MainScene.ScoreMall
 			MessageHelper.AddListener<RoleInfoXml>(MessageName.ScoreMallRoleInfoReceive, ScoreMallRoleInfoReceiveHandler);
 		}
 
+		void OnDestroy(){
+			MessageHelper.RemoveListener<int, long>(MessageName.ScoreMallPlaceOrderConsigneeReceive, ScoreMallPlaceOrderConsigneeReceiveHandler);
+			MessageHelper.RemoveListener<NetMsg.MsgExchangeIntegralItemS2C.returnCode>(MessageName.IntegralExchangeSuccess, IntegralExchangeSuccessHandler);
+			MessageHelper.RemoveListener<RoleInfoXml>(MessageName.ScoreMallRoleInfoReceive, ScoreMallRoleInfoReceiveHandler);
+		}
+
 		/// <summary>
 		/// The UI is built only after the server list has loaded, because section and server names
 		/// come from it. The load is started at most once per Init, and Initalize runs once per
