@@ -35,6 +35,12 @@ namespace AppLogic.Novel
             MessageHelper.AddListener<Texture2D>(MessageName.NovelCoverImageReceived, CoverImageReceiveHandler);
         }
 
+        void OnDestroy()
+        {
+            MessageHelper.RemoveListener<bool>(MessageName.NovelTitleReceived, NovelTitleReceiveHandler);
+            MessageHelper.RemoveListener<Texture2D>(MessageName.NovelCoverImageReceived, CoverImageReceiveHandler);
+        }
+
         public void Initalize()
         {
             if (waitLock != null)
