@@ -72,6 +72,14 @@ namespace AppLogic.Novel
             MessageHelper.AddListener<NovelSettingMgr.SettingType>(MessageName.NovelSettingChange, SettingChange);
         }
 
+        private void OnDestroy()
+        {
+            MessageHelper.RemoveListener<bool, uint, ushort>(MessageName.NovelContentReceived, NovelContentReceiveHandler);
+            MessageHelper.RemoveListener<bool, uint, ushort>(MessageName.NovelTextRecive, NovelTextReceiveHandler);
+
+            MessageHelper.RemoveListener<NovelSettingMgr.SettingType>(MessageName.NovelSettingChange, SettingChange);
+        }
+
         /// <summary>
         /// The brightness is restored before leaving so the reader's brightness doesn't stay in
         /// effect after it closes; a failure is only logged.
