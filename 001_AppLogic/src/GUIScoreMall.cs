@@ -80,6 +80,11 @@ public class GUIScoreMall : GUIBaseWindow,IEnhancedScrollerDelegate
         MessageHelper.AddListener<int>(MessageName.ShopItemListRefresh, QueryDataReceiveHandler);
     }
 
+    void OnDestroy () {
+        MessageHelper.RemoveListener(MessageName.IntegralChange, RefreshScore);
+        MessageHelper.RemoveListener<int>(MessageName.ShopItemListRefresh, QueryDataReceiveHandler);
+    }
+
     void Start () {
     }
     
@@ -558,6 +563,10 @@ public class GUIMyScore : GUIBaseWindow, IEnhancedScrollerDelegate
     void Awake () {
 
         MessageHelper.AddListener(MessageName.IntegralChange, RefreshScore);
+    }
+
+    void OnDestroy () {
+        MessageHelper.RemoveListener(MessageName.IntegralChange, RefreshScore);
     }
 
     void Start () {
