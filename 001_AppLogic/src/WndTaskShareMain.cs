@@ -188,6 +188,11 @@ class WndTaskShareMain : GUIBaseWindow
         MessageHelper.AddListener<int>(MessageName.RefreshTaskShareList, FlushNetWork);
     }
 
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener<int>(MessageName.RefreshTaskShareList, FlushNetWork);
+    }
+
     public override void Init(CppMsg.CppMsgStrInfo initInfo, bool bIsReturn)
     {
         // infos[0] must hold the parent task id as an unsigned integer; if it is missing or cannot
