@@ -74,6 +74,37 @@ public class SocialViewCtrler : GUIBaseWindow
         MessageHelper.AddListener<string>(MessageName.SyndicateNameReceived, OnSyndicateNameReceived);
     }
 
+    void OnDestroy()
+    {
+        MessageHelper.RemoveListener<Friend>(MessageName.AddFriendToList, OnAddFriend);
+        MessageHelper.RemoveListener<SchoolMember>(MessageName.AddSchoolMemberToList, OnAddSchoolMember);
+        MessageHelper.RemoveListener<Partner>(MessageName.AddPartnerToList, OnAddPartner);
+        MessageHelper.RemoveListener<Contact>(MessageName.AddContactToList, OnAddContact);
+        MessageHelper.RemoveListener<Enemy>(MessageName.AddEnemyToList, OnAddEnemy);
+
+        MessageHelper.RemoveListener(MessageName.AddSyndicateMemberToList, OnAddSynMember);
+
+        MessageHelper.RemoveListener<Friend>(MessageName.ChangeFriendOnlineState, OnChangeFriendOnlineState);
+        MessageHelper.RemoveListener<SchoolMember>(MessageName.ChangeSchoolMemberOnlineState, OnChangeSchoolMemberOnlinState);
+        MessageHelper.RemoveListener<Partner>(MessageName.ChangePartnerOnlineState, OnChangePartnerOnlineState);
+        MessageHelper.RemoveListener<Contact>(MessageName.ChangeContactOnlineState, OnChangeContactOnlieState);
+        MessageHelper.RemoveListener<Enemy>(MessageName.ChangeEnemyOnlineState, OnChangeEnemyOnlineState);
+        MessageHelper.RemoveListener<SynMember>(MessageName.UpdateSyndicateMemberInfo, OnUpdateSynMemberInfo);
+
+        MessageHelper.RemoveListener(MessageName.UpdateSyndicateInfo, OnUpdateSynInfo);
+
+        MessageHelper.RemoveListener<Vector3, string, bool>(MessageName.ShowSocialPopMenu, OnShowSocialPopMenu);
+        MessageHelper.RemoveListener<string>(MessageName.ShowPrivateChatPanel, OnShowPrivateChatPanel);
+        MessageHelper.RemoveListener<int>(MessageName.ShowChatPanel, OnShowChatPanel);
+
+        MessageHelper.RemoveListener(MessageName.SyndicateAttributeInfoReceived, OnSyndicateAttributeInfoReceived);
+
+        MessageHelper.RemoveListener<string>(MessageName.SyndicateAnnounceMessageReceived, OnSyndicateAnnounceMessageReceived);
+        MessageHelper.RemoveListener<uint>(MessageName.SynProfferAttribReceived, SynProfferAttribReceived);
+
+        MessageHelper.RemoveListener<string>(MessageName.SyndicateNameReceived, OnSyndicateNameReceived);
+    }
+
     /// <summary>
     /// Chooses the joined or not-joined guild panel by whether guild attributes are loaded.
     /// </summary>
