@@ -35,6 +35,33 @@ namespace AppLogic.Tests
             }
         }
 
+        // Job 15's day headers go by the phone's own date: a login made just now heads the list as today, also in a zone
+        // whose date is not UTC's (a day behind before noon UTC, a day ahead after it).
+        [Fact]
+        public void ConnectionLogHeadsTodaysLoginAsToday()
+        {
+            string zone = System.Environment.GetEnvironmentVariable("TZ");
+            System.Environment.SetEnvironmentVariable("TZ", System.DateTime.UtcNow.Hour < 12 ? "Etc/GMT+12" : "Etc/GMT-14");
+            long now = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            try
+            {
+                using (AppRun server = AppRun.Server(seed => seed.Replace(@"""logins"": [ ", @"""logins"": [ { ""loginIp"": ""127.0.0.1"", ""serverName"": ""一区"", ""loginTime"": " + now + @", ""loginDevice"": 1 }, ")))
+                using (AppRun app = AppRun.App())
+                {
+                    app.Login(server);
+                    app.Send("click AppMainUICanvas/AppMainDlg(Clone)/MainBottomPanel(Clone)/btnSecretTool");
+                    app.Send("click AppMainUICanvas/SecretToolMainDlg(Clone)/tfCenterPanel/btnConnectionLog");
+                    const string Content = "AppMainUICanvas/ConnectionLogDlg(Clone)/scrollRect/Viewport/Content/";
+                    string[] screen = app.Screen(Content + "AppConnectionLogItem(Clone)/locationText: 本机");
+                    Assert.Contains(Content + "SpliterText(Clone)/notlongago/recentText: 今天", screen);
+                }
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("TZ", zone);
+            }
+        }
+
         // Job 16: the home page's safety check (its result kept from the home page's own check) shows the passport's
         // seven protections as the server holds them; the failed login-lock check leads the list and opens the lock
         // settings.
@@ -56,6 +83,24 @@ namespace AppLogic.Tests
 
                 app.Send("click " + Item);
                 app.Screen("AppMainUICanvas/SecureLockDlg(Clone)/guiCurrPassportInfo/txtCurrPassportInfo: te****01");
+            }
+        }
+
+        // Job 16: the security password row shows only while the login lock is off; a passport with both set has no such
+        // row.
+        [Fact]
+        public void SafetyCheckHidesTheSecurityPasswordUnderTheLoginLock()
+        {
+            using (AppRun server = AppRun.Server(seed => seed.Replace(@"""name"": ""tester01"", ""state"": 0, ""securityKey"": false,", @"""name"": ""tester01"", ""state"": 0, ""securityKey"": true, ""logonLock"": true,")))
+            using (AppRun app = AppRun.App())
+            {
+                app.Login(server);
+                app.Screen("guiPassportInfoPanle/tfSecretCheckResultPanel/txtCheckResult: ");
+                app.Send("click AppMainUICanvas/AppMainDlg(Clone)/ftHavePassportPanel/guiPassportInfoPanle/btnPassportExamCheck");
+                const string Item = "AppMainUICanvas/AppSafetyCheckDlg(Clone)/contentPanel/itemListContentPanel/SafeCheckItem(Clone)";
+                string[] screen = app.Screen("AppSafetyCheckDlg(Clone)/progressPanel/completePanel/levelResultImage1/txtLevel: 安全等级");
+                Assert.Contains(Item + "/nameText: 登录锁", screen);
+                Assert.DoesNotContain(Item + "/nameText: 安全密码", screen);
             }
         }
 

@@ -106,6 +106,16 @@ namespace GameLogic
                 MessageHelper.AddListener<bool>(MessageName.MarketBoothEudAttrReceived, MarketBoothEudAttrReceivedHandler);
             }
 
+            void OnDestroy()
+            {
+                MessageHelper.RemoveListener<MarketPlayerSellItemCellView, int>(MessageName.MarketBoothItemClicked, MarketBoothItemClickHandler);
+                MessageHelper.RemoveListener<uint>(MessageName.MarketBoothChange, MarketBoothChangeHandler);
+                MessageHelper.RemoveListener<CppMsg.CppMsgName>(MessageName.MarketBoothNameUpdate, MarketBoothNameUpdateHandler);
+                MessageHelper.RemoveListener<CppMsg.CppMsgItemInfoEx>(MessageName.MarketBoothItemUpdate, MarketBoothItemUpdateHandler);
+                MessageHelper.RemoveListener(MessageName.MarketBoothRemoveWait, MarketBoothRemoveWaitHandler);
+                MessageHelper.RemoveListener<bool>(MessageName.MarketBoothEudAttrReceived, MarketBoothEudAttrReceivedHandler);
+            }
+
             void Update()
             {
                 // The timer is reset to 0 by every booth query and counts up to the cooldown.
@@ -272,6 +282,10 @@ namespace GameLogic
                 }
                 this.currentViewRT = null;
                 this.cacheViewRT = null;
+                if (Singleton<GameManager>.Get().heroDataPool == null)
+                {
+                    return;
+                }
                 Singleton<GameManager>.Get().heroDataPool.boothData.currentBooth.Clear();
                 Singleton<GameManager>.Get().heroDataPool.boothData.nextBooth.Clear();
                 Singleton<GameManager>.Get().heroDataPool.boothData.prevBooth.Clear();
@@ -783,6 +797,8 @@ namespace GameLogic
             /// </summary>
             void MarketBoothRemoveWaitHandler()
             {
+                this.m_NQueryState = 1;
+                this.m_unTarget = 0;
                 NextBooth();
             }
 
