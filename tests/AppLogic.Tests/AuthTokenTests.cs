@@ -4,7 +4,7 @@ namespace AppLogic.Tests
 {
     public class AuthTokenTests
     {
-        // Job 20: unlocking tester02 (protection code 8642, auth token run out) makes the server ask for the passport's
+        // Unlocking tester02 (protection code 8642, auth token run out) makes the server ask for the passport's
         // password (154); a wrong captcha and a wrong password are refused at the passport web login, the right one
         // with the captcha gets a token (153) and the unlock goes through.
         [Fact]

@@ -13,7 +13,7 @@ namespace AppLogic.Tests
         const string Send = World + "panelSend/";
         const string Private = Chat + "guiChatPrivateMain/";
 
-        // Job 37: a pigeon is checked by the app (empty), gets an item of the bag from the picker, is paid for and posted
+        // A pigeon is checked by the app (empty), gets an item of the bag from the picker, is paid for and posted
         // to everyone on the server; the other player opens the item's tip from it, and a private chat with its sender,
         // whose words reach him through the game server and show on his main panel, whose row opens the chat.
         [Fact]
@@ -72,7 +72,8 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 37 on a server where no pigeon was posted: the world line shows, empty, and opens the chat all the same.
+        // The pigeon line on a server where no pigeon was posted: the world line shows, empty, and opens the chat all
+        // the same.
         [Fact]
         public void ChatWithoutPigeon()
         {

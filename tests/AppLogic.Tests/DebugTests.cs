@@ -7,7 +7,7 @@ namespace AppLogic.Tests
     {
         const string Dlg = "GuiCommonDlg/ChangeServerDlg(Clone)/rectBg/";
 
-        // Job 45: in a debug build (BoxServer.ini in the data folder) a three-finger tap opens the box server address
+        // In a debug build (BoxServer.ini in the data folder) a three-finger tap opens the box server address
         // dialog; a cancelled edit is gone when it opens again, a malformed address is refused, a good one is written
         // to BoxServer.ini, and the next start connects there (no server listens on that port).
         [Fact]

@@ -39,7 +39,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 36: a game connection lost while the app is in the background logs in again on the way back, once; lost
+        // A game connection lost while the app is in the background logs in again on the way back, once; lost
         // in the foreground, it is only reported.
         [Fact]
         public void LostConnectionReconnectsFromTheBackground()
@@ -61,7 +61,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 36: the game checks the app's version (CommonConfig GameVersionNum) at the connect and refuses another one
+        // The game checks the app's version (CommonConfig GameVersionNum) at the connect and refuses another one
         // with its text, which the app shows as its own.
         [Fact]
         public void OtherGameVersionIsRefused()
@@ -76,7 +76,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 36: a passport with a second password gets the keypad; a wrong one is refused with the app's message and
+        // A passport with a second password gets the keypad; a wrong one is refused with the app's message and
         // the keypad comes back; the right one logs in.
         [Fact]
         public void SecondPasswordIsChecked()

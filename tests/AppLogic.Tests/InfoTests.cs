@@ -9,7 +9,7 @@ namespace AppLogic.Tests
         const string Novel = Info + "panelNode/NovelPanel(Clone)/scroller/Viewport/Content/NovelItemsLine(Clone)/NovelItem(Clone)";
         const string Reader = "AppMainUICanvas/NovelRead(Clone)/";
 
-        // Job 18: the info tab opens the official site; the forum logs the current passport in with the token the app
+        // The info tab opens the official site; the forum logs the current passport in with the token the app
         // server gives (151 → 152), set as the forum's cookie.
         [Fact]
         public void InfoPagesAndForumLogin()
@@ -40,7 +40,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 19: the novel list comes from the signed novel service; the reader fetches the chapters, pages on to the
+        // The novel list comes from the signed novel service; the reader fetches the chapters, pages on to the
         // next one, refuses to page back before the first page, and a reopened novel resumes where reading stopped.
         [Fact]
         public void ReadNovel()

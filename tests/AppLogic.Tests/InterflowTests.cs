@@ -5,7 +5,7 @@ namespace AppLogic.Tests
 {
     public class InterflowTests
     {
-        // Job 14: another platform asks to log in with tester01 while the app is in the background; back in the
+        // Another platform asks to log in with tester01 while the app is in the background; back in the
         // foreground the app asks the server (1112 → 161), shows the request, and the user approves it (1113 → 163).
         [Fact]
         public void RequestShownOnReturnToTheForegroundIsApproved()

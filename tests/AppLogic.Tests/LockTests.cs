@@ -17,7 +17,7 @@ namespace AppLogic.Tests
             app.Screen(Lock + "guiLogonLockPanel/txtDesc: 登录锁未开启");
         }
 
-        // Job 11: lock the game account, unlock it, lock it again; a second unlock within
+        // Lock the game account, unlock it, lock it again; a second unlock within
         // GameLockOperInterval is refused by the app itself.
         [Fact]
         public void GameLockLocksAndUnlocksWithinTheInterval()
@@ -41,7 +41,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 12: set the login lock, clear it after confirming; a second clear within
+        // Set the login lock, clear it after confirming; a second clear within
         // LogonLockInterval is refused by the app itself.
         [Fact]
         public void LoginLockSetsAndClearsWithinTheInterval()

@@ -8,7 +8,7 @@ namespace AppLogic.Tests
     {
         const string Dlg = "AppMainUICanvas/LoginDlg(Clone)/";
 
-        // Job 1: the server keeps this install's session, so a restart goes straight to the main dialog.
+        // The server keeps this install's session, so a restart goes straight to the main dialog.
         [Fact]
         public void RestartResumesTheSession()
         {
@@ -24,7 +24,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 2: the code is asked for (the button then counts down its cooldown), a wrong code is refused with the
+        // The code is asked for (the button then counts down its cooldown), a wrong code is refused with the
         // server's reason, the right one opens the main dialog.
         [Fact]
         public void PhoneAndSmsCodeLogIn()
@@ -51,7 +51,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 3: without a login the info dialog opens on the official site; the tabs that need a login ask for it and
+        // Without a login the info dialog opens on the official site; the tabs that need a login ask for it and
         // lead back to the login dialog.
         [Fact]
         public void BrowseWithoutLogin()
@@ -70,7 +70,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 5: an account is logged in on one install at a time; a login on another sends this one back to the login
+        // An account is logged in on one install at a time; a login on another sends this one back to the login
         // dialog with the notice. (This run's server lets a phone get a new code at once, for the second install.)
         [Fact]
         public void LoginElsewhereKicksThisInstallOff()
@@ -87,7 +87,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 4: logging out ends the session on the server too, so the next start asks for a login again; the app's
+        // Logging out ends the session on the server too, so the next start asks for a login again; the app's
         // SMS cooldown still runs on the login dialog.
         [Fact]
         public void LogoutReturnsToTheLoginDialog()

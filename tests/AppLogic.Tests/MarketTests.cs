@@ -9,7 +9,7 @@ namespace AppLogic.Tests
         const string Booth = Market + "boothPanel/board/nodePanel/MarketBoothPanel1/infoPanel/";
         const string Offer = Market + "secretShopPanel/grid/MarketSecretShopItem(Clone)";
 
-        // Job 43: the booth a player's pigeon links to opens the market; an item bought there is paid in e-money and
+        // The booth a player's pigeon links to opens the market; an item bought there is paid in e-money and
         // leaves the booth; the secret shop sells an offer once a stock, and a second try gets the code's message; a typed
         // booth number (on the number keypad, which the back key closes) opens that booth, a swipe pages to the next booth,
         // and Return leaves the market.

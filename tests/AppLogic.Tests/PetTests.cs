@@ -8,7 +8,7 @@ namespace AppLogic.Tests
         const string Brooder = Pets + "backpack/brooder/";
         const string Repository = Pets + "repository/";
 
-        // Job 41: the pet package opens from the pet share of the second share task while the role
+        // The pet package opens from the pet share of the second share task while the role
         // is in the game; a pet goes into storage; an egg broods, and taken out once hatched it is a pet in the package.
         // Taking out before any egg has hatched gets the code's message.
         [Fact]

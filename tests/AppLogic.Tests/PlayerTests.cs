@@ -7,7 +7,7 @@ namespace AppLogic.Tests
         const string Player = "AppMainUICanvas/WndPlayer(Clone)/";
         const string Chat = "AppMainUICanvas/ChatPanel(Clone)/";
 
-        // Job 39: a player who is offline can't be looked at, with the app's message; the role's own details come with
+        // A player who is offline can't be looked at, with the app's message; the role's own details come with
         // its best battle level and talent bonuses (a fire talent, 36, makes fire its element) from the game server, its
         // VIP number, its equipment and its family.
         [Fact]

@@ -4,7 +4,7 @@ namespace AppLogic.Tests
 {
     public class PushTests
     {
-        // Job 33: what the server sends on its own (the device info it asks for at login, an operator's dialog box, a
+        // What the server sends on its own (the device info it asks for at login, an operator's dialog box, a
         // value kept in the device's PlayerPrefs and read back), and the banner while the device has no network.
         [Fact]
         public void ServerPushesAndTheNetworkBanner()

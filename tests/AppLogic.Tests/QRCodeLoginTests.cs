@@ -6,7 +6,7 @@ namespace AppLogic.Tests
 {
     public class QRCodeLoginTests
     {
-        // Job 13: the other side shows a QR code (BoxServer draws it); the camera films it, zbar reads it, the server
+        // The other side shows a QR code (BoxServer draws it); the camera films it, zbar reads it, the server
         // checks it with the current passport (1100 → 116), and the user confirms the login (1111 → 117).
         [Fact]
         public void ScannedCodeLogsInElsewhereAfterConfirming()

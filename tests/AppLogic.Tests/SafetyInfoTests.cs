@@ -5,7 +5,7 @@ namespace AppLogic.Tests
 {
     public class SafetyInfoTests
     {
-        // Job 15: the Tools tab's connection log lists the current passport's logins, each place looked up over http; a
+        // The Tools tab's connection log lists the current passport's logins, each place looked up over http; a
         // record opens its details; the picker shows another passport's (none).
         [Fact]
         public void ConnectionLogListsThePassportsLogins()
@@ -35,8 +35,8 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 15's day headers go by the phone's own date: a login made just now heads the list as today, also in a zone
-        // whose date is not UTC's (a day behind before noon UTC, a day ahead after it).
+        // The connection log's day headers go by the phone's own date: a login made just now heads the list as today,
+        // also in a zone whose date is not UTC's (a day behind before noon UTC, a day ahead after it).
         [Fact]
         public void ConnectionLogHeadsTodaysLoginAsToday()
         {
@@ -62,7 +62,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 16: the home page's safety check (its result kept from the home page's own check) shows the passport's
+        // The home page's safety check (its result kept from the home page's own check) shows the passport's
         // seven protections as the server holds them; the failed login-lock check leads the list and opens the lock
         // settings.
         [Fact]
@@ -86,7 +86,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 16: the security password row shows only while the login lock is off; a passport with both set has no such
+        // The security password row shows only while the login lock is off; a passport with both set has no such
         // row.
         [Fact]
         public void SafetyCheckHidesTheSecurityPasswordUnderTheLoginLock()
@@ -104,7 +104,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 17: after the login the server announces its messages (52, 53 → 54); the top bar's notice button lists
+        // After the login the server announces its messages (52, 53 → 54); the top bar's notice button lists
         // them unread, one opens in full, and it stays read after a restart (the phone's .ini).
         [Fact]
         public void NoticesShowTheAccountsMessages()
@@ -131,8 +131,9 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 17's jump: a game login from another region than the passport's last one is pushed to the device; a tap on
-        // it opens the connection log, at once when logged in, or after the automatic login when the tap starts the app.
+        // The safety notice's jump: a game login from another region than the passport's last one is pushed to the
+        // device; a tap on it opens the connection log, at once when logged in, or after the automatic login when the
+        // tap starts the app.
         [Fact]
         public void PushTapOpensTheConnectionLog()
         {
@@ -145,8 +146,8 @@ namespace AppLogic.Tests
                 const string Item = "AppMainUICanvas/ConnectionLogDlg(Clone)/scrollRect/Viewport/Content/AppConnectionLogItem(Clone)";
                 app.Screen(Item + "/locationText: 本机");
 
-                // Job 15's pull: a game login made after the list opened (the reconnect on the way back from the
-                // background) shows once the list is pulled down past its top and let go.
+                // The connection log's pull: a game login made after the list opened (the reconnect on the way back
+                // from the background) shows once the list is pulled down past its top and let go.
                 int from = server.Lines.Length;
                 app.Send("pause");
                 server.Send("drop 13800000001");

@@ -75,7 +75,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 24: a game item goes to a role: picked through version, section and server from the server list,
+        // A game item goes to a role: picked through version, section and server from the server list,
         // checked by the role query, added, then moved to another server.
         [Fact]
         public void GameItemsGoToTheChosenRole()
@@ -116,7 +116,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 25: a treasure map costs its price and gives the prize drawn, both through the score.
+        // A treasure map costs its price and gives the prize drawn, both through the score.
         [Fact]
         public void TreasureMapDrawCostsAndPays()
         {
@@ -140,7 +140,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 26: the first login of the day signs in (400, the note, which hides itself: no chest on day 1); the
+        // The first login of the day signs in (400, the note, which hides itself: no chest on day 1); the
         // chest the account holds opens once for its points.
         [Fact]
         public void DailySignInAndItsChest()

@@ -25,7 +25,7 @@ namespace AppLogic.Tests
             app.Screen(Settings + "btnClean/fileSizeText");
         }
 
-        // Job 31: the settings dialog offers the new version and downloads its package, and again when its installer
+        // The settings dialog offers the new version and downloads its package, and again when its installer
         // was cancelled, going on with the package that is there; clears that package from the cache, switches the
         // Wi-Fi image option, opens help, the signed feedback page, the instructions and about; without a network the
         // update check says so. The back key closes them, and twice on the home page quits.

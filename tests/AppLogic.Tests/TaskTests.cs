@@ -16,7 +16,7 @@ namespace AppLogic.Tests
             app.Screen(List + "/2/mTitle: 分享有礼");
         }
 
-        // Job 29 (and 27 through the task's own page): a wrong answer is marked, the quiz ends with the points of the
+        // A quiz (opened through the task's own page): a wrong answer is marked, the quiz ends with the points of the
         // right ones, and the award is given once: a second claim gets the code's "already claimed".
         [Fact]
         public void QuizEarnsPointsClaimedOnce()
@@ -50,9 +50,9 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 28 (and 27 from the list, through the task notice, told not to show again): a survey submitted before
-        // every question has an answer gets the code's own message; answered in full, it finishes and the list offers
-        // its award.
+        // A survey (opened from the task list, through the task notice, told not to show again): submitted before every
+        // question has an answer, it gets the code's own message; answered in full, it finishes and the list offers its
+        // award.
         [Fact]
         public void SurveyAnsweredInFullEarnsItsAward()
         {
@@ -86,7 +86,7 @@ namespace AppLogic.Tests
             }
         }
 
-        // Job 30: the share task's share is done where it points (the lottery's opened box): the capture, its preview
+        // The share task's share is done where it points (the lottery's opened box): the capture, its preview
         // and the share pay the share's points once (sharing again gets no more), and the finished task leaves the list
         // (the seed's other share task, the pet share, stays).
         [Fact]

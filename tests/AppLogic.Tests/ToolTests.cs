@@ -7,7 +7,7 @@ namespace AppLogic.Tests
         const string Tools = "AppMainUICanvas/SecretToolMainDlg(Clone)/tfCenterPanel/";
         const string Web = "AppCommonDlgCanvas/WebViewDlg(Clone)";
 
-        // Job 32: the Tools tab's web tools open the passport site's pages in the web view even without a passport,
+        // The Tools tab's web tools open the passport site's pages in the web view even without a passport,
         // while the account tools first ask for one.
         [Fact]
         public void PassportWebTools()
