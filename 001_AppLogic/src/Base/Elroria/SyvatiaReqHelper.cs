@@ -42,10 +42,7 @@ namespace Base.Elroria
                     {
                         using (MemoryStream ms = new MemoryStream())
                         {
-                            byte[] buf = new byte[8192];
-                            int n;
-                            while ((n = responseStream.Read(buf, 0, buf.Length)) > 0)
-                                ms.Write(buf, 0, n);
+                            responseStream.CopyTo(ms);
                             responseBuffer = ms.ToArray();
                         }
                     }
