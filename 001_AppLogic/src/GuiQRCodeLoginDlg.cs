@@ -897,8 +897,7 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
             {
                 float fItemWidth = leListItems[0].preferredWidth;
                 // If the content is dragged past the first item, the first item is selected. If it
-                // is dragged past the last item, the last one is selected. Neither of these two
-                // branches calls SelectPassportItem.
+                // is dragged past the last item, the last one is selected.
                 if (rtScrollContent.anchoredPosition.x >= 0)
                 {
                     m_NCurrSelectIndex = 0;
@@ -919,8 +918,8 @@ public class GuiQRCodeLoginDlg : GUIBaseWindow
                     {
                         m_NCurrSelectIndex++;
                     }                    
-                    SelectPassportItem(m_NCurrSelectIndex);
                 }
+                SelectPassportItem(m_NCurrSelectIndex);
             }
         }
         m_BIsTouchInScrollView = false;
