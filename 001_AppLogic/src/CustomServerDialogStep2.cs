@@ -97,8 +97,7 @@ public class CustomServerDialogStep2 : GUIBaseWindow, IEnhancedScrollerDelegate
                     });
                 }
 
-                // A single section goes only in the first column, and the second scroller is left
-                // as it was.
+                // A single section goes only in the first column, and the second one stays empty.
                 if (list.Count != 1)
                 {
                     for (int i = idx1; i < list.Count; i++)
@@ -120,18 +119,15 @@ public class CustomServerDialogStep2 : GUIBaseWindow, IEnhancedScrollerDelegate
         myScroller.ReloadData();
         myScroller.ScrollRect.verticalNormalizedPosition = 1;
 
-        // The second scroller is reloaded only when there is more than one section. With a null
-        // list it is left as it was, even though _data2 was cleared.
-        if(list != null && list.Count != 1)
-        {
-            ctrl2._data2 = _data2;
-            ctrl2.prefab = prefab;
-            ctrl2.cellHeight = cellHeight;
+        // The second scroller is reloaded every time, so with one section or none it shows the
+        // cleared _data2 instead of the previous version's sections.
+        ctrl2._data2 = _data2;
+        ctrl2.prefab = prefab;
+        ctrl2.cellHeight = cellHeight;
 
-            myScroller2.Delegate = ctrl2;
-            myScroller2.ReloadData();
-            myScroller2.ScrollRect.verticalNormalizedPosition = 1;
-        }
+        myScroller2.Delegate = ctrl2;
+        myScroller2.ReloadData();
+        myScroller2.ScrollRect.verticalNormalizedPosition = 1;
     }
 
     public int GetNumberOfCells(EnhancedScroller scroller)

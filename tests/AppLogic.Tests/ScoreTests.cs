@@ -77,10 +77,15 @@ namespace AppLogic.Tests
 
         // A game item goes to a role: picked through version, section and server from the server list,
         // checked by the role query, added, then moved to another server.
+        // Version 1 gets a second section (its own server s3), so its sections fill two columns; then the single
+        // section of 怀旧版 leaves the second column empty.
         [Fact]
         public void GameItemsGoToTheChosenRole()
         {
-            using (AppRun server = AppRun.Server())
+            const string Sections = "AppCommonDlgCanvas/CustomChooseSectionView(Clone)/";
+            using (AppRun server = AppRun.Server(seed => seed
+                .Replace("{ \"key\": 1, \"name\": \"双线一区\", \"version\": 1 },", "{ \"key\": 1, \"name\": \"双线一区\", \"version\": 1 }, { \"key\": 2, \"name\": \"双线二区\", \"version\": 1 },")
+                .Replace("\"key\": 2, \"section\": 1, \"capacity\": 1000 },", "\"key\": 2, \"section\": 1, \"capacity\": 1000 }, { \"name\": \"s3\", \"showName\": \"三区\", \"key\": 3, \"section\": 2, \"capacity\": 1000 },")))
             using (AppRun app = AppRun.App())
             {
                 app.Login(server);
@@ -96,9 +101,17 @@ namespace AppLogic.Tests
                     app.Screen(Actor + "btnChooseActor");
                     app.Send("click " + Actor + "btnChooseActor");
                     app.Screen("btnVersion1/nameText: 官方正式版");
+                    if (pick == "s2")
+                    {
+                        app.Send("click AppCommonDlgCanvas/CustomChooseVersionView(Clone)/btnVersion2");
+                        Assert.DoesNotContain(app.Screen(Sections + "label: 怀旧版"), l => l.Contains("/myScroller2/"));
+                        app.Send("click " + Sections + "btnReturn");
+                        app.Screen(lines => !lines.Any(l => l.StartsWith(Sections)), "the versions again");
+                    }
                     app.Send("click AppCommonDlgCanvas/CustomChooseVersionView(Clone)/btnVersion1");
-                    const string sections = "AppCommonDlgCanvas/CustomChooseSectionView(Clone)/myScroller/Viewport/Content/CustomChooseSectionButton(Clone)";
-                    app.Screen(sections + "/nameText: 双线一区");
+                    const string sections = Sections + "myScroller/Viewport/Content/CustomChooseSectionButton(Clone)";
+                    Assert.Contains(Sections + "myScroller2/Viewport/Content/CustomChooseSectionButton(Clone)/nameText: 双线二区",
+                        app.Screen(sections + "/nameText: 双线一区"));
                     app.Send("click " + sections);
                     const string servers = "AppCommonDlgCanvas/CustomChooseServerView(Clone)/myScroller/Viewport/Content/CustomChooseServerButton(Clone)";
                     app.Screen(servers + "/nameText: s2");
