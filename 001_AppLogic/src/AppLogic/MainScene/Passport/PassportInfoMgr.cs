@@ -316,10 +316,8 @@ namespace AppLogic.MainScene.Passport
                     }
 
                     int nLen = Convert.ToInt32(tagSize.content);
-                    // Content holds the raw serialized bytes read back as a UTF-16 string, so
-                    // Encoding.Unicode turns it into the same bytes; Size gives how many of them
-                    // are real, since an odd length was padded by one byte.
-                    byte[] bufBytes = Encoding.Unicode.GetBytes(tagContent.content);
+                    // Content holds the serialized bytes in Base64; Size gives their count.
+                    byte[] bufBytes = Convert.FromBase64String(tagContent.content);
                     // A Size larger than the decoded bytes marks a damaged entry, which is
                     // skipped.
                     if (nLen > bufBytes.Length)
@@ -390,25 +388,18 @@ namespace AppLogic.MainScene.Passport
 
                     // Cast to short, so this assumes one serialized entry stays below 32768 bytes.
                     short nOffset = (short)m_MemoryStream.Position;
-                    short nResetCount = nOffset;
-                    // UTF-16 needs an even byte count; an odd length is rounded up by one byte.
-                    // Example: 37 bytes are read, 38 are turned into 19 chars, and nLen stays 37.
-                    if (nOffset % sizeof(short) != 0)
-                    {
-                        nResetCount += 1;
-                    }
 
-                    // The shared buffer only grows, so the padding byte past nOffset may hold
-                    // leftover data; the loader drops it by using nLen.
-                    if (nResetCount > m_ArrBufBytes.Length)
+                    // The shared buffer only grows; only its first nOffset bytes are written out.
+                    if (nOffset > m_ArrBufBytes.Length)
                     {
-                        m_ArrBufBytes = new byte[nResetCount];
+                        m_ArrBufBytes = new byte[nOffset];
                     }
 
                     m_MemoryStream.Seek(0, SeekOrigin.Begin);
                     m_MemoryStream.Read(m_ArrBufBytes, 0, nOffset);
                     nLen = nOffset;
-                    return Encoding.Unicode.GetString(m_ArrBufBytes, 0, nResetCount);
+                    // Base64, so any bytes come back as they were and stay plain XML text.
+                    return Convert.ToBase64String(m_ArrBufBytes, 0, nOffset);
                 }
             }
             catch (System.Exception e)
