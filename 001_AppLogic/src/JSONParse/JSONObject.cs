@@ -23,7 +23,7 @@ namespace JSONParse
             if (outerTag) sb.Append('{');
 
             if (String.IsNullOrEmpty(name))
-                sb.Append("null");
+                sb.Append("\"\":");
             else
             {
                 sb.Append('"');
