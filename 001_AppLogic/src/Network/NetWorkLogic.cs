@@ -114,8 +114,7 @@ namespace Network
         object m_OConnectStateLock = new object();
 
         /// <summary>
-        /// The bIsEncrypt argument only reaches the native instance; the managed flag is always set
-        /// to true.
+        /// The bIsEncrypt argument sets both the native instance and the managed flag.
         /// </summary>
         public NetWorkLogic(bool bIsEncrypt, bool bNeedMd5,bool bBackupWhenUnConnect)
         {
@@ -129,7 +128,7 @@ namespace Network
             // SetConnectSuccess.
             m_SocketInputStream = new SPacket.SocketInstance.SocketInputStream(null, 256 * 1024, 1024 * 1024);
             m_SocketOutputStream = new SPacket.SocketInstance.SocketOutputStream(null, 8 * 1024, 20 * 1024);
-            m_bIsEncrypt = true;
+            m_bIsEncrypt = bIsEncrypt;
             m_bNeedMd5 = bNeedMd5;
             m_bBackupWhenUnConnect = bBackupWhenUnConnect;
 
