@@ -221,8 +221,8 @@ namespace Network.StructMsg
         /// </summary>
         private static void SetItemInfo(ref Item pItem, CppMsgEudemonAttrib msg)
         {
-            // EXP is collected as the low 32 bits and EXP2 as the high 32 bits. The combined value
-            // exists only inside this method, and pItem receives only the EXP2 word.
+            // EXP is collected as the low 32 bits and EXP2 as the high 32 bits; pItem receives the
+            // combined value when EXP2 arrives.
             long nExp = 0;
             // The loop is bounded by dwAttributeNum, not by the length of the array. A count
             // larger than setEudemonAttrib will throw.
@@ -449,7 +449,7 @@ namespace Network.StructMsg
                         // with only the low word.
                         nExp = ((long)msg.setEudemonAttrib[i].dwData << 32) | nExp;
                         // 保留兼容
-                        pItem.SetMonsterExp(msg.setEudemonAttrib[i].dwData);
+                        pItem.SetMonsterExp(nExp);
                         break;
 
                     //经验类型
