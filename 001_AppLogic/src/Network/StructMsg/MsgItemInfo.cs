@@ -190,8 +190,8 @@ namespace Network.StructMsg
                             // Any copy with the same id is deleted first, so a resent item
                             // replaces the old one rather than appearing twice.
                             pItemContainer.DelItemById(msg.id);
-                            // With ucOperType 3 both AddItem calls below run, so the item is added
-                            // twice; with 2 it is only removed and never added.
+                            // With ucOperType 3 both AddItem calls below run, and AddItem refuses
+                            // the second, as the id is there; with 2 it is only removed and never added.
                             if (msg.ucOperType == 3)	// 从仓库中拿出，插入第一格
                             {
                                 pItemContainer.AddItem(pItem);
@@ -335,9 +335,9 @@ namespace Network.StructMsg
                         pItem.SetItemSpecialEffect(msg.ucSpecialEffect);
                     }
                     pItem.SetReqGod(msg.dwType);
-                    // Data is written only when the forge name is present, so an unnamed bag item
-                    // keeps its old Data; both inner branches assign the same value.
-                    if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG && monsterName != "")
+                    // Bag items take nData as Data even when the forge name is empty, as in
+                    // ADDITEM; both inner branches assign the same value.
+                    if (pItem.GetPackageType() == ItemContainer.Type.PACKAGE_BAG)
                     {
                         if (monsterName != "")
                         {
