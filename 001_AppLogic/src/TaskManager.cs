@@ -328,9 +328,13 @@ public class TaskManager
 			    {
 				    return 1;
 			    }
-			    else if (left.idtask > right.idtask)
+			    else if (l == r && left.idtask > right.idtask)
 			    {
 				    return 1;
+			    }
+			    else if (l == r && left.idtask == right.idtask)
+			    {
+				    return 0;
 			    }
 			    return ret;
 		    });
