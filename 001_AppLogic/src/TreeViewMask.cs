@@ -21,7 +21,8 @@ public class TreeViewMask : MonoBehaviour
     private RectTransform treeList;
     private TreeView tree;
     private Transform lastItem;
-    private int maskIndex;
+    // One past the root the header shows; before any scroll that root is the first.
+    private int maskIndex = 1;
     private int itemIndex;
     private bool isListItemSet;
     private Transform toggleSave;
@@ -263,8 +264,7 @@ public class TreeViewMask : MonoBehaviour
     //传入索引 确定掩饰框显示
     public void SetMaskInfo(int listIndex)
     {
-        // listIndex must be a valid root index. Callers pass maskIndex - 1, which is -1 when
-        // maskIndex is 0.
+        // listIndex must be a valid root index. Callers pass maskIndex - 1.
         maskText.text = tree.Nodes[listIndex].Item.Name;
     }
 
